@@ -1,0 +1,611 @@
+using System;
+using System.Drawing;
+using System.Timers;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraBars.Localization;
+using DevExpress.XtraBars.Ribbon;
+using Microsoft.VisualBasic.ApplicationServices;
+
+namespace App
+{
+    public abstract partial class ApplicationShell : WindowsFormsApplicationBase, IDisposable
+    {
+        public BackstageViewButtonItem FifthBackstageButton
+        {
+            get
+            {
+                try
+                {
+                    if (fifthBackstageButton == null)
+                    {
+                        fifthBackstageButton = SingletonHolder085.Call();
+                        InstanceHolder119.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8868) != 0);
+                        ConstantHolder20.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8872) != 0);
+                        UplandVault.Invoke(fifthBackstageButton, Sentinel127.Invoke(Resources, ResourceStrings.DecodeChunk(63171)));
+                        InstanceHolder94.Invoke(fifthBackstageButton, (ItemHorizontalAlignment)ConstantTable.GetConstant(8876));
+                        LedgerInvoker.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8880) != 0);
+                        InstanceHolder832.Invoke(fifthBackstageButton, OnFifthBackstageButtonClick);
+                    }
+                    return fifthBackstageButton;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+        }
+
+        public BackstageViewButtonItem SaveButton
+        {
+            get
+            {
+                try
+                {
+                    if (saveButton == null)
+                    {
+                        saveButton = SingletonHolder085.Call();
+                        InstanceHolder119.Invoke(saveButton, ConstantTable.GetConstant(8884) != 0);
+                        ConstantHolder20.Invoke(saveButton, ConstantTable.GetConstant(8888) != 0);
+                        UplandVault.Invoke(saveButton, Sentinel127.Invoke(Resources, ResourceStrings.DecodeChunk(63222)));
+                        InstanceHolder94.Invoke(saveButton, (ItemHorizontalAlignment)ConstantTable.GetConstant(8892));
+                        InstanceHolder832.Invoke(saveButton, OnSaveButtonClick);
+                    }
+                    return saveButton;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+        }
+
+        public BackstageViewButtonItem ExitButton
+        {
+            get
+            {
+                try
+                {
+                    if (exitButton == null)
+                    {
+                        exitButton = SingletonHolder085.Call();
+                        InstanceHolder119.Invoke(exitButton, ConstantTable.GetConstant(8896) != 0);
+                        ConstantHolder20.Invoke(exitButton, ConstantTable.GetConstant(8900) != 0);
+                        UplandVault.Invoke(exitButton, InstanceHolder0172.Invoke(KyaniteCarrier.Call(), (BarString)ConstantTable.GetConstant(8904)));
+                        InstanceHolder94.Invoke(exitButton, (ItemHorizontalAlignment)ConstantTable.GetConstant(8908));
+                        InstanceHolder832.Invoke(exitButton, OnExitButtonClick);
+                    }
+                    return exitButton;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+        }
+
+        public bool IsLocked
+        {
+            get
+            {
+                try
+                {
+                    return isLocked;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+        }
+
+        public bool IsIdle
+        {
+            get
+            {
+                try
+                {
+                    if (showSplash)
+                        return ConstantTable.GetConstant(8912) != 0;
+                    return isIdle;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+            protected set
+            {
+                try
+                {
+                    isIdle = value;
+                    UpdateIdleState();
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogErrorWithValue(ex, this, value);
+
+                    throw;
+                }
+            }
+        }
+
+        public static string ResourceText
+        {
+            get
+            {
+                try
+                {
+                    return DefaultHolder008.Call(ResourceStrings.DecodeChunk(63279), Sentinel127.Invoke(Resources, ResourceStrings.DecodeChunk(63298)), ResourceIdOffset);
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogStaticError(ex);
+
+                    throw;
+                }
+            }
+        }
+
+        public Timer IdleTimer
+        {
+            get
+            {
+                try
+                {
+                    return idleTimer;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+        }
+
+        public bool IsDisposed
+        {
+            get
+            {
+                try
+                {
+                    return isDisposed;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+        }
+
+        public Icon AppIcon
+        {
+            get
+            {
+                try
+                {
+                    return appIcon;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+        }
+
+        public Image AppImage
+        {
+            get
+            {
+                try
+                {
+                    return appImage;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+        }
+
+        public Bitmap AboutBitmap
+        {
+            get
+            {
+                try
+                {
+                    return aboutBitmap;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+        }
+
+        public string Title
+        {
+            get
+            {
+                try
+                {
+                    return title;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+            set
+            {
+                try
+                {
+                    title = value;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogErrorWithValue(ex, this, value);
+
+                    throw;
+                }
+            }
+        }
+
+        public string Description
+        {
+            get
+            {
+                try
+                {
+                    return description;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+            set
+            {
+                try
+                {
+                    description = value;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogErrorWithValue(ex, this, value);
+
+                    throw;
+                }
+            }
+        }
+
+        public string CompanyName
+        {
+            get
+            {
+                try
+                {
+                    return companyName;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+            set
+            {
+                try
+                {
+                    companyName = value;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogErrorWithValue(ex, this, value);
+
+                    throw;
+                }
+            }
+        }
+
+        public string CopyrightText
+        {
+            get
+            {
+                try
+                {
+                    return copyrightText;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+            set
+            {
+                try
+                {
+                    copyrightText = value;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogErrorWithValue(ex, this, value);
+
+                    throw;
+                }
+            }
+        }
+
+        public string Subtitle
+        {
+            get
+            {
+                try
+                {
+                    return subtitle;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+            set
+            {
+                try
+                {
+                    subtitle = value;
+                    UpdateTitle();
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogErrorWithValue(ex, this, value);
+
+                    throw;
+                }
+            }
+        }
+
+        public string Caption
+        {
+            get
+            {
+                try
+                {
+                    return caption;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+            set
+            {
+                try
+                {
+                    caption = value;
+                    UpdateTitle();
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogErrorWithValue(ex, this, value);
+
+                    throw;
+                }
+            }
+        }
+
+        public string ProfileName
+        {
+            get
+            {
+                try
+                {
+                    return profileName;
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+            set
+            {
+                try
+                {
+                    profileName = value;
+                    UpdateTitle();
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogErrorWithValue(ex, this, value);
+
+                    throw;
+                }
+            }
+        }
+
+        public string DocumentDetails
+        {
+            get
+            {
+                try
+                {
+                    if (CurrentDocument == null)
+                        return string.Empty;
+                    return Holder091.Call(ResourceStrings.DecodeChunk(63353), CurrentDocument.HasPrefix ? CurrentDocument.Prefix : string.Empty, InstanceHolder36.CombinePath(CurrentDocument.HasPrefix ? ResourceStrings.DecodeChunk(63372) : string.Empty, CurrentDocument.Name), CurrentDocument.HasSuffix ? InstanceHolder36.CombinePath(ResourceStrings.DecodeChunk(63372), CurrentDocument.Suffix) : string.Empty);
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+        }
+
+        public string VersionText
+        {
+            get
+            {
+                Version version = default(Version);
+                try
+                {
+                    version = WillowHolder.Invoke(InstanceHolder0804.Invoke(InstanceHolder88.Call()));
+                    return Holder091.Call(ResourceStrings.DecodeChunk(63377), MajorVersionReader.Invoke(version), ChannelJournal.Invoke(version), GypsumCarrier.Invoke(version));
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogErrorWithValue(ex, this, version);
+
+                    throw;
+                }
+            }
+        }
+
+        public string WindowTitle
+        {
+            get
+            {
+                try
+                {
+                    string format = ResourceStrings.DecodeChunk(63400);
+                    string currentSubtitle = Subtitle;
+                    string profileSuffix;
+                    if (Sentinel060.Call(ProfileName))
+                        profileSuffix = string.Empty;
+                    else
+                        profileSuffix = InstanceHolder36.CombinePath(ResourceStrings.DecodeChunk(63413), ProfileName);
+                    return DefaultHolder008.Call(format, currentSubtitle, profileSuffix);
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+        }
+
+        public string FullTitle
+        {
+            get
+            {
+                try
+                {
+                    string format = ResourceStrings.DecodeChunk(63353);
+                    string currentSubtitle = Subtitle;
+                    string profileSuffix;
+                    if (Sentinel060.Call(ProfileName))
+                        profileSuffix = string.Empty;
+                    else
+                        profileSuffix = InstanceHolder36.CombinePath(ResourceStrings.DecodeChunk(63413), ProfileName);
+                    return Holder091.Call(format, currentSubtitle, profileSuffix, !Sentinel060.Call(DocumentDetails) ? SingletonHolder025.Call(ResourceStrings.DecodeChunk(63416), DocumentDetails) : string.Empty);
+                }
+                catch (Exception ex)
+                {
+                    ErrorReporter.LogWaitError(ex, this);
+
+                    throw;
+                }
+            }
+        }
+
+        protected override void OnShutdown()
+        {
+            try
+            {
+                InstanceHolder100.Call(ConstantTable.GetConstant(9228) != 0);
+                ShutdownHook.Call(this);
+                Settings.Save();
+            }
+            catch (Exception ex)
+            {
+                ErrorReporter.LogWaitError(ex, this);
+
+                throw;
+            }
+        }
+
+        private void OnLookAndFeelProgress(object sender, LookAndFeelProgressEventArgs e)
+        {
+            UserLookAndFeel userLookAndFeel = default(UserLookAndFeel);
+            int progressState = default(int);
+            Color color = default(Color);
+            Color? accentColor = default(Color?);
+            try
+            {
+                userLookAndFeel = UserLookAndFeelTryCasts.TryCast(sender);
+                if (Sentinel060.Call(skinName))
+                {
+                    skinName = InstanceHolder0332.Invoke(userLookAndFeel);
+                }
+
+                progressState = InstanceHolder028.Invoke(e);
+                if (progressState == 0)
+                {
+                    if (InstanceHolder135.Call(InstanceHolder0332.Invoke(userLookAndFeel), ResourceStrings.DecodeChunk(1)) || (InstanceHolder135.Call(InstanceHolder0332.Invoke(userLookAndFeel), ResourceStrings.DecodeChunk(63429)) || InstanceHolder135.Call(InstanceHolder0332.Invoke(userLookAndFeel), ResourceStrings.DecodeChunk(63452))))
+                    {
+                        accentColor = AccentColor;
+                        Color resolved;
+                        if (!SingletonHolder081.Call(ref accentColor))
+                        {
+                            resolved = Color.Empty;
+                        }
+                        else
+                        {
+                            accentColor = AccentColor;
+                            resolved = PyriteCarrier.Call(ref accentColor);
+                        }
+                        color = resolved;
+                        if (InstanceHolder712.Call(InstanceHolder472.Invoke(userLookAndFeel), color) || InstanceHolder712.Call(RequestCache.Invoke(userLookAndFeel), Color.Empty))
+                        {
+                            InstanceHolder1185.Invoke(userLookAndFeel, color, Color.Empty);
+                        }
+                    }
+
+                    else if (SingletonHolder046.Call(skinName, InstanceHolder0332.Invoke(userLookAndFeel)) && (InstanceHolder712.Call(InstanceHolder472.Invoke(userLookAndFeel), Color.Empty) || InstanceHolder712.Call(RequestCache.Invoke(userLookAndFeel), Color.Empty)))
+                    {
+                        InstanceHolder0852.Invoke(userLookAndFeel);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorReporter.LogErrorWithState(ex, this, sender, e, userLookAndFeel, progressState, color, accentColor);
+
+                throw;
+            }
+        }
+    }
+}

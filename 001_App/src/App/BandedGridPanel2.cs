@@ -1,0 +1,25 @@
+namespace App
+{
+    using System.Windows.Forms;
+
+    using DevExpress.XtraBars;
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.ButtonPanel;
+
+    using DevExpress.XtraGrid.Columns;
+    using DevExpress.XtraGrid.Views.BandedGrid;
+    using DevExpress.XtraGrid.Views.Grid;
+
+    public sealed partial class BandedGridPanel2 : DevExpress.XtraEditors.XtraUserControl
+    {
+        private bool IsRowHandleValid(int handle)
+        {
+            return InstanceHolder1344.Invoke(this.bandedView, handle);
+        }
+
+        private bool IsRowHandleSelectable(int handle)
+        {
+            return InstanceHolder1344.Invoke(this.bandedView, handle);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace App
+{
+    internal sealed class ExceptionHolder
+    {
+        internal static System.Exception PendingException;
+    }
+}

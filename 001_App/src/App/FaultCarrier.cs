@@ -1,0 +1,7 @@
+namespace App
+{
+    internal sealed class FaultCarrier
+    {
+        internal static NamedWaitHandle LastFault;
+    }
+}

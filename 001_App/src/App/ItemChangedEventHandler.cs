@@ -1,0 +1,4 @@
+namespace App
+{
+    internal delegate void ItemChangedEventHandler(object sender, ExportRequest e);
+}

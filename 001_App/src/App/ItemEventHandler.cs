@@ -1,0 +1,4 @@
+namespace App
+{
+    internal delegate void ItemEventHandler(object sender, ItemEventArgs e);
+}

@@ -1,0 +1,9 @@
+namespace App
+{
+    public enum JobStatus
+    {
+        Idle = 0,
+        Running = 1,
+        Finished = 2,
+    }
+}

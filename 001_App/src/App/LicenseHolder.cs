@@ -1,0 +1,7 @@
+namespace App
+{
+    internal sealed class LicenseHolder
+    {
+        internal static System.ComponentModel.License ActiveLicense;
+    }
+}

@@ -1,0 +1,7 @@
+namespace App
+{
+    internal sealed class SignalHolder
+    {
+        internal static System.Threading.ManualResetEvent ResetSignal;
+    }
+}

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Resources;
+using System.Windows.Forms;
+using DevExpress.Spreadsheet;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraLayout;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
+namespace App
+{
+	public sealed partial class BandedGridPanel: XtraUserControl
+	{
+		private void CopySelectedRows(object sender, System.EventArgs args)
+		{
+			int[] selectedRows = null;
+			DevExpress.XtraSplashScreen.SplashScreenManager splashManager = null;
+			List<DataRow> rows = null;
+			int[] handles = null;
+			int index = 0;
+			int rowHandle = 0;
+			List<DataRow>.Enumerator enumerator = default(List<DataRow>.Enumerator);
+			DataRow row = null;
+			try
+			{
+				selectedRows = InstanceHolder742.Invoke(gridView).Where(IsRowChecked).ToArray();
+				if (!selectedRows.Any())
+				{
+					if (InstanceHolder1344.Invoke(gridView, Sentinel100.Invoke(gridView)))
+					{
+						if (!selectedRows.Contains(Sentinel100.Invoke(gridView)))
+						{
+							int[] focused = IntArrays.Create(ConstantTable.GetConstant(14396));
+							focused[ConstantTable.GetConstant(14400)] = Sentinel100.Invoke(gridView);
+							selectedRows = focused;
+						}
+					}
+				}
+				if (!selectedRows.Any())
+				{
+					return;
+				}
+				Form owner = InstanceSharedHolder137.Call(this);
+				string caption = Sentinel127.Invoke(DocumentHost.ResourceManager, ResourceStrings.DecodeChunk(67197));
+				string description = string.Empty;
+				DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[] commands = FlyoutCommandArrays.Create(ConstantTable.GetConstant(14404));
+				commands[ConstantTable.GetConstant(14408)] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Yes;
+				commands[ConstantTable.GetConstant(14412)] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.No;
+				if ((int)FlyoutDialogs.ShowFlyoutDialog(owner, caption, description, commands) != ConstantTable.GetConstant(14416))
+				{
+					return;
+				}
+				splashManager = DefaultHolder110.Call(this, SharedHolder142.Call(DemoWaitFormTypeHandleProvider.GetTypeHandle()), ConstantTable.GetConstant(14420) != 0, ConstantTable.GetConstant(14424) != 0, (DevExpress.XtraSplashScreen.ParentType)ConstantTable.GetConstant(14428));
+				try
+				{
+					Holder0422.Invoke(splashManager);
+					try
+					{
+						rows = DataTableFactory.Call();
+						handles = selectedRows;
+						index = ConstantTable.GetConstant(14432);
+						while (index < (int)IntArrayLengthReader.GetLength(handles))
+						{
+							rowHandle = handles[index];
+							RowCollector.Invoke(rows, ProfileInvoker.Invoke(gridView, rowHandle));
+							index += ConstantTable.GetConstant(14436);
+						}
+						enumerator = InstanceHolder11.Invoke(rows);
+						try
+						{
+							while (InstanceHolder0393.Call(ref enumerator))
+							{
+								row = InstanceHolder0874.Call(ref enumerator);
+								if ((int)Holder1272.Invoke(row) != ConstantTable.GetConstant(14440))
+								{
+									if ((int)Holder1272.Invoke(row) != ConstantTable.GetConstant(14444))
+									{
+										InstanceHolder1052.Invoke(row);
+									}
+								}
+							}
+						}
+						finally
+						{
+							enumerator.Dispose();
+						}
+						Holder0102.Invoke(dataSource.Table);
+					}
+					finally
+					{
+						InstanceHolder0813.Invoke(splashManager);
+					}
+				}
+				finally
+				{
+					if (splashManager != null)
+					{
+						ComponentDisposer.Invoke(splashManager);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				object[] values = ObjectArrays.Create(ConstantTable.GetConstant(14448));
+				values[ConstantTable.GetConstant(14452)] = this;
+				values[ConstantTable.GetConstant(14456)] = sender;
+				values[ConstantTable.GetConstant(14460)] = args;
+				values[ConstantTable.GetConstant(14464)] = selectedRows;
+				values[ConstantTable.GetConstant(14468)] = splashManager;
+				values[ConstantTable.GetConstant(14472)] = rows;
+				values[ConstantTable.GetConstant(14476)] = handles;
+				values[ConstantTable.GetConstant(14480)] = index;
+				values[ConstantTable.GetConstant(14484)] = rowHandle;
+				values[ConstantTable.GetConstant(14488)] = enumerator;
+				values[ConstantTable.GetConstant(14492)] = row;
+				ErrorReporter.ReportException(ex, values);
+				throw ;
+			}
+		}
+		private void ReloadData(object sender, System.EventArgs args)
+		{
+			try
+			{
+				dataSource.Reload();
+			}
+			catch (Exception ex)
+			{
+				ErrorReporter.LogWaitHandleError(ex, this, sender, args);
+				throw ;
+			}
+		}
+	}
+}

@@ -1,0 +1,308 @@
+using System;
+using System.Drawing;
+
+namespace App
+{
+	internal class KeyBlock : KeyBlockBase
+	{
+        internal readonly KeyEntry Key;
+
+		internal readonly KeyEntry Iv;
+
+		internal KeyBlock(bool e, KeyEntry k, KeyEntry l) : base(e)
+		{
+            Key = k;
+            Iv = l;
+        }
+
+        internal KeyEntry CurrentKey
+		{
+			get
+			{
+                try { 
+                    return Key;
+                }
+                catch (Exception ex) { ErrorReporter.LogWaitError(ex, this); throw; }
+            }
+        }
+
+		internal KeyEntry CurrentIv
+		{
+			get
+			{
+                try { 
+                    return Iv;
+                }
+                catch (Exception ex) { ErrorReporter.LogWaitError(ex, this); throw; }
+            }
+        }
+
+        internal static int WriteBlock(byte[] e, byte[] k, int l)
+		{
+            byte[] array = null;
+			try
+			{
+				array = ByteArrays.Create(ConstantTable.GetConstant(38760));
+				array = ReportBuilder.Invoke((short)((int)ByteArrayLengths.GetLength(e)));
+				BufferWriter.Copy(array, k, l);
+				l += (int)ConstantTable.GetConstant(38764);
+				BufferWriter.Copy(e, k, l);
+				l += (int)ByteArrayLengths.GetLength(e);
+				return l;
+			}
+			catch (Exception ex)
+			{
+				ErrorReporter.LogArgsError(ex, e, k, l, array);
+				throw;
+			}
+		}
+
+        internal static byte[] ReadBlock(byte[] e, ref int k)
+		{
+            int array = 0;
+			byte[] result = null;
+			try
+			{
+				array = (int)DefaultHolder017.Invoke(e, k);
+				k += (int)ConstantTable.GetConstant(38768);
+				result = ByteArrays.Create((int)array);
+				InstanceHolder0352.Invoke(e, k, result, ConstantTable.GetConstant(38772), (int)array);
+				k += (int)array;
+				return result;
+			}
+			catch (Exception ex)
+			{
+				ErrorReporter.LogArgsError(ex, e, k, array, result);
+				throw;
+			}
+		}
+
+        internal static KeyBlock Parse(byte[] e)
+		{
+            int p = 0;
+			byte[] num = null;
+			byte[] k = null;
+			try
+			{
+				p = ConstantTable.GetConstant(38776);
+				num = ReadBlock(e, ref p);
+				k = ReadBlock(e, ref p);
+				return new KeyBlock(ConstantTable.GetConstant(38780) != 0, new KeyEntry(ConstantTable.GetConstant(38784), num), new KeyEntry(ConstantTable.GetConstant(38788), k));
+			}
+			catch (Exception ex)
+			{
+				ErrorReporter.LogArgsError(ex, e, p, num, k);
+				throw;
+			}
+		}
+    }
+}
+
+namespace SimpleFramework.Classes.Settings
+{
+	[Serializable]
+	public sealed class ApplicationThemeSettings
+	{
+        private bool fIsRibbonMinimized;
+
+		private string fName = Classes.Settings.ApplicationThemeSettings.DefaultName;
+
+		private Color fSkinMaskColor = Classes.Settings.ApplicationThemeSettings.DefaultSkinMaskColor;
+
+		private Color fSkinMaskColor2 = Classes.Settings.ApplicationThemeSettings.DefaultSkinMaskColor2;
+
+		private string fRibbonStyle = ((global::DevExpress.XtraBars.Ribbon.RibbonControlStyle)App.ConstantTable.GetConstant(26204)).ToString();
+
+		public static string DefaultName = App.ResourceStrings.DecodeChunk(1);
+
+		public static Color DefaultSkinMaskColor = Color.Empty;
+
+		public static Color DefaultSkinMaskColor2 = Color.Empty;
+
+		public ApplicationThemeSettings()
+		{
+        }
+
+        [System.Xml.Serialization.XmlText]
+        public string Name
+		{
+			get
+			{
+                try { 
+                    return fName;
+                }
+                catch (Exception ex) { App.ErrorReporter.LogWaitError(ex, this); throw; }
+            }
+            set
+			{
+                try {
+                    Classes.Settings.ApplicationThemeSettings applicationThemeSettings = this;
+                    string value2 = value;
+                    if (value == null)
+                    {
+                        value2 = Classes.Settings.ApplicationThemeSettings.DefaultName;
+                    }
+                    applicationThemeSettings.fName = value2;
+                }
+                catch (Exception ex) { App.ErrorReporter.LogValueError(ex, this, value); throw; }
+            }
+        }
+
+		[System.Xml.Serialization.XmlAttribute("SkinMaskColor")]
+		public string SkinMaskColorHtml
+		{
+			get
+			{
+                try { 
+                    return ColorTranslator.ToHtml(SkinMaskColor);
+                }
+                catch (Exception ex) { App.ErrorReporter.LogWaitError(ex, this); throw; }
+            }
+            set
+			{
+				try
+				{
+					try
+					{
+						SkinMaskColor = ColorTranslator.FromHtml(value);
+					}
+					catch
+					{
+						SkinMaskColor = ApplicationThemeSettings.DefaultSkinMaskColor;
+					}
+				}
+				catch (Exception ex) { App.ErrorReporter.LogValueError(ex, this, value); throw; }
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+		public Color SkinMaskColor
+		{
+			get
+			{
+                try { 
+                    return fSkinMaskColor;
+                }
+                catch (Exception ex) { App.ErrorReporter.LogWaitError(ex, this); throw; }
+            }
+            set
+			{
+                try
+                {
+                    fSkinMaskColor = value;
+                }
+                catch (Exception ex) { App.ErrorReporter.LogValueError(ex, this, value); throw; }
+            }
+        }
+
+		[System.Xml.Serialization.XmlAttribute("SkinMaskColor2")]
+		public string SkinMaskColor2Html
+		{
+			get
+			{
+                try { 
+                    return ColorTranslator.ToHtml(SkinMaskColor2);
+                }
+                catch (Exception ex) { App.ErrorReporter.LogWaitError(ex, this); throw; }
+            }
+            set
+			{
+				try
+				{
+					try
+					{
+						SkinMaskColor2 = ColorTranslator.FromHtml(value);
+					}
+					catch
+					{
+						SkinMaskColor2 = ApplicationThemeSettings.DefaultSkinMaskColor2;
+					}
+				}
+				catch (Exception ex) { App.ErrorReporter.LogValueError(ex, this, value); throw; }
+            }
+        }
+
+		[System.Xml.Serialization.XmlIgnore]
+		public Color SkinMaskColor2
+		{
+			get
+			{
+                try { 
+                    return fSkinMaskColor2;
+                }
+                catch (Exception ex) { App.ErrorReporter.LogWaitError(ex, this); throw; }
+            }
+            set
+			{
+                try
+                {
+                    fSkinMaskColor2 = value;
+                }
+                catch (Exception ex) { App.ErrorReporter.LogValueError(ex, this, value); throw; }
+            }
+        }
+
+		[System.Xml.Serialization.XmlAttribute("IsRibbonMinimized")]
+		public bool IsRibbonMinimized
+		{
+			get
+			{
+                try { 
+                    return fIsRibbonMinimized;
+                }
+                catch (Exception ex) { App.ErrorReporter.LogWaitError(ex, this); throw; }
+            }
+            set
+			{
+                try
+                {
+                    fIsRibbonMinimized = value;
+                }
+                catch (Exception ex) { App.ErrorReporter.LogValueError(ex, this, value); throw; }
+            }
+        }
+
+		[System.Xml.Serialization.XmlAttribute("RibbonStyle")]
+		public string RibbonStyle
+		{
+			get
+			{
+                try { 
+                    return fRibbonStyle;
+                }
+                catch (Exception ex) { App.ErrorReporter.LogWaitError(ex, this); throw; }
+            }
+            set
+			{
+                try
+                {
+                    fRibbonStyle = value;
+                }
+                catch (Exception ex) { App.ErrorReporter.LogValueError(ex, this, value); throw; }
+            }
+        }
+
+		[System.Xml.Serialization.XmlIgnore]
+		public global::DevExpress.XtraBars.Ribbon.RibbonControlStyle RibbonControlStyle
+		{
+			get
+			{
+                global::DevExpress.XtraBars.Ribbon.RibbonControlStyle result = default(global::DevExpress.XtraBars.Ribbon.RibbonControlStyle);
+				try
+				{
+					if (!Enum.TryParse<global::DevExpress.XtraBars.Ribbon.RibbonControlStyle>(RibbonStyle, out result))
+					{
+						result = (global::DevExpress.XtraBars.Ribbon.RibbonControlStyle)App.ConstantTable.GetConstant(26200);
+						RibbonStyle = result.ToString();
+					}
+					return result;
+				}
+				catch (Exception ex)
+				{
+					App.ErrorReporter.LogValueError(ex, this, result);
+					throw;
+				}
+			}
+		}
+	}
+}
