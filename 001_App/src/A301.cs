@@ -31,6 +31,30 @@ namespace App
 		{
 			return BitConverter.ToSingle(ConstantTable.data, e);
 		}
+		internal static float GetFloat(int e)
+		{
+			return BitConverter.ToSingle(ConstantTable.data, e);
+		}
+		internal static float GetFloatConstant(int e)
+		{
+			return BitConverter.ToSingle(ConstantTable.data, e);
+		}
+		internal static float GetRealConstant(int e)
+		{
+			return BitConverter.ToSingle(ConstantTable.data, e);
+		}
+		internal static float GetFactor(int e)
+		{
+			return BitConverter.ToSingle(ConstantTable.data, e);
+		}
+		internal static float GetConstantValue(int e)
+		{
+			return BitConverter.ToSingle(ConstantTable.data, e);
+		}
+		internal static long GetObject(int e)
+		{
+			return BitConverter.ToInt64(ConstantTable.data, e);
+		}
 		internal static double GetDouble(int e)
 		{
 			return BitConverter.ToDouble(ConstantTable.data, e);
