@@ -101,7 +101,7 @@ namespace App
 namespace SimpleFramework.Classes.Settings
 {
 	[Serializable]
-	public sealed class ApplicationThemeSettings
+	public sealed partial class ApplicationThemeSettings
 	{
         private bool fIsRibbonMinimized;
 

@@ -7,7 +7,7 @@ using System.Linq;
 namespace SimpleFramework.Classes.Settings {
 	[Serializable()]
 	[XmlRoot("Settings")]
-	public abstract class ApplicationSettings {
+	public abstract partial class ApplicationSettings {
 		public event EventHandler BeforeSaveSettings;
 		public event EventHandler SettingsSaved;
 		public event EventHandler BeforeLoadSettings;

@@ -1,0 +1,11 @@
+using System;
+using SimpleFramework.Classes.Settings;
+
+namespace App
+{
+	// The program's settings: ApplicationSettings saved to the program's settings file.
+	[Serializable]
+	public class AppContext : ApplicationSettings
+	{
+	}
+}

@@ -1,0 +1,58 @@
+using System.IO;
+using System.Linq;
+using App;
+using SimpleFramework.Classes.Settings;
+using Xunit;
+
+namespace SimpleSheets.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void SettingsSavedToTheirFileComeBackWithTheTableDefaults()
+        {
+            string path = Path.GetTempFileName();
+            var saved = new AppContext { FilePath = path };
+            saved.Language = "de-DE";
+            saved.TouchUIMode = true;
+            saved.AutoSaveInterval = 0;
+            saved.Appearance.SkinName = "Black";
+            saved.ApplicationForm.Width = 800;
+            saved.Save();
+
+            var loaded = new AppContext { FilePath = path };
+            loaded.Load();
+            Assert.Equal("de-DE", loaded.UICultureInfo.Name);
+            Assert.True(loaded.TouchUI);
+            Assert.Equal(10, loaded.AutosaveInterval);
+            Assert.Equal("Black", loaded.ApplicationTheme.Name);
+            Assert.Equal(800, loaded.ApplicationForm.Width);
+            Assert.Equal(path, loaded.FilePath);
+            Assert.Equal(new[] { "en-US", "de-DE", "es-ES", "ru-RU", "fr-FR", "ja-JP" }, ApplicationSettings.SupportedCultures.Keys.Select(c => c.Name));
+        }
+
+        [Fact]
+        public void ADamagedSettingsFileLeavesTheDefaults()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "<Settings UICulture=");
+            var settings = new AppContext { FilePath = path };
+            settings.Load();
+            Assert.Equal("en-US", settings.UICultureInfo.Name);
+            Assert.Equal("Office 2019 Colorful", settings.Appearance.SkinName);
+            Assert.Equal(DevExpress.XtraBars.Ribbon.RibbonControlStyle.Office2019, settings.ApplicationTheme.RibbonControlStyle);
+        }
+
+        [Fact]
+        public void AClonedSettingsObjectIsAssignedBackWithoutSharingItsParts()
+        {
+            var settings = new AppContext { FilePath = "settings.xml" };
+            var clone = (AppContext)settings.Clone();
+            clone.Appearance.SkinName = "Black";
+            Assert.NotEqual("Black", settings.Appearance.SkinName);
+            settings.Assign(clone);
+            Assert.Equal("Black", settings.Appearance.SkinName);
+            Assert.Equal("settings.xml", settings.FilePath);
+        }
+    }
+}
