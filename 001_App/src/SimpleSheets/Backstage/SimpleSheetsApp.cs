@@ -128,7 +128,7 @@ namespace App {
             }
             PageLoadingArgs args = new PageLoadingArgs(this.Backstage.Ribbon, itemInfo.Item as BackstageViewTabItem);
             handler(this.Backstage, args);
-            if (args.Cancel) {
+            if (!args.Cancel) {
                 return;
             }
             DXMouseEventArgs.GetMouseArgs(e).Handled = ConstantTable.GetConstant(10464) != 0;
@@ -145,7 +145,7 @@ namespace App {
                 return;
             }
             bool cancel = ConstantTable.GetConstant(10472) != 0;
-            int command = m.LParam.ToInt32();
+            int command = m.WParam.ToInt32() & 0xFFF0;
             if (command == ConstantTable.GetConstant(10476)) {
                 cancel = RaiseCancelable(this.Minimizing, ConstantTable.GetConstant(10488) != 0, ConstantTable.GetConstant(10492) != 0);
             } else if (command == ConstantTable.GetConstant(10480)) {
@@ -160,7 +160,7 @@ namespace App {
             if (m.Msg != ConstantTable.GetConstant(10512)) {
                 return;
             }
-            command = m.LParam.ToInt32();
+            command = m.WParam.ToInt32() & 0xFFF0;
             EventHandler handler = null;
             if (command == ConstantTable.GetConstant(10516)) {
                 handler = this.Minimized;
