@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress WinForms suite, written from this project's callers.
 using System;
+using System.Drawing;
 
 namespace DevExpress.LookAndFeel
 {
@@ -18,6 +19,40 @@ namespace DevExpress.LookAndFeel
         public UserLookAndFeel ActiveLookAndFeel
         {
             get { return this; }
+        }
+
+        private string skinName = "Office 2019 Colorful";
+
+        public string SkinName
+        {
+            get { return this.skinName; }
+        }
+
+        public Color SkinMaskColor { get; private set; }
+
+        public Color SkinMaskColor2 { get; private set; }
+
+        public void SetSkinStyle(string name)
+        {
+            this.skinName = name;
+            this.OnStyleChanged();
+        }
+
+        public void SetSkinMaskColors(Color maskColor, Color maskColor2)
+        {
+            this.SkinMaskColor = maskColor;
+            this.SkinMaskColor2 = maskColor2;
+            this.OnStyleChanged();
+        }
+
+        public void ResetSkinMaskColors()
+        {
+            this.SetSkinMaskColors(Color.Empty, Color.Empty);
+        }
+
+        public void UpdateStyleSettings()
+        {
+            this.OnStyleChanged();
         }
 
         protected virtual void OnStyleChanged()

@@ -9,6 +9,12 @@ namespace DevExpress.Skins
     public class Skin
     {
         private readonly Dictionary<string, SkinElement> elements = new Dictionary<string, SkinElement>();
+        private readonly Dictionary<string, object> properties = new Dictionary<string, object>();
+
+        public Dictionary<string, object> Properties
+        {
+            get { return this.properties; }
+        }
 
         public SkinElement this[string name]
         {
@@ -28,6 +34,12 @@ namespace DevExpress.Skins
     public class SkinElement
     {
         private readonly SkinColor color = new SkinColor();
+        private readonly SkinPaddingEdges contentMargins = new SkinPaddingEdges();
+
+        public SkinPaddingEdges ContentMargins
+        {
+            get { return this.contentMargins; }
+        }
 
         public SkinElement(string name)
         {
