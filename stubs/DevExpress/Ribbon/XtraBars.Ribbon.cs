@@ -70,17 +70,6 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public enum RibbonControlStyle
-    {
-        Default,
-        Office2007,
-        Office2010,
-        Office2013,
-        MacOffice,
-        TabletOffice,
-        OfficeUniversal
-    }
-
     // The ribbon: the application (File) button and the page headers in a row, below them the selected page's groups
     // with a button per item link. Merging shows a child ribbon's pages after its own.
     public class RibbonControl : Control

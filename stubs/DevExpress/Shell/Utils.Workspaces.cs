@@ -5,12 +5,6 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public interface IWorkspace
-    {
-        string Name { get; }
-        string Path { get; }
-    }
-
     public class WorkspaceEventArgs : EventArgs
     {
         public WorkspaceEventArgs(IWorkspace workspace) { Workspace = workspace; }
