@@ -1,0 +1,7 @@
+namespace App
+{
+    // The record writer's type, named by All.cs; its members are in the other BinaryRecordWriter pieces.
+    public partial class BinaryRecordWriter
+    {
+    }
+}
