@@ -58,6 +58,7 @@ namespace SimpleSheets
                             try
                             {
                                 bool ld = false;
+                                stream.Position = 0;
                                 ld = wb.LoadDocument(stream, XL);
                                 bool Ignore = true;
                                 for (int i = 0; i < wb.Worksheets.Count; i++)
@@ -83,6 +84,7 @@ namespace SimpleSheets
                         wb.ExportToPdf(stream);
                         using (PdfDocumentProcessor pdfDocumentProcessor = new PdfDocumentProcessor())
                         {
+                            stream.Position = 0;
                             pdfDocumentProcessor.LoadDocument(stream);
                             using (Bitmap bitmap = pdfDocumentProcessor.CreateBitmap(1, Convert.ToInt32(cx)))
                             {
