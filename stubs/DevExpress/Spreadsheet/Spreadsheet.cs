@@ -24,6 +24,7 @@ namespace DevExpress.Spreadsheet
     {
         WorksheetCollection Worksheets { get; }
         bool LoadDocument(Stream stream, DocumentFormat format);
+        bool LoadDocument(string fileName);
         void ExportToPdf(Stream stream);
     }
 
@@ -66,6 +67,15 @@ namespace DevExpress.Spreadsheet
             return true;
         }
 
+        // Reads the file in the format its extension names.
+        public bool LoadDocument(string fileName)
+        {
+            using (FileStream stream = File.OpenRead(fileName))
+            {
+                return LoadDocument(stream, DocumentSaving.FormatOf(fileName));
+            }
+        }
+
         // Writes the first sheet's cells on a page; a sheet without cells gives a document without pages.
         public void ExportToPdf(Stream stream)
         {
@@ -106,6 +116,18 @@ namespace DevExpress.Spreadsheet
         {
             cells[((long)rowIndex << 14) | (long)columnIndex] = new Cell(rowIndex, columnIndex, new CellValue(value));
         }
+
+        internal void ClearValue(int rowIndex, int columnIndex)
+        {
+            cells.Remove(((long)rowIndex << 14) | (long)columnIndex);
+        }
+
+        // The cell at the position, or null where it holds no value.
+        internal Cell GetCell(int rowIndex, int columnIndex)
+        {
+            Cell cell;
+            return cells.TryGetValue(((long)rowIndex << 14) | (long)columnIndex, out cell) ? cell : null;
+        }
     }
 
     public class Cell
@@ -134,5 +156,9 @@ namespace DevExpress.Spreadsheet
         }
 
         internal string Text => Convert.ToString(Data, CultureInfo.CurrentCulture);
+
+        public bool IsNumeric => Data is double;
+
+        public double NumericValue => Data is double ? (double)Data : 0;
     }
 }
