@@ -175,7 +175,11 @@ namespace App
         internal static void Apply(Control.ControlCollection controls, Control control) { controls.Add(control); }
     }
     internal sealed class InstanceHolder84 { internal static void Call(ref Size size, int width, int height) { size = new Size(width, height); } }
-    internal sealed class InstanceSharedHolder137 { internal static Form Invoke(Control control) { return control.FindForm(); } }
+    internal sealed class InstanceSharedHolder137
+    {
+        internal static Form Invoke(Control control) { return control.FindForm(); }
+        internal static Form Call(Control control) { return control.FindForm(); }
+    }
     internal sealed class InternalHolder103 { internal static Tuple<string, string> Invoke(string first, string second) { return Tuple.Create(first, second); } }
     internal sealed class ItemLocationSetter { internal static void Invoke(LayoutControlItem item, Locations location) { item.TextLocation = location; } }
     internal sealed class ItemSizeReader { internal static Size Invoke(LayoutControlItem item) { return item.MinSize; } }
@@ -214,7 +218,11 @@ namespace App
     }
     internal sealed class SelfHolder26 { internal static void Apply(LayoutControlItem item, ContentAlignment alignment) { item.ControlAlignment = alignment; } }
     internal sealed class SelfHolder41 { internal static void Apply(FileDialog dialog, string title) { dialog.Title = title; } }
-    internal sealed class SelfHolder58 { internal static void Apply(RepositoryItemTextEdit properties, bool value) { properties.AutoHeight = value; } }
+    internal sealed class SelfHolder58
+    {
+        internal static void Apply(RepositoryItemTextEdit properties, bool value) { properties.AutoHeight = value; }
+        internal static void Invoke(DevExpress.XtraEditors.Repository.RepositoryItemZoomTrackBar properties, bool value) { properties.AutoHeight = value; }
+    }
     internal sealed class SelfHolder87
     {
         internal static void Invoke(LayoutControlItem item, Control control) { item.Control = control; }

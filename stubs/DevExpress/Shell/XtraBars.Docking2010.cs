@@ -50,6 +50,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
         }
 
         public Control Control { get; set; }
+        public object Tag { get; set; }
         public string Caption
         {
             get { return caption; }
