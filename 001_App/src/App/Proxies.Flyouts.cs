@@ -234,7 +234,13 @@ namespace App
     internal sealed class Sentinel060 { internal static bool Call(string value) { return string.IsNullOrEmpty(value); } }
     internal sealed class Sentinel105 { internal static void Invoke(BaseEdit edit, object value) { edit.EditValue = value; } }
     internal sealed class Sentinel106 { internal static string Apply(string value) { return value.Trim(); } }
-    internal sealed class Sentinel127 { internal static string Apply(ResourceManager resources, string name) { return resources.GetString(name); } }
+    internal sealed class Sentinel127
+    {
+        internal static string Apply(ResourceManager resources, string name) { return resources.GetString(name); }
+        internal static string Call(ResourceManager resources, string name) { return resources.GetString(name); }
+        internal static string Invoke(ResourceManager resources, string name) { return resources.GetString(name); }
+        internal static string Invoke(string title, string suffix) { return string.Concat(title, suffix); }
+    }
     internal sealed class SingletonHolder003
     {
         internal static void Invoke(BaseLayoutItem item, DevExpress.XtraLayout.Utils.Padding padding) { item.Padding = padding; }
@@ -260,6 +266,7 @@ namespace App
     {
         internal static string Apply(Exception error) { return error.Message; }
         internal static string Apply(string document) { return document.ToString(); }
+        internal static string Invoke(Exception error) { return error.Message; }
     }
     internal sealed class SizeProvider { internal static Size Apply(LayoutControlItem item) { return item.MinSize; } }
     internal sealed class SizeSetter { internal static void Invoke(Control control, Size size) { control.Size = size; } }

@@ -250,7 +250,7 @@ namespace DevExpress.XtraLayout
     }
 
     // Items in rows: each AddItem() starts a new row; an item inserted Left/Right of another joins its row.
-    public class LayoutControlGroup : BaseLayoutItem
+    public partial class LayoutControlGroup : BaseLayoutItem
     {
         private readonly List<List<LayoutControlItem>> rows = new List<List<LayoutControlItem>>();
 

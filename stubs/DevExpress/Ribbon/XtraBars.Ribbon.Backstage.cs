@@ -386,7 +386,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public abstract class BackstageViewItem : Component
+    public abstract partial class BackstageViewItem : Component
     {
         private string caption = string.Empty;
         private bool enabled = true;

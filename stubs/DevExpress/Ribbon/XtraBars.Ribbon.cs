@@ -72,7 +72,7 @@ namespace DevExpress.XtraBars.Ribbon
 
     // The ribbon: the application (File) button and the page headers in a row, below them the selected page's groups
     // with a button per item link. Merging shows a child ribbon's pages after its own.
-    public class RibbonControl : Control
+    public partial class RibbonControl : Control
     {
         private readonly RibbonPageCollection pages;
         private readonly RibbonBarItems items = new RibbonBarItems();

@@ -37,6 +37,10 @@ namespace DevExpress.Skins
             return skin;
         }
 
+        public static void EnableFormSkins()
+        {
+        }
+
         public static SkinElement GetSkinElement(SkinProductId product, UserLookAndFeel lookAndFeel, string name)
         {
             return GetSkin(product)[name];

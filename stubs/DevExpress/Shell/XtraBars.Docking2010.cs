@@ -58,6 +58,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public DocumentProperties Properties { get; private set; }
         public bool IsVisible { get; set; }
         public bool IsFloating { get; set; }
+        public object Tag { get; set; }
         public Size FloatSize { get; set; }
         internal TabPage Page;
     }
@@ -202,15 +203,16 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
     public class DocumentGroupProperties
     {
         private readonly TabbedView view;
-        internal DocumentGroupProperties(TabbedView view) { this.view = view; }
+        private readonly Size itemSize;
+        internal DocumentGroupProperties(TabbedView view) { this.view = view; itemSize = view.Host.ItemSize; }
         // Tabs hidden: the TabControl shows only the pages.
         public bool ShowTabHeader
         {
-            get { return view.Host.Appearance == TabAppearance.Normal && view.Host.ItemSize.Height > 1; }
+            get { return view.Host.SizeMode == TabSizeMode.Normal; }
             set
             {
                 view.Host.SizeMode = value ? TabSizeMode.Normal : TabSizeMode.Fixed;
-                view.Host.ItemSize = value ? new Size(0, 0) : new Size(0, 1);
+                view.Host.ItemSize = value ? itemSize : new Size(0, 1);
             }
         }
     }

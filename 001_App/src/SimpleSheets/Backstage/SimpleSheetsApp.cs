@@ -9,7 +9,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 namespace App {
-    public sealed class MainForm : RibbonForm {
+    public sealed partial class MainForm : RibbonForm {
         public static int StartupFlagsId;
         public static int ThemeId;
         public static int ScaleId;

@@ -226,7 +226,7 @@ namespace App
 			{
 				if (IsAutoLayoutEnabled)
 				{
-					InstanceHolder1386.Invoke(InstanceHolder90.Invoke(LayoutHost), Enumerable.Count((IEnumerable<BaseDocument>)InstanceHolder025.Invoke(InstanceHolder04.Invoke(DocumentManager)), DocumentFilters.CanClose) > ConstantTable.GetConstant(9336));
+					InstanceHolder1386.Invoke(InstanceHolder90.Invoke(LayoutHost), Enumerable.Count((IEnumerable<BaseDocument>)InstanceHolder025.Invoke(InstanceHolder04.Invoke(DocumentManager)), DocumentFilters.DocumentFilters2.CanClose) > ConstantTable.GetConstant(9336));
 				}
 				InstanceHolder95.Invoke(SingletonHolder115.Invoke(k), new Size(Holder1282.Invoke(SingletonHolder140.Get(this)) / ConstantTable.GetConstant(9340), InstanceHolder7.Invoke(SingletonHolder140.Get(this)) / ConstantTable.GetConstant(9344)));
 				InstanceHolder0622.Invoke(InstanceHolder044.Invoke(SingletonHolder115.Invoke(k)), (DefaultBoolean)ConstantTable.GetConstant(9348));
@@ -248,7 +248,7 @@ namespace App
 			{
 				if (IsAutoLayoutEnabled)
 				{
-					InstanceHolder1386.Invoke(InstanceHolder90.Invoke(LayoutHost), Enumerable.Count((IEnumerable<BaseDocument>)InstanceHolder025.Invoke(InstanceHolder04.Invoke(DocumentManager)), DocumentFilters.CanFloat) > ConstantTable.GetConstant(9368));
+					InstanceHolder1386.Invoke(InstanceHolder90.Invoke(LayoutHost), Enumerable.Count((IEnumerable<BaseDocument>)InstanceHolder025.Invoke(InstanceHolder04.Invoke(DocumentManager)), DocumentFilters.DocumentFilters2.CanFloat) > ConstantTable.GetConstant(9368));
 				}
 			}
 			catch (Exception ak)

@@ -138,7 +138,7 @@ namespace App {
                         BD = BDEtor.Current;
                         JS = (BD as IJobState) ?? (BD.Control as IJobState);
                         if (JS != null) {
-                            if (JS.CanStart) {
+                            if (JS.IsFaulted) {
                                 JS.Start();
                             }
                         }

@@ -43,7 +43,7 @@ namespace App
                         if (process != null)
                         {
 
-                            while (stop == false && e.Cancel == false && process.IsModified)
+                            while (stop == false && e.Cancel == false && process.IsReady)
                             {
                                 dialogResult = FlyoutDialogs.ShowFlyoutDialog(this.MainForm, this.ApplicationName + " Message", 
                                                                    e.Document.Caption,
@@ -53,7 +53,7 @@ namespace App
                                 if (dialogResult == DialogResult.Yes)
                                 {
                                     process.Start();
-                                    e.Cancel = process.IsModified;
+                                    e.Cancel = process.IsReady;
                                 }
                                 else if (dialogResult == DialogResult.No)
                                 {

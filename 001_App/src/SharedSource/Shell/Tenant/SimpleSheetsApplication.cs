@@ -51,8 +51,8 @@ namespace App
         public event EventHandler<DocumentEventArgs> DocumentActivated2;
         public event EventHandler<DocumentEventArgs> DocumentDeactivated2;
         public event EventHandler<DocumentCancelEventArgs> documentClosing2;
-        public event EventHandler<DocumentEventArgs> DocumentActivated;
-        public event EventHandler<DocumentEventArgs> DocumentDeactivated;
+        public EventHandler<DocumentEventArgs> DocumentActivated;
+        public EventHandler<DocumentEventArgs> DocumentDeactivated;
 
         protected volatile bool isStartupReady;
         protected volatile bool isShuttingDown;

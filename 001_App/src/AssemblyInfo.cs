@@ -1,0 +1,6 @@
+using System.Reflection;
+
+[assembly: AssemblyTitle("SimpleSheets")]
+[assembly: AssemblyCompany("SimpleSheets")]
+[assembly: AssemblyProduct("SimpleSheets")]
+[assembly: AssemblyVersion("2.0.5.0")]

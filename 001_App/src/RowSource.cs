@@ -1,0 +1,83 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraSpreadsheet;
+using SimpleFramework.Classes.Settings;
+
+namespace App
+{
+    // SimpleSheets' application: the shell with the program's settings, main window and documents.
+    public class RowSource : ApplicationShell
+    {
+        private readonly AppContext context = new AppContext();
+
+        public RowSource()
+            : base(
+                EnableSplashScreen: true,
+                AppIcon: (Icon)IconResources.GetObject("AppIcon"),
+                SplashScreenImage: (Image)ImageResources.GetObject("SplashScreen"),
+                TopLeftImage: (Image)ImageResources.GetObject("AboutImage"),
+                FormAccentColor: (Color)ColorResources.GetObject("AccentColor"),
+                CompanyName: MainResources.GetString("CompanyName"),
+                ProductName: MainResources.GetString("ProductName"),
+                ProductVersion: MainResources.GetString("ProductVersion"),
+                ProductRevision: MainResources.GetString("ProductRevision"))
+        {
+            Title = MainResources.GetString("ProductName");
+            Subtitle = Title;
+            Directory.CreateDirectory(UserDataFolder);
+            context.FilePath = UserStateFile;
+            context.Load();
+        }
+
+        public override ApplicationSettings Settings
+        {
+            get { return context; }
+        }
+
+        public AppContext Context
+        {
+            get { return context; }
+        }
+
+        protected override void OnCreateMainForm()
+        {
+            ShowSplashScreen();
+            MainForm form = new MainForm(this);
+            form.Icon = AppIcon;
+            ApplicationFormSettings placement = context.ApplicationForm;
+            if (placement.Width > 0 && placement.Height > 0)
+            {
+                form.StartPosition = FormStartPosition.Manual;
+                form.Bounds = new Rectangle(placement.Left, placement.Top, placement.Width, placement.Height);
+                form.WindowState = placement.WindowState;
+            }
+            else
+            {
+                form.Size = new Size(1024, 720);
+            }
+            MainForm = form;
+            InitializeMainForm(form);
+            UpdateTitle();
+        }
+
+        // A new workbook tab, named by the shell's next default name.
+        protected override SpreadsheetControl WorkbookControl
+        {
+            get
+            {
+                ResourceIdOffset++;
+                SpreadsheetControl control = new SpreadsheetControl();
+                control.Text = NewFileName;
+                TabbedView.AddDocument(control);
+                return control;
+            }
+        }
+
+        // The documents part opens the files of the command line here.
+        protected override void ProcessCommandLine(IList<string> commandLine)
+        {
+        }
+    }
+}
