@@ -53,8 +53,6 @@ namespace App
     internal sealed class InstanceHolder1165 { internal static void Invoke(BackgroundWorker worker, bool value) { worker.WorkerSupportsCancellation = value; } }
     internal sealed class InstanceHolder1395 { internal static System.Collections.Generic.IEnumerable<Cell> Invoke(Range range) { return range.ExistingCells; } }
     internal sealed class InstanceHolder422 { internal static InputLanguage Call() { return InputLanguage.CurrentInputLanguage; } }
-    internal sealed class InstanceHolder44 { internal static object Invoke(BaseDocument document) { return document.Tag; } }
-    internal sealed class InstanceHolder7 { internal static int Invoke(Control control) { return control.Height; } }
     internal sealed class InstanceHolder75 { internal static void Invoke(RepositoryItemZoomTrackBar properties, bool value) { properties.ReadOnly = value; } }
     internal sealed class MapleHolder { internal static SpreadsheetCommand Call(SpreadsheetControl control) { return control.CreateCommand(SpreadsheetCommandId.FileSave); } }
     internal sealed class MeadowHolder { internal static BarItem Invoke(RibbonBarItems items, int index) { return items[index]; } }
@@ -74,7 +72,6 @@ namespace App
     internal sealed class Sentinel046 { internal static void Invoke(RepositoryItemZoomTrackBar properties, int value) { properties.Maximum = value; } }
     internal sealed class Sentinel091 { internal static void Invoke(SpreadsheetControl control, EventHandler handler) { control.DocumentLoaded += handler; } }
     internal sealed class SingletonHolder031 { internal static void Invoke(RepositoryItemZoomTrackBar properties, int value) { properties.ScrollThumbStyle = value; } }
-    internal sealed class SingletonHolder046 { internal static bool Call(string first, string second) { return string.Equals(first, second); } }
     internal sealed class SingletonHolder048 { internal static double Invoke(Tuple<int, double, double> statistics) { return statistics.Item3; } }
     internal sealed class SingletonHolder094 { internal static void Invoke(Control control, int height) { control.Height = height; } }
     internal sealed class SingletonHolder135 { internal static void Invoke(DockPanel panel, DockVisibility visibility) { panel.Visibility = visibility; } }

@@ -25,6 +25,7 @@ namespace DevExpress.Spreadsheet
         WorksheetCollection Worksheets { get; }
         bool LoadDocument(Stream stream, DocumentFormat format);
         bool LoadDocument(string fileName);
+        void CreateNewDocument();
         void ExportToPdf(Stream stream);
     }
 
@@ -65,6 +66,13 @@ namespace DevExpress.Spreadsheet
             worksheets.Items.Clear();
             worksheets.Items.AddRange(sheets);
             return true;
+        }
+
+        // One empty sheet.
+        public void CreateNewDocument()
+        {
+            worksheets.Items.Clear();
+            worksheets.Items.Add(new Worksheet("Sheet1"));
         }
 
         // Reads the file in the format its extension names.
