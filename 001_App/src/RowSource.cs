@@ -1,3 +1,5 @@
+using DevExpress.XtraBars.Docking2010.Views;
+using System.Linq;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -8,7 +10,7 @@ using SimpleFramework.Classes.Settings;
 namespace App
 {
     // SimpleSheets' application: the shell with the program's settings, main window and documents.
-    public class RowSource : ApplicationShell
+    public partial class RowSource : ApplicationShell
     {
         private readonly AppContext context = new AppContext();
 
@@ -62,22 +64,20 @@ namespace App
             UpdateTitle();
         }
 
-        // A new workbook tab, named by the shell's next default name.
+        // A new workbook tab (named by the shell's next default name when it loads).
         protected override SpreadsheetControl WorkbookControl
         {
             get
             {
-                ResourceIdOffset++;
-                SpreadsheetControl control = new SpreadsheetControl();
-                control.Text = NewFileName;
-                TabbedView.AddDocument(control);
-                return control;
+                BaseDocument document = GetDocument(null, true);
+                return ((SpreadsheetDocumentView)document.Control).Spreadsheet;
             }
         }
 
-        // The documents part opens the files of the command line here.
+        // A tab for each file of the command line.
         protected override void ProcessCommandLine(IList<string> commandLine)
         {
+            OpenFiles(commandLine.ToArray(), true);
         }
     }
 }

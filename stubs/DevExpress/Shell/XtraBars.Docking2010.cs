@@ -146,6 +146,23 @@ namespace DevExpress.XtraBars.Docking2010.Views
             BaseDocument document = new Tabbed.Document();
             document.Control = control;
             document.Caption = control.Text;
+            return AddDocument(document);
+        }
+
+        // A document whose control QueryControl supplies.
+        public BaseDocument AddDocument(string caption, string controlName)
+        {
+            BaseDocument document = new Tabbed.Document();
+            document.Caption = caption;
+            QueryControlEventArgs query = new QueryControlEventArgs(document);
+            if (QueryControl != null) QueryControl(this, query);
+            document.Control = query.Control;
+            return AddDocument(document);
+        }
+
+        private BaseDocument AddDocument(BaseDocument document)
+        {
+            Control control = document.Control;
             Documents.Add(document);
             if (DocumentAdded != null) DocumentAdded(this, new DocumentEventArgs(document));
             document.Page = new TabPage(document.Caption);

@@ -17,7 +17,7 @@ namespace App {
             Exception loadError = null;
             try {
                 try {
-                    spreadsheetControl.Document.LoadDocument(CommandStateHolder.CommandState);
+                    spreadsheetControl.Document.LoadDocument(FileName);
                 } catch (Exception e) {
                     loadError = e;
                     var res = FlyoutDialogs.ShowFlyoutDialog(FindForm(), ApplicationShell.ResourceManager.GetString("SpreadsheetInstanciateError"), e.Message, Holder025.FlyoutCommands);

@@ -27,6 +27,7 @@ namespace App
         public static ResourceManager ResourceManager { get { return localizedStrings; } }
         public static ResourceManager Resources { get { return ResourceManager; } }
         public static ResourceManager LocalizedResources { get { return ResourceManager; } }
+        public static ResourceManager AppTitle { get { return ResourceManager; } }
         public ResourceManager LocalizedStrings { get { return ResourceManager; } }
 
         public static string NewFileName { get { return ResourceText; } }
@@ -232,18 +233,36 @@ namespace App
         // Save, Save As, Print and Open act on the workbook documents (the documents part).
         private void OnSaveButtonClick(object sender, BackstageViewItemEventArgs e)
         {
+            SpreadsheetDocumentView view = ActiveDocumentView;
+            if (view != null)
+                view.Start();
         }
 
         private void SaveAsButton_Down(object sender, BackstageViewItemEventArgs e)
         {
+            SpreadsheetDocumentView view = ActiveDocumentView;
+            if (view != null)
+                view.Spreadsheet.CreateCommand(DevExpress.XtraSpreadsheet.Commands.SpreadsheetCommandId.FileSaveAs).Execute();
         }
 
         private void PrintButton_Down(object sender, BackstageViewItemEventArgs e)
         {
+            SpreadsheetDocumentView view = ActiveDocumentView;
+            if (view != null)
+                view.Spreadsheet.ShowPrintDialog();
         }
 
+        // Open: the files the user picks, each in a tab.
         private void OnFifthBackstageButtonClick(object sender, BackstageViewItemEventArgs e)
         {
+            SpreadsheetDocumentView view = ActiveDocumentView;
+            if (view != null)
+                view.Spreadsheet.CreateCommand(DevExpress.XtraSpreadsheet.Commands.SpreadsheetCommandId.FileOpen).Execute();
+        }
+
+        private SpreadsheetDocumentView ActiveDocumentView
+        {
+            get { return DocumentManager.View.ActiveDocument == null ? null : DocumentManager.View.ActiveDocument.Control as SpreadsheetDocumentView; }
         }
     }
 }

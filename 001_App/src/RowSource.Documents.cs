@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Docking2010.Views;
+
+namespace App
+{
+    // The workbook documents: one tab per file (or new workbook), its control a SpreadsheetDocumentView.
+    public partial class RowSource
+    {
+        private string pendingPath;
+
+        public event EventHandler SelectionChanged;
+        public event EventHandler StatusChanged;
+
+        // Editing is not granted outright: the session's status decides (0 = documents editable).
+        public bool AllowsEditing { get; set; }
+
+        public DocumentSession Session { get; } = new DocumentSession();
+
+        // A tab for each file, the already open ones activated; the last one activated when asked.
+        public List<BaseDocument> OpenFiles(string[] paths, bool activate)
+        {
+            List<BaseDocument> documents = paths.Select(path => GetDocument(path, true)).Where(document => document != null).ToList();
+            if (activate && documents.Count > 0)
+                TabbedView.Controller.Activate(documents[documents.Count - 1]);
+            return documents;
+        }
+
+        public List<BaseDocument> CreateDocuments(string[] paths, bool activate)
+        {
+            return OpenFiles(paths, activate);
+        }
+
+        // The open tab of the file, or a new one when asked; a null path gives a new workbook.
+        public BaseDocument GetDocument(string path, bool create)
+        {
+            BaseDocument document = path == null ? null : FindDocument(path, true);
+            if (document != null || !create)
+                return document;
+            pendingPath = path;
+            queryControlHandler -= OnQueryDocumentControl;
+            queryControlHandler += OnQueryDocumentControl;
+            return TabbedView.AddDocument(path == null ? string.Empty : Path.GetFileName(path), typeof(SpreadsheetDocumentView).Name);
+        }
+
+        public BaseDocument FindDocument(string path, bool activate)
+        {
+            BaseDocument document = TabbedView.Documents.FirstOrDefault(d => string.Equals(d.Tag as string, path, StringComparison.OrdinalIgnoreCase));
+            if (document != null && activate)
+                TabbedView.Controller.Activate(document);
+            return document;
+        }
+
+        public BaseDocument OpenSheet(string path, bool activate)
+        {
+            return OpenFiles(new[] { path }, activate).FirstOrDefault();
+        }
+
+        // The spreadsheet files the user picks; null when cancelled.
+        public string[] SelectFiles()
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Multiselect = true;
+                dialog.Filter = "Spreadsheet files (*.xlsx;*.xlsm;*.xltx;*.xltm;*.xls;*.xlt;*.csv)|*.xlsx;*.xlsm;*.xltx;*.xltm;*.xls;*.xlt;*.csv";
+                return dialog.ShowDialog(MainForm) == DialogResult.OK ? dialog.FileNames : null;
+            }
+        }
+
+        // The file of the active tab.
+        public string[] ActivePath()
+        {
+            string path = TabbedView.ActiveDocument == null ? null : TabbedView.ActiveDocument.Tag as string;
+            return string.IsNullOrEmpty(path) || !File.Exists(path) ? new string[0] : new[] { path };
+        }
+
+        // The tab takes its file's name; the window title follows.
+        public void UpdateDocument(BaseDocument document)
+        {
+            string path = document.Tag as string;
+            document.Caption = File.Exists(path) ? Path.GetFileName(path) : path;
+            UpdateTitle();
+        }
+
+
+        private void OnQueryDocumentControl(object sender, DevExpress.XtraBars.Docking2010.Views.QueryControlEventArgs e)
+        {
+            if (e.Control != null)
+                return;
+            e.Document.Tag = pendingPath;
+            e.Control = new SpreadsheetDocumentView(this, e.Document, AllowsEditing);
+        }
+    }
+
+    // The status the document tabs' editing follows where the program does not allow editing outright.
+    public sealed class DocumentSession
+    {
+        public int Status { get; set; }
+    }
+}
