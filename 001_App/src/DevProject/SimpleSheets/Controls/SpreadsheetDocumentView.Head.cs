@@ -38,7 +38,7 @@ namespace App
     {
         // The application the New and Open commands and the window title go through.
         // The spreadsheet the backstage's Save As, Open and Print act on.
-        internal SpreadsheetControl Spreadsheet { get { return spreadsheetControl; } }
+        public SpreadsheetControl Spreadsheet { get { return spreadsheetControl; } }
 
         private Head ApplicationHead { get { return new Head(Controller); } }
 
