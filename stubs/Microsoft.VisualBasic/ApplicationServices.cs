@@ -123,9 +123,9 @@ namespace Microsoft.VisualBasic.ApplicationServices
             }
         }
 
-        private static string InstanceFile(string extension)
+        private string InstanceFile(string extension)
         {
-            string name = Assembly.GetEntryAssembly().GetName().Name + "." + Environment.UserName + extension;
+            string name = (Assembly.GetEntryAssembly() ?? GetType().Assembly).GetName().Name + "." + Environment.UserName + extension;
             return Path.Combine(Path.GetTempPath(), name);
         }
 
@@ -150,7 +150,7 @@ namespace Microsoft.VisualBasic.ApplicationServices
         }
 
         // The first instance may still be starting: retry for about 2.5 seconds.
-        private static void SendToFirstInstance(string[] commandLine)
+        private void SendToFirstInstance(string[] commandLine)
         {
             for (int attempt = 0; attempt < 25; attempt++)
             {
