@@ -203,8 +203,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
     public class DocumentGroupProperties
     {
         private readonly TabbedView view;
-        private readonly Size itemSize;
-        internal DocumentGroupProperties(TabbedView view) { this.view = view; itemSize = view.Host.ItemSize; }
+        internal DocumentGroupProperties(TabbedView view) { this.view = view; }
         // Tabs hidden: the TabControl shows only the pages.
         public bool ShowTabHeader
         {
@@ -212,7 +211,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
             set
             {
                 view.Host.SizeMode = value ? TabSizeMode.Normal : TabSizeMode.Fixed;
-                view.Host.ItemSize = value ? itemSize : new Size(0, 1);
+                view.Host.ItemSize = new Size(0, value ? view.Host.Font.Height + 8 : 1);
             }
         }
     }

@@ -69,7 +69,7 @@ namespace DevExpress.XtraSplashScreen
             form.BackgroundImage = image;
             splashForm = form;
             form.Show();
-            form.Update();
+            Application.DoEvents();
         }
 
         public static void CloseForm(bool throwExceptionIfAlreadyClosed)
@@ -80,9 +80,22 @@ namespace DevExpress.XtraSplashScreen
                     throw new InvalidOperationException("Splash form has already been closed.");
                 return;
             }
-            splashForm.Close();
-            splashForm.Dispose();
+            // Stays on top of the window that has just appeared, fades out over a second, then closes.
+            Form form = splashForm;
             splashForm = null;
+            form.BringToFront();
+            Timer fade = new Timer();
+            fade.Interval = 50;
+            fade.Tick += (sender, e) =>
+            {
+                form.Opacity -= 0.05;
+                if (form.Opacity > 0.01)
+                    return;
+                fade.Dispose();
+                form.Close();
+                form.Dispose();
+            };
+            fade.Start();
         }
     }
 }
