@@ -49,6 +49,7 @@ namespace Microsoft.VisualBasic.ApplicationServices
         private ReadOnlyCollection<string> commandLineArgs = new ReadOnlyCollection<string>(new string[0]);
         private FileStream instanceLock;
         private TcpListener instanceListener;
+        private SynchronizationContext uiThread;
 
         public event StartupNextInstanceEventHandler StartupNextInstance;
 
@@ -179,14 +180,17 @@ namespace Microsoft.VisualBasic.ApplicationServices
             throw new CantStartSingleInstanceException();
         }
 
+        // On the UI thread, when the main form loads. Later starts are raised through the UI thread's context rather
+        // than MainForm.BeginInvoke, so that they still arrive after the main form closed under AfterAllFormsClose.
         private void StartListening(object sender, EventArgs e)
         {
+            uiThread = SynchronizationContext.Current;
             Thread listener = new Thread(Listen);
             listener.IsBackground = true;
             listener.Start();
         }
 
-        // Runs on a background thread until Run stops the listener.
+        // Runs on a background thread until Run stops the listener (Accept then throws one of the three exceptions).
         private void Listen()
         {
             try
@@ -203,7 +207,7 @@ namespace Microsoft.VisualBasic.ApplicationServices
                             {
                                 arguments[i] = reader.ReadString();
                             }
-                            MainForm.BeginInvoke(new Action<string[]>(RaiseStartupNextInstance), new object[] { arguments });
+                            uiThread.Post(RaiseStartupNextInstance, arguments);
                         }
                         catch (IOException)
                         {
@@ -217,11 +221,11 @@ namespace Microsoft.VisualBasic.ApplicationServices
         }
 
         // On the UI thread.
-        private void RaiseStartupNextInstance(string[] arguments)
+        private void RaiseStartupNextInstance(object arguments)
         {
-            StartupNextInstanceEventArgs e = new StartupNextInstanceEventArgs(new ReadOnlyCollection<string>(arguments), true);
+            StartupNextInstanceEventArgs e = new StartupNextInstanceEventArgs(new ReadOnlyCollection<string>((string[])arguments), true);
             StartupNextInstance?.Invoke(this, e);
-            if (e.BringToForeground && MainForm != null)
+            if (e.BringToForeground && MainForm != null && !MainForm.IsDisposed)
             {
                 if (MainForm.WindowState == FormWindowState.Minimized)
                 {
