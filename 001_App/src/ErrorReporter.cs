@@ -116,7 +116,7 @@ namespace App
 		internal static void LogError6Args(Exception e, params object[] values) { Record(e, values); }
 		internal static void LogError4Args(Exception e, params object[] values) { Record(e, values); }
 	}
-	internal sealed class ExportRequest : EventArgs
+	public sealed class ExportRequest : EventArgs
 	{
 		public Exception Exception { get; set; }
 		public bool Handled { get; set; }
