@@ -108,7 +108,7 @@ namespace DevExpress.XtraBars.Ribbon
             this.header.WrapContents = false;
             this.body.Dock = DockStyle.Fill;
             this.body.WrapContents = false;
-            this.body.BackColor = SystemColors.Window;
+            this.body.BackColor = SystemColors.ControlLightLight;
             this.Controls.Add(this.body);
             this.Controls.Add(this.header);
         }
@@ -363,6 +363,9 @@ namespace DevExpress.XtraBars.Ribbon
                 pageHeader.Text = page.Text;
                 pageHeader.Tag = page;
                 pageHeader.AutoCheck = false;
+                pageHeader.FlatStyle = FlatStyle.Flat;
+                pageHeader.FlatAppearance.BorderSize = 0;
+                pageHeader.FlatAppearance.CheckedBackColor = SystemColors.ControlLightLight;
                 pageHeader.Checked = page == selected;
                 pageHeader.Click += delegate { this.SelectedPage = shownPage; };
                 this.header.Controls.Add(pageHeader);
@@ -394,7 +397,6 @@ namespace DevExpress.XtraBars.Ribbon
         private Control CreateGroupControl(RibbonControl owner, RibbonPageGroup group, Font captionFont)
         {
             FlowLayoutPanel links = new FlowLayoutPanel();
-            links.AutoSize = true;
             links.WrapContents = false;
             links.Location = new Point(0, 0);
             foreach (BarItemLink link in group.ItemLinks)
@@ -411,10 +413,12 @@ namespace DevExpress.XtraBars.Ribbon
             panel.Controls.Add(links);
             panel.Controls.Add(caption);
             Size linksSize = links.GetPreferredSize(Size.Empty);
+            links.Size = linksSize;
             Size captionSize = caption.GetPreferredSize(Size.Empty);
             int height = Math.Max(this.Height - this.header.Height - 8, linksSize.Height + captionSize.Height + 4);
             panel.Size = new Size(Math.Max(linksSize.Width, captionSize.Width) + 8, height);
             caption.Location = new Point((panel.Width - captionSize.Width) / 2, height - captionSize.Height - 4);
+            caption.BringToFront();
             return panel;
         }
 
