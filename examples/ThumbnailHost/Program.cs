@@ -32,10 +32,8 @@ namespace ThumbnailHost
             WTS_ALPHATYPE alpha;
             using (file)
             {
-                ThumbnailProvider provider = new ThumbnailProvider();
-                ((IInitializeWithStream)provider).Initialize(new ComStream(file), STGM.READ);
-                Console.WriteLine("Initialize: handed " + args[0] + " (" + file.Length + " bytes) to SimpleSheets.ThumbnailProvider");
-                ((IThumbnailProvider)provider).GetThumbnail(size, out hbitmap, out alpha);
+                Console.WriteLine("Initialize: handing " + args[0] + " (" + file.Length + " bytes) to SimpleSheets.ThumbnailProvider");
+                hbitmap = GetThumbnail(file, size, out alpha);
             }
             if (hbitmap == IntPtr.Zero)
             {
@@ -48,6 +46,14 @@ namespace ThumbnailHost
                 Console.WriteLine("GetThumbnail(" + size + "): " + bitmap.Width + "x" + bitmap.Height + " bitmap (alpha " + alpha + "), saved to " + args[2]);
             }
             return 0;
+        }
+
+        internal static IntPtr GetThumbnail(Stream file, uint size, out WTS_ALPHATYPE alpha)
+        {
+            ThumbnailProvider provider = new ThumbnailProvider();
+            ((IInitializeWithStream)provider).Initialize(new ComStream(file), STGM.READ);
+            ((IThumbnailProvider)provider).GetThumbnail(size, out IntPtr hbitmap, out alpha);
+            return hbitmap;
         }
     }
 }
