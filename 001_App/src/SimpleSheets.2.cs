@@ -75,7 +75,7 @@ namespace App
               key = this.Serialize();
               buffer = DefaultHolder036.GetBytes((int) this.Flags);
               BufferWriter.Copy(buffer, key, ConstantTable.GetConstant(33704));
-              result = DataDecoder.GetMode(this.EncryptionKey) == ConstantTable.GetConstant(33708) ? DataDecoder.DecodeExtended(key, this.Salt, ConstantTable.GetConstant(33712), ConstantTable.GetConstant(33716) != 0) : DataDecoder.Decode(key, this.Salt);
+              result = DataDecoder.GetMode(this.EncryptionKey) == ConstantTable.GetConstant(33708) ? DataDecoder.DecodeExtended(key, this.Salt, ConstantTable.GetConstant(33712), ConstantTable.GetConstant(33716) != 0) : DataDecoder.DecodeText(key, this.Salt);
               return result;
             }
           }

@@ -5,5 +5,6 @@ namespace App
         Idle = 0,
         Running = 1,
         Finished = 2,
+        None = 3,
     }
 }

@@ -37,6 +37,8 @@ namespace App
         Second ,
         Third ,
         Fourth ,
+        File = First,
+        Registry = Second,
     }
     internal sealed class AssemblyInfoHolder
     {

@@ -25,7 +25,7 @@ namespace App
 				try
 				{
 					this.logLevel = (EntryType)ConstantTable.GetConstant(31828);
-					if (!this.IsInitialized())
+					if (!this.IsInitialized)
 					{
 						this.logLevel = (EntryType)((int)this.logLevel | ConstantTable.GetConstant(31832));
 						result = this.logLevel;

@@ -1,5 +1,5 @@
 namespace App {
-    internal sealed class SettingsStore {
+    internal sealed partial class SettingsStore {
         internal BinaryRecordWriter Backend;
         internal System.Collections.Hashtable Values;
         bool loaded;
