@@ -68,7 +68,7 @@ namespace App
         private string data;
         private JobStatus edition;
         private StatusKind status;
-        private EntryType logLevel;
+        private EntryType logLevel = EntryType.NotLicensed;
         internal readonly Hashtable ErrorLog = new Hashtable();
         private string licenseCode;
 
@@ -91,8 +91,6 @@ namespace App
         private NamedWaitHandle namedHandle;
         private PollTimer checkTimer;
         private PollTimer limitTimer;
-        private DateTime referenceDate;
-        private DateTime lastRunDate;
         private int limit;
         private bool locked;
 
@@ -164,6 +162,8 @@ namespace App
         internal bool LimitSize { get { return ExtraData != null && ExtraData.Length > 0; } }
         internal int SizeUsed { get { return ExtraData == null ? 0 : ExtraData.Length; } }
         internal int ElapsedCount { get { return (int)(DateTime.Now - referenceDate).TotalMinutes; } }
+        private DateTime referenceDate { get { return StartDate; } }
+        private ref DateTime lastRunDate { get { return ref CheckDate; } }
         private int maxRuns { get { return RunLimit; } }
         private int maxDays { get { return DayLimit; } }
         private int maxUsage { get { return UseLimit; } }
@@ -399,8 +399,6 @@ namespace App
         private void LoadState()
         {
             EnsureLoaded();
-            referenceDate = StartDate;
-            lastRunDate = CheckDate;
         }
 
         private bool IsSessionActive()
