@@ -47,7 +47,7 @@ namespace App
 						writer = InstanceHolder22.CreateWriter(BaseDirectory);
 						try
 						{
-							InstanceHolder091.Write(writer, ProductId);
+							InstanceHolder091.Write(writer, LicenseCode);
 							result = ConstantTable.GetConstant(34780) != 0;
 						}
 						finally
@@ -72,7 +72,7 @@ namespace App
 									openedKey = key;
 									try
 									{
-										bytes = Holder022.GetBytes(InstanceHolder0132.GetEncoding(), ProductId);
+										bytes = Holder022.GetBytes(InstanceHolder0132.GetEncoding(), LicenseCode);
 										Holder1022.SetValue(key, valueName, bytes);
 										result = ConstantTable.GetConstant(34792) != 0;
 										InstanceHolder056.Set(ErrorLog, (EntryType)ConstantTable.GetConstant(34796), InstanceHolder21.SharedObject);
