@@ -94,6 +94,19 @@ namespace SimpleSheets.Tests
         }
 
         [Fact]
+        public void KeyBlobParsesAndSerialisesBackToTheSameBytes()
+        {
+            using (var rsa = new System.Security.Cryptography.RSACryptoServiceProvider(1024))
+            {
+                DataBlock block = DataBlock.ParseAt(rsa.ExportCspBlob(true), 0);
+                Assert.Equal(rsa.ExportParameters(true).Modulus, block.Key.GetBytes());
+                byte[] bytes = block.Serialize();
+                Assert.Equal(bytes, DataBlock.Parse(bytes).Serialize());
+                Assert.Throws<FormatException>(() => DataBlock.ParseAt(new byte[40], 0));
+            }
+        }
+
+        [Fact]
         public void MalformedLicenceTextIsRejected()
         {
             Assert.False(BinaryRecordWriter.ValidateLicense(null));

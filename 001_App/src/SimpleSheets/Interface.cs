@@ -69,7 +69,7 @@ namespace App
             }
         }
 
-        internal DataBlock(KeyEntry key, KeyEntry first, KeyEntry iv, KeyEntry second, KeyEntry third, KeyEntry fourth, KeyEntry fifth, KeyEntry sixth)
+        internal DataBlock(KeyEntry key, KeyEntry iv, KeyEntry first, KeyEntry second, KeyEntry third, KeyEntry fourth, KeyEntry fifth, KeyEntry sixth)
             : base(ConstantTable.GetConstant(39168) != 0, key, iv)
         {
             this.first = first;
