@@ -25,7 +25,6 @@ namespace App
 	internal sealed class BronzeCarrier { internal static BaseDocument Invoke(IEnumerator<BaseDocument> enumerator) { return enumerator.Current; } }
 	internal sealed class CedarHolder { internal static Type Invoke(Control control) { return control.GetType(); } }
 	internal sealed class ChannelHandler { internal static bool Invoke(DocumentProperties properties) { return properties.HideTab; } }
-	internal sealed class ChannelJournal { internal static int Invoke(Version version) { return version.Minor; } }
 	internal sealed class ConstantHolder12 { internal static void Invoke(RibbonControl ribbon, DefaultBoolean value) { ribbon.ShowMoreCommandsButton = value; } }
 	internal sealed class ConstantHolder20
 	{
@@ -33,7 +32,6 @@ namespace App
 		internal static void Invoke(BackstageViewItem item, bool value) { item.Enabled = value; }
 	}
 	internal sealed class ConstantHolder40 { internal static void Invoke(DocumentProperties properties, DefaultBoolean value) { properties.AllowPin = value; } }
-	internal sealed class ConstantHolder70 { internal static string Invoke(string first, string second, string third) { return string.Concat(first, second, third); } }
 	internal sealed class ControlAssigner { internal static void Invoke(QueryControlEventArgs e, Control control) { e.Control = control; } }
 	internal sealed class ControlVisibilitySetter { internal static void Invoke(Control control, bool visible) { control.Visible = visible; } }
 	internal sealed class CountReader { internal static int Call(BaseDocumentCollection documents) { return documents.Count; } }
@@ -47,7 +45,6 @@ namespace App
 	internal sealed class FolderPathCombiner { internal static string Invoke(string first, string second, string third) { return Path.Combine(first, second, third); } }
 	internal sealed class FormRibbonAccess { internal static RibbonControl Invoke(RibbonForm form) { return form.Ribbon; } }
 	internal sealed class GinkgoCarrier { internal static void Invoke(RibbonControl ribbon, ShowPageHeadersMode value) { ribbon.ShowPageHeadersMode = value; } }
-	internal sealed class GypsumCarrier { internal static int Invoke(Version version) { return version.Build; } }
 	internal sealed class HarborHolder { internal static bool Invoke(BaseDocument document) { return document.IsVisible; } }
 	internal sealed class Holder0132 { internal static void Invoke(IMessageFilter filter) { Application.AddMessageFilter(filter); } }
 	internal sealed class Holder032 { internal static string Invoke() { return Application.CompanyName; } }
@@ -92,7 +89,6 @@ namespace App
 	internal sealed class InstanceHolder090 { internal static void Invoke(ApplicationFormSettings settings, int left) { settings.Left = left; } }
 	internal sealed class InstanceHolder0903 { internal static void Invoke(RibbonControl ribbon, RibbonControl child) { ribbon.MergeRibbon(child); } }
 	internal sealed class InstanceHolder0913 { internal static IWorkspace Invoke(WorkspaceEventArgs e) { return e.Workspace; } }
-	internal sealed class InstanceHolder0942 { internal static string Invoke() { return Environment.UserName; } }
 	internal sealed class InstanceHolder0943 { internal static int Invoke(Control control) { return control.Left; } }
 	internal sealed class InstanceHolder098 { internal static string Invoke(IWorkspace workspace) { return workspace.Name; } }
 	internal sealed class InstanceHolder100 { internal static void Call(bool throwExceptionIfAlreadyClosed) { SplashScreenManager.CloseForm(throwExceptionIfAlreadyClosed); } }
@@ -108,7 +104,6 @@ namespace App
 	}
 	internal sealed class InstanceHolder1216 { internal static DefaultBoolean Invoke(WorkspaceManager workspaceManager) { return workspaceManager.SaveTargetControlSettings; } }
 	internal sealed class InstanceHolder129 { internal static void Invoke(WindowsFormsApplicationBase application, bool value) { application.EnableVisualStyles = value; } }
-	internal sealed class InstanceHolder135 { internal static bool Call(string first, string second) { return string.Equals(first, second); } }
 	internal sealed class InstanceHolder1382 { internal static int Invoke(Control control) { return control.Top; } }
 	internal sealed class InstanceHolder1386
 	{
@@ -157,7 +152,6 @@ namespace App
 	internal sealed class MajorVersionReader { internal static int Invoke(Version version) { return version.Major; } }
 	internal sealed class MetricCodec { internal static void Invoke(RibbonControl ribbon, bool value) { ribbon.AllowMinimizeRibbon = value; } }
 	internal sealed class MetricInvoker { internal static void Invoke(RibbonControl ribbon, RibbonMdiMergeStyle value) { ribbon.MdiMergeStyle = value; } }
-	internal sealed class MicaCarrier { internal static string Invoke(string first, string second) { return Path.Combine(first, second); } }
 	internal sealed class PyriteCarrier { internal static Color Call(ref Color? value) { return value.Value; } }
 	internal sealed class RequestCache { internal static Color Invoke(UserLookAndFeel lookAndFeel) { return lookAndFeel.SkinMaskColor2; } }
 	internal sealed class RequestRouter { internal static void Invoke(RibbonControl ribbon, bool value) { ribbon.AutoSizeItems = value; } }
@@ -171,7 +165,6 @@ namespace App
 	internal sealed class SelfHolder09 { internal static void Invoke(RibbonControl ribbon, bool value) { ribbon.AllowKeyTips = value; } }
 	internal sealed class SelfHolder104 { internal static FormWindowState Invoke(Form form) { return form.WindowState; } }
 	internal sealed class SelfHolder113 { internal static void Invoke(ApplicationFormSettings settings, FormWindowState state) { settings.WindowState = state; } }
-	internal sealed class Sentinel016 { internal static string Invoke(string value) { return value.ToLowerInvariant(); } }
 	internal sealed class Sentinel034 { internal static bool Call(string value) { return string.IsNullOrWhiteSpace(value); } }
 	internal sealed class Sentinel093 { internal static void Invoke() { SkinManager.EnableFormSkins(); } }
 	internal sealed class Sentinel099 { internal static string Invoke() { return Application.ProductName; } }
@@ -203,5 +196,4 @@ namespace App
 		internal static void Call(BackstageViewItem item, string caption) { item.Caption = caption; }
 		internal static void Invoke(BackstageViewItem item, string caption) { item.Caption = caption; }
 	}
-	internal sealed class WillowHolder { internal static Version Invoke(AssemblyName name) { return name.Version; } }
 }
