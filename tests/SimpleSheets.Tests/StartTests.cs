@@ -26,6 +26,13 @@ namespace SimpleSheets.Tests
             Assert.True(condition());
         }
 
+        // The main window has loaded: its first workbook tab is there.
+        private static bool Loaded(RowSource application)
+        {
+            Form form = application.MainForm;
+            return form != null && form.IsHandleCreated && OnForm(form, () => application.TabbedView.Documents.Count == 1);
+        }
+
         private static T OnForm<T>(Form form, Func<T> read)
         {
             return (T)form.Invoke(read);
@@ -36,7 +43,7 @@ namespace SimpleSheets.Tests
         {
             RowSource application = new RowSource();
             Thread thread = Start(application);
-            WaitFor(() => application.MainForm != null && application.MainForm.IsHandleCreated && application.MainForm.Visible);
+            WaitFor(() => Loaded(application));
             MainForm form = (MainForm)application.MainForm;
             Assert.Equal(new[] { "New", "Open", "Save", "Save As", "Print", "Close", "Exit" },
                 OnForm(form, () => form.Backstage.Items.Select(item => item.Caption).ToArray()));
@@ -59,7 +66,7 @@ namespace SimpleSheets.Tests
             // Subscribed after the shell's own OnStartupNextInstance: reached only when that one has run through.
             first.StartupNextInstance += (sender, e) => handedOver.Add(string.Join(" ", e.CommandLine));
             Thread thread = Start(first);
-            WaitFor(() => first.MainForm != null && first.MainForm.IsHandleCreated && first.MainForm.Visible);
+            WaitFor(() => Loaded(first));
 
             string exe = Path.Combine(Path.GetDirectoryName(typeof(RowSource).Assembly.Location), "SimpleSheets.exe");
             using (System.Diagnostics.Process second = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" Book.xlsx Other.csv") { UseShellExecute = false }))
