@@ -13,7 +13,9 @@ namespace SimpleSheets.Tests
     {
         private static Thread Start(RowSource application, params string[] args)
         {
+            // A background thread: a failed test does not keep the test run (and the single-instance lock) alive.
             Thread thread = new Thread(() => application.Run(args));
+            thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             return thread;
