@@ -5,6 +5,8 @@ cd "$(dirname "$0")/.."
 dotnet build SimpleSheets.sln -nologo -v q -clp:ErrorsOnly || exit 1
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 out=$(mktemp)
+# A temp folder of this run's own: the program's single-instance lock lives there, so runs side by side don't meet.
+export TMPDIR=$(mktemp -d)
 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
   tests/SimpleSheets.Tests/bin/Debug/net48/SimpleSheets.Tests.dll -noshadow -parallel none 2>&1 | tee "$out"
 status=$?
