@@ -5,6 +5,7 @@ namespace App
 {
 	// The program's settings: ApplicationSettings saved to the program's settings file.
 	[Serializable]
+	[System.Xml.Serialization.XmlRoot("Settings")]
 	public class AppContext : ApplicationSettings
 	{
 	}

@@ -49,7 +49,7 @@ namespace Microsoft.VisualBasic.ApplicationServices
         private ReadOnlyCollection<string> commandLineArgs = new ReadOnlyCollection<string>(new string[0]);
         private FileStream instanceLock;
         private TcpListener instanceListener;
-        private SynchronizationContext uiThread;
+        private Control uiThread;
 
         public event StartupNextInstanceEventHandler StartupNextInstance;
 
@@ -180,11 +180,13 @@ namespace Microsoft.VisualBasic.ApplicationServices
             throw new CantStartSingleInstanceException();
         }
 
-        // On the UI thread, when the main form loads. Later starts are raised through the UI thread's context rather
-        // than MainForm.BeginInvoke, so that they still arrive after the main form closed under AfterAllFormsClose.
+        // On the UI thread, when the main form loads. Later starts are raised through a control of the UI thread's own
+        // rather than MainForm.BeginInvoke, so that they still arrive after the main form closed under AfterAllFormsClose
+        // (Mono's WindowsFormsSynchronizationContext posts to the first UI thread of the process, whichever that is).
         private void StartListening(object sender, EventArgs e)
         {
-            uiThread = SynchronizationContext.Current;
+            uiThread = new Control();
+            uiThread.CreateControl();
             Thread listener = new Thread(Listen);
             listener.IsBackground = true;
             listener.Start();
@@ -207,7 +209,7 @@ namespace Microsoft.VisualBasic.ApplicationServices
                             {
                                 arguments[i] = reader.ReadString();
                             }
-                            uiThread.Post(RaiseStartupNextInstance, arguments);
+                            uiThread.BeginInvoke(new Action<object>(RaiseStartupNextInstance), new object[] { arguments });
                         }
                         catch (IOException)
                         {
