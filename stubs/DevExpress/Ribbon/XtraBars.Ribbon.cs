@@ -78,7 +78,8 @@ namespace DevExpress.XtraBars.Ribbon
         Office2013,
         MacOffice,
         TabletOffice,
-        OfficeUniversal
+        OfficeUniversal,
+        Office2019
     }
 
     // The ribbon: the application (File) button and the page headers in a row, below them the selected page's groups

@@ -9,6 +9,7 @@ namespace DevExpress.Utils
     {
         string Name { get; }
         string Path { get; }
+        object Source { get; }
     }
 
     public class WorkspaceEventArgs : EventArgs
