@@ -43,6 +43,10 @@ namespace DevExpress.Utils
 
         public event EventHandler Changed;
 
+        public TextOptions TextOptions { get; } = new TextOptions();
+
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+
         public static Font DefaultFont
         {
             get { return defaultFont; }

@@ -50,6 +50,28 @@ namespace DevExpress.XtraLayout
         Custom = 1
     }
 
+    // How the texts of a group's items line up.
+    public enum TextAlignModeGroup
+    {
+        UseParentOptions = 0,
+        AlignLocal = 1,
+        AlignWithChildren = 2,
+        AutoSize = 3,
+        CustomSize = 4
+    }
+
+    public enum TextAlignModeItem
+    {
+        UseParentOptions = 0,
+        AutoSize = 1,
+        CustomSize = 2
+    }
+
+    public class OptionsItemText
+    {
+        public TextAlignModeGroup TextAlignMode { get; set; }
+    }
+
     public abstract class BaseLayoutItem
     {
         protected BaseLayoutItem()
@@ -60,6 +82,7 @@ namespace DevExpress.XtraLayout
 
         public string Text { get; set; }
         public bool TextVisible { get; set; }
+        public bool AllowHotTrack { get; set; }
         public Utils.Padding Padding { get; set; }
         public Utils.Padding Spacing { get; set; }
         public LayoutControlGroup Parent { get; internal set; }
@@ -87,6 +110,9 @@ namespace DevExpress.XtraLayout
         }
 
         public Locations TextLocation { get; set; }
+        public TextAlignModeItem TextAlignMode { get; set; }
+        public bool AllowHtmlStringInCaption { get; set; }
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public ContentAlignment ControlAlignment { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public Size MinSize { get; set; }
@@ -179,7 +205,7 @@ namespace DevExpress.XtraLayout
         }
 
         // Places the control inside the item's bounds.
-        internal void Arrange(Font font)
+        internal virtual void Arrange(Font font)
         {
             Rectangle inner = this.Bounds;
             inner = new Rectangle(inner.X + this.Spacing.Left + this.Padding.Left, inner.Y + this.Spacing.Top + this.Padding.Top,
@@ -249,6 +275,47 @@ namespace DevExpress.XtraLayout
         }
     }
 
+    // A text on its own.
+    public class SimpleLabelItem : LayoutControlItem
+    {
+    }
+
+    // A group placed as one item of its parent group.
+    internal sealed class GroupItem : LayoutControlItem
+    {
+        public GroupItem(LayoutControlGroup group)
+        {
+            this.Group = group;
+            this.TextVisible = false;
+            this.Padding = new Utils.Padding(0);
+        }
+
+        public LayoutControlGroup Group { get; private set; }
+
+        internal override int GetControlMinWidth()
+        {
+            return this.Group.GetMinWidth();
+        }
+
+        internal override int GetControlHeight(int width)
+        {
+            return this.Group.GetHeight(width);
+        }
+
+        internal override void Arrange(Font font)
+        {
+            this.Group.Arrange(this.Bounds);
+        }
+
+        internal override void Paint(Graphics graphics, Font font, Color color)
+        {
+            foreach (LayoutControlItem item in this.Group.Items)
+            {
+                item.Paint(graphics, font, color);
+            }
+        }
+    }
+
     // Items in rows: each AddItem() starts a new row; an item inserted Left/Right of another joins its row.
     public class LayoutControlGroup : BaseLayoutItem
     {
@@ -263,7 +330,41 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get; set; }
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
 
-        public LayoutControl Owner { get; internal set; }
+        private LayoutControl owner;
+
+        // Setting the owner hands it the controls of every item, nested groups included.
+        public LayoutControl Owner
+        {
+            get { return this.owner; }
+            internal set
+            {
+                this.owner = value;
+                foreach (LayoutControlItem item in this.Items)
+                {
+                    GroupItem groupItem = item as GroupItem;
+                    if (groupItem != null)
+                    {
+                        groupItem.Group.Owner = value;
+                    }
+                    else if (value != null && item.Control != null)
+                    {
+                        value.Controls.Add(item.Control);
+                    }
+                }
+            }
+        }
+
+        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+
+        // The size the group's items take at its present width.
+        public Size Size
+        {
+            get
+            {
+                int width = Math.Max(this.GetMinWidth(), this.Bounds.Width);
+                return new Size(width, this.GetHeight(width));
+            }
+        }
 
         // The smallest size that shows every item (its heights taken at the width the layout has now).
         public Size MinSize
@@ -309,11 +410,68 @@ namespace DevExpress.XtraLayout
             return item;
         }
 
+        public LayoutControlGroup AddGroup()
+        {
+            LayoutControlGroup group = new LayoutControlGroup();
+            this.AddItem(group);
+            return group;
+        }
+
+        // A group goes in as one item of its own row.
+        public BaseLayoutItem AddItem(BaseLayoutItem item)
+        {
+            LayoutControlItem controlItem = item as LayoutControlItem;
+            if (controlItem != null)
+            {
+                return this.AddItem(controlItem);
+            }
+            LayoutControlGroup group = (LayoutControlGroup)item;
+            group.Parent = this;
+            group.Owner = this.Owner;
+            this.AddItem(new GroupItem(group));
+            return group;
+        }
+
+        // A new item (or group) beside, above or below another.
+        public BaseLayoutItem AddItem(BaseLayoutItem newItem, BaseLayoutItem baseItem, InsertType insertType)
+        {
+            LayoutControlItem item = newItem as LayoutControlItem;
+            LayoutControlGroup group = newItem as LayoutControlGroup;
+            if (group != null)
+            {
+                group.Parent = this;
+                group.Owner = this.Owner;
+                item = new GroupItem(group);
+            }
+            this.Insert(item, baseItem, insertType);
+            return newItem;
+        }
+
+        private LayoutControlItem Find(BaseLayoutItem baseItem)
+        {
+            foreach (LayoutControlItem item in this.Items)
+            {
+                GroupItem groupItem = item as GroupItem;
+                if (item == baseItem || (groupItem != null && groupItem.Group == baseItem))
+                {
+                    return item;
+                }
+            }
+            return null;
+        }
+
         public LayoutControlItem AddItem(BaseLayoutItem baseItem, InsertType insertType)
         {
             LayoutControlItem item = new LayoutControlItem();
+            this.Insert(item, baseItem, insertType);
+            return item;
+        }
+
+        private void Insert(LayoutControlItem item, BaseLayoutItem baseItem, InsertType insertType)
+        {
             item.Parent = this;
-            int rowIndex = this.rows.FindIndex(r => r.Contains(baseItem as LayoutControlItem));
+            LayoutControlItem found = this.Find(baseItem);
+            int rowIndex = this.rows.FindIndex(r => r.Contains(found));
             if (rowIndex < 0)
             {
                 this.rows.Add(new List<LayoutControlItem> { item });
@@ -321,7 +479,7 @@ namespace DevExpress.XtraLayout
             else if (insertType == InsertType.Left || insertType == InsertType.Right)
             {
                 List<LayoutControlItem> row = this.rows[rowIndex];
-                int index = row.IndexOf((LayoutControlItem)baseItem);
+                int index = row.IndexOf(found);
                 row.Insert(insertType == InsertType.Right ? index + 1 : index, item);
             }
             else
@@ -329,7 +487,6 @@ namespace DevExpress.XtraLayout
                 this.rows.Insert(insertType == InsertType.Bottom ? rowIndex + 1 : rowIndex, new List<LayoutControlItem> { item });
             }
             this.Changed(item);
-            return item;
         }
 
         private void Changed(LayoutControlItem item)
@@ -461,6 +618,10 @@ namespace DevExpress.XtraLayout
 
         public event EventHandler LayoutUpdate;
 
+        public event EventHandler Updated;
+
+        public bool AllowCustomization { get; set; }
+
         public LayoutControlGroup Root
         {
             get { return this.root; }
@@ -478,6 +639,27 @@ namespace DevExpress.XtraLayout
             return this.root.AddItem(item);
         }
 
+        public BaseLayoutItem AddItem(BaseLayoutItem item)
+        {
+            return this.root.AddItem(item);
+        }
+
+        public LayoutControlGroup AddGroup()
+        {
+            return this.root.AddGroup();
+        }
+
+        public void BeginUpdate()
+        {
+            this.SuspendLayout();
+        }
+
+        public void EndUpdate()
+        {
+            this.ResumeLayout();
+            this.PerformLayout();
+        }
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
@@ -491,6 +673,11 @@ namespace DevExpress.XtraLayout
                 try
                 {
                     EventHandler handler = this.LayoutUpdate;
+                    if (handler != null)
+                    {
+                        handler(this, EventArgs.Empty);
+                    }
+                    handler = this.Updated;
                     if (handler != null)
                     {
                         handler(this, EventArgs.Empty);
