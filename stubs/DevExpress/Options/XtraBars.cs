@@ -163,7 +163,7 @@ namespace DevExpress.XtraBars.Helpers
     {
         private static readonly string[][] skinGroups =
         {
-            new[] { "Standard Skins", "Office 2019 Colorful", "Office 2019 Black", "Office 2019 White", "The Bezier", "Basic", "DevExpress Style", "DevExpress Dark Style" },
+            new[] { "Standard Skins", "Office 2019 Colorful", "Office 2019 Black", "Office 2019 White", "Office 2019 Dark Gray", "The Bezier", "Basic", "DevExpress Style", "DevExpress Dark Style" },
             new[] { "Classic Skins", "Visual Studio 2013 Blue", "Visual Studio 2013 Dark", "Office 2016 Colorful", "Office 2016 Dark" }
         };
 
