@@ -16,6 +16,8 @@ namespace DevExpress.XtraEditors
     {
         private static TouchUIMode touchUIMode = TouchUIMode.False;
 
+        public static Font DefaultFont { get; set; }
+
         public static TouchUIMode TouchUIMode
         {
             get { return touchUIMode; }
