@@ -4,3 +4,4 @@ using System.Reflection;
 [assembly: AssemblyCompany("SimpleSheets")]
 [assembly: AssemblyProduct("SimpleSheets")]
 [assembly: AssemblyVersion("2.0.5.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("SimpleSheets.Tests")]

@@ -8,7 +8,7 @@ using SimpleFramework.Classes.Settings;
 namespace App
 {
     // SimpleSheets' application: the shell with the program's settings, main window and documents.
-    public class RowSource : ApplicationShell
+    public partial class RowSource : ApplicationShell
     {
         private readonly AppContext context = new AppContext();
 
@@ -29,6 +29,7 @@ namespace App
             Directory.CreateDirectory(UserDataFolder);
             context.FilePath = UserStateFile;
             context.Load();
+            InitializeOptions();
         }
 
         public override ApplicationSettings Settings
@@ -59,6 +60,7 @@ namespace App
             }
             MainForm = form;
             InitializeMainForm(form);
+            InitializeOptionsPages(form);
             UpdateTitle();
         }
 

@@ -162,6 +162,9 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         // The control the application button opens: a BackstageViewControl.
+        // The ribbon's look (Options page); the stand-in draws every style alike.
+        public RibbonControlStyle RibbonStyle { get; set; }
+
         public object ApplicationButtonDropDownControl
         {
             get { return this.applicationButtonDropDownControl; }

@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using App;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraSpreadsheet;
+using SimpleFramework.Classes.Settings;
+using Xunit;
+using AppContext = App.AppContext;
+
+namespace SimpleSheets.Tests
+{
+    // Options (J12), About (J13) and the error report (J14), through the panels and the shell's own handlers.
+    public class OptionsAboutTests
+    {
+        private sealed class TestShell : ApplicationShell
+        {
+            private readonly AppContext context = new AppContext();
+
+            public TestShell()
+            {
+                context.FilePath = Path.GetTempFileName();
+                File.Delete(context.FilePath);
+                CopyrightText = "(c) SimpleSheets";
+                Title = "SimpleSheets";
+            }
+
+            public override ApplicationSettings Settings { get { return context; } }
+            public override string WebsiteUrl { get { return "http://127.0.0.1/"; } }
+            public override string SupportAddress { get { return "support@example.org"; } }
+            protected override SpreadsheetControl WorkbookControl { get { return null; } }
+            protected override void ProcessCommandLine(IList<string> commandLine) { }
+        }
+
+        // One shell: each shell handles ErrorReporter's unhandled errors.
+        private static readonly TestShell shell = new TestShell();
+
+        private static List<T> Find<T>(Control parent) where T : Control
+        {
+            List<T> found = new List<T>();
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T)
+                    found.Add((T)child);
+                found.AddRange(Find<T>(child));
+            }
+            return found;
+        }
+
+        // Runs the action while a timer answers each modal window it opens; returns the windows' texts.
+        private static List<string> WithDialogs(Action action, Func<Form, bool> answer)
+        {
+            List<string> seen = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !answered.Contains(f)).ToList())
+                    {
+                        seen.Add(form.GetType().Name + ": " + string.Join(" ", Find<Control>(form).Select(c => c.Text)));
+                        if (answer(form))
+                            answered.Add(form);
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return seen;
+        }
+
+        private static bool Close(Form form)
+        {
+            if (form.AcceptButton != null)
+                form.AcceptButton.PerformClick();
+            else
+                form.Close();
+            return true;
+        }
+
+        [Fact]
+        public void ApplyingOptionsChangesTheRunningLookAndTheSettingsFile()
+        {
+            using (PreferencesPanel panel = new PreferencesPanel(shell))
+            {
+                IntPtr handle = panel.Handle;
+                panel.RefreshFromModel();
+                Find<ToggleSwitch>(panel).First().IsOn = true;
+                Find<ImageComboBoxEdit>(panel)[1].SelectedIndex = 1;
+                UserLookAndFeel.Default.SetSkinStyle("The Bezier");
+                Assert.Null(shell.ApplyOptions(panel));
+            }
+            Assert.Equal(TouchUIMode.True, WindowsFormsSettings.TouchUIMode);
+            Assert.Equal("The Bezier", UserLookAndFeel.Default.SkinName);
+            AppContext saved = new AppContext { FilePath = shell.Settings.FilePath };
+            saved.Load();
+            Assert.True(saved.TouchUI);
+            Assert.Equal("The Bezier", saved.Appearance.SkinName);
+            Assert.Equal(DevExpress.XtraBars.Ribbon.RibbonControlStyle.OfficeUniversal, saved.ApplicationTheme.RibbonControlStyle);
+        }
+
+        [Fact]
+        public void ChangingTheLanguageGivesTheRestartNoticeAndIsSaved()
+        {
+            Tuple<string, string> notice;
+            using (PreferencesPanel panel = new PreferencesPanel(shell))
+            {
+                panel.RefreshFromModel();
+                ImageComboBoxEdit languages = Find<ImageComboBoxEdit>(panel)[0];
+                string other = shell.Settings.Language == "de-DE" ? "fr-FR" : "de-DE";
+                languages.SelectedIndex = languages.Properties.Items.IndexOf(languages.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().First(i => ((System.Globalization.CultureInfo)i.Value).Name == other));
+                notice = shell.ApplyOptions(panel);
+                AppContext saved = new AppContext { FilePath = shell.Settings.FilePath };
+                saved.Load();
+                Assert.Equal(other, saved.UICulture);
+            }
+            Assert.NotNull(notice);
+            Assert.Equal(ApplicationShell.Resources.GetString("RestartRequiredText"), notice.Item2);
+        }
+
+        [Fact]
+        public void AboutShowsProductVersionCopyrightAndLinks()
+        {
+            using (AboutPanel about = new AboutPanel(shell))
+            {
+                List<string> texts = Find<Control>(about).Select(c => c.Text).ToList();
+                Assert.Contains(shell.ProductName, texts);
+                Assert.Contains(shell.VersionText, texts);
+                Assert.Contains("(c) SimpleSheets", texts);
+                HyperLinkEdit support = Find<HyperLinkEdit>(about).Single(l => l.Text == shell.SupportAddress);
+                Assert.Equal("mailto:support@example.org", support.LinkTarget);
+                Assert.Single(Find<HyperLinkEdit>(about), l => l.LinkTarget == "http://127.0.0.1/");
+            }
+        }
+
+        [Fact]
+        public void AnUnhandledErrorOpensTheReportAndAFileErrorAPlainMessage()
+        {
+            List<string> report = WithDialogs(() => ErrorReporter.HandleThreadException(this, new ThreadExceptionEventArgs(new InvalidOperationException("boom"))),
+                form => { Assert.Single(Find<ExportPanel>(form)); form.DialogResult = DialogResult.Cancel; return true; });
+            Assert.Single(report);
+            Assert.Contains("boom", report[0]);
+            List<string> plain = WithDialogs(() => ErrorReporter.HandleThreadException(this, new ThreadExceptionEventArgs(new IOException("disk gone"))),
+                form => { Assert.Empty(Find<ExportPanel>(form)); return Close(form); });
+            Assert.Single(plain);
+            Assert.Contains("disk gone", plain[0]);
+        }
+
+        private static List<string> Export(string directory, out string path)
+        {
+            ExportRequest request = new ExportRequest { Document = "System.InvalidOperationException: boom", DefaultFileName = "report.txt", DefaultDirectory = directory };
+            path = Path.Combine(directory, "report.txt");
+            using (Form host = new Form())
+            using (ExportPanel panel = new ExportPanel(request))
+            {
+                host.Controls.Add(panel);
+                host.Show();
+                Find<TextEdit>(panel).Single().Text = "what I did";
+                SimpleButton export = Find<SimpleButton>(panel).Single();
+                return WithDialogs(export.PerformClick, Close);
+            }
+        }
+
+        [Fact]
+        public void ExportWritesTheReportWithTheUsersText()
+        {
+            string directory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(directory);
+            string path;
+            Export(directory, out path);
+            string written = File.ReadAllText(path);
+            Assert.Contains("boom", written);
+            Assert.Contains("what I did", written);
+        }
+
+        [Fact]
+        public void ExportToAFolderThatCannotBeWrittenShowsTheError()
+        {
+            string path;
+            List<string> dialogs = Export("/proc", out path);
+            Assert.False(File.Exists(path));
+            Assert.Contains("/proc/report.txt", dialogs.Last());
+        }
+
+        [Fact]
+        public void OkSendsTheReportToTheReceiverInTheSettings()
+        {
+            string address = "http://127.0.0.1:" + new Random().Next(20000, 30000) + "/report/";
+            ErrorReporter.ReportAddress = address;
+            using (HttpListener receiver = new HttpListener())
+            {
+                receiver.Prefixes.Add(address);
+                receiver.Start();
+                string received = null;
+                var receiving = receiver.GetContextAsync().ContinueWith(t =>
+                {
+                    using (StreamReader reader = new StreamReader(t.Result.Request.InputStream))
+                        received = reader.ReadToEnd();
+                    t.Result.Response.Close();
+                });
+                ErrorReporter.CurrentText = "what I did";
+                using (ExportPanel panel = new ExportPanel(new ExportRequest { Document = "boom" }))
+                    Assert.Null(panel.GetPathPair());
+                receiving.Wait(5000);
+                Assert.Contains("boom", received);
+                Assert.Contains("what I did", received);
+            }
+        }
+
+        [Fact]
+        public void WithoutTheReceiverOkGivesTheErrorMessage()
+        {
+            ErrorReporter.ReportAddress = new AppContext().ReportAddress.Replace("8765", "9");
+            using (ExportPanel panel = new ExportPanel(new ExportRequest { Document = "boom" }))
+            {
+                Tuple<string, string> message = panel.GetPathPair();
+                Assert.NotNull(message);
+                Assert.Equal("Error", message.Item1);
+            }
+        }
+    }
+}
