@@ -20,6 +20,7 @@ namespace App
         {
             Thread.CurrentThread.CurrentUICulture = context.UICultureInfo;
             ErrorReporter.ReportAddress = context.ReportAddress;
+            CopyrightText = MainResources.GetString("Copyright");
         }
 
         // Called when the main window is made: the settings take effect and the two pages join the File menu.

@@ -28,6 +28,7 @@ namespace SimpleSheets.Tests
                 File.Delete(context.FilePath);
                 CopyrightText = "(c) SimpleSheets";
                 Title = "SimpleSheets";
+                context.Language = context.Culture.Name;
             }
 
             public override ApplicationSettings Settings { get { return context; } }

@@ -159,7 +159,7 @@ namespace DevExpress.XtraEditors
             {
                 EditorButton editorButton = this.properties.Buttons[i];
                 Button button = new Button();
-                button.Text = editorButton.Kind == ButtonPredefines.Combo ? "\u25BE" : "\u2026";
+                button.Text = editorButton.Kind == ButtonPredefines.Combo ? "v" : "...";
                 button.Size = new Size(24, this.textBox.PreferredHeight);
                 button.Margin = System.Windows.Forms.Padding.Empty;
                 button.Visible = editorButton.Visible;
@@ -865,7 +865,7 @@ namespace DevExpress.XtraEditors.Repository
             set
             {
                 this.sizeMode = value;
-                this.owner.SizeMode = value == PictureSizeMode.Clip ? PictureBoxSizeMode.CenterImage
+                this.owner.SizeMode = value == PictureSizeMode.Clip ? PictureBoxSizeMode.Normal
                     : value == PictureSizeMode.Zoom || value == PictureSizeMode.Squeeze ? PictureBoxSizeMode.Zoom
                     : PictureBoxSizeMode.StretchImage;
             }
