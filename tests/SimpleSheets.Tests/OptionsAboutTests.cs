@@ -64,7 +64,7 @@ namespace SimpleSheets.Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !answered.Contains(f)).ToList())
                     {
-                        seen.Add(form.GetType().Name + ": " + string.Join(" ", Find<Control>(form).Select(c => c.Text)));
+                        seen.Add(form.Text + ": " + string.Join(" ", Find<Control>(form).Select(c => c.Text)));
                         if (answer(form))
                             answered.Add(form);
                     }
@@ -73,6 +73,12 @@ namespace SimpleSheets.Tests
                 action();
             }
             return seen;
+        }
+
+        private static Exception Thrown(Exception error)
+        {
+            try { throw error; }
+            catch (Exception thrown) { return thrown; }
         }
 
         private static bool Close(Form form)
@@ -142,14 +148,14 @@ namespace SimpleSheets.Tests
         [Fact]
         public void AnUnhandledErrorOpensTheReportAndAFileErrorAPlainMessage()
         {
-            List<string> report = WithDialogs(() => ErrorReporter.HandleThreadException(this, new ThreadExceptionEventArgs(new InvalidOperationException("boom"))),
+            List<string> report = WithDialogs(() => ErrorReporter.HandleThreadException(this, new ThreadExceptionEventArgs(Thrown(new InvalidOperationException("boom")))),
                 form => { Assert.Single(Find<ExportPanel>(form)); form.DialogResult = DialogResult.Cancel; return true; });
             Assert.Single(report);
             Assert.Contains("boom", report[0]);
-            List<string> plain = WithDialogs(() => ErrorReporter.HandleThreadException(this, new ThreadExceptionEventArgs(new IOException("disk gone"))),
+            List<string> plain = WithDialogs(() => ErrorReporter.HandleThreadException(this, new ThreadExceptionEventArgs(Thrown(new IOException("disk gone")))),
                 form => { Assert.Empty(Find<ExportPanel>(form)); return Close(form); });
             Assert.Single(plain);
-            Assert.Contains("disk gone", plain[0]);
+            Assert.StartsWith("SimpleSheets Error:", plain[0]);
         }
 
         private static List<string> Export(string directory, out string path)
