@@ -1,18 +1,11 @@
 // Stand-in for the DevExpress WinForms suite, written from this project's callers.
 using System.Drawing;
 using System.Windows.Forms;
-
-namespace DevExpress.Spreadsheet
-{
-    public interface IWorkbook
-    {
-        void CreateNewDocument();
-    }
-}
+using DevExpress.Spreadsheet;
 
 namespace DevExpress.XtraSpreadsheet
 {
-    // The spreadsheet control's start: an empty workbook on a white sheet (the documents part fills it in).
+    // The spreadsheet control's start: its workbook on a white sheet (the documents part shows the cells).
     public class SpreadsheetControl : Control
     {
         private readonly Workbook document = new Workbook();
@@ -22,13 +15,6 @@ namespace DevExpress.XtraSpreadsheet
             BackColor = Color.White;
         }
 
-        public DevExpress.Spreadsheet.IWorkbook Document { get { return document; } }
-
-        private sealed class Workbook : DevExpress.Spreadsheet.IWorkbook
-        {
-            public void CreateNewDocument()
-            {
-            }
-        }
+        public IWorkbook Document { get { return document; } }
     }
 }
