@@ -148,6 +148,9 @@ namespace SimpleSheets.Tests
         [Fact]
         public void AnUnhandledErrorOpensTheReportAndAFileErrorAPlainMessage()
         {
+            // Only this test's shell answers: shells other tests started also listen to ErrorReporter.
+            System.Reflection.FieldInfo listeners = typeof(ErrorReporter).GetField("ItemChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            listeners.SetValue(null, Delegate.Combine(((Delegate)listeners.GetValue(null)).GetInvocationList().Where(d => d.Target == shell).ToArray()));
             List<string> report = WithDialogs(() => ErrorReporter.HandleThreadException(this, new ThreadExceptionEventArgs(Thrown(new InvalidOperationException("boom")))),
                 form => { Assert.Single(Find<ExportPanel>(form)); form.DialogResult = DialogResult.Cancel; return true; });
             Assert.Single(report);

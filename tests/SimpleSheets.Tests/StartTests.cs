@@ -38,7 +38,7 @@ namespace SimpleSheets.Tests
             Thread thread = Start(application);
             WaitFor(() => application.MainForm != null && application.MainForm.IsHandleCreated && application.MainForm.Visible);
             MainForm form = (MainForm)application.MainForm;
-            Assert.Equal(new[] { "New", "Open", "Save", "Save As", "Print", "Close", "Exit" },
+            Assert.Equal(new[] { "New", "Open", "Save", "Save As", "Print", "Close", "Exit", "Options", "About" },
                 OnForm(form, () => form.Backstage.Items.Select(item => item.Caption).ToArray()));
             Assert.Same(form.Ribbon, OnForm(form, () => form.Controls.OfType<DevExpress.XtraBars.Ribbon.RibbonControl>().Single()));
             Assert.Matches("^Book [0-9]+$", OnForm(form, () => application.TabbedView.Documents.Single().Caption));
