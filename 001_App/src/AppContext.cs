@@ -1,5 +1,4 @@
 using System;
-using System.Xml.Serialization;
 using SimpleFramework.Classes.Settings;
 
 namespace App
@@ -8,8 +7,5 @@ namespace App
 	[Serializable]
 	public class AppContext : ApplicationSettings
 	{
-		// Where the error report is sent (ErrorReporter.ReportAddress): the report receiver on this machine.
-		[XmlAttribute("ReportAddress")]
-		public string ReportAddress { get; set; } = "http://127.0.0.1:8765/report/";
 	}
 }

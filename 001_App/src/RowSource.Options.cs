@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
@@ -15,11 +16,11 @@ namespace App
         public override string SupportAddress { get { return MainResources.GetString("SupportAddress"); } }
         public override bool IsAutoSaveAvailable { get { return true; } }
 
-        // Called once the settings are loaded: the language they name and the error-report address they give.
+        // Called once the settings are loaded: the language they name; the error-report address the program's configuration gives.
         private void InitializeOptions()
         {
             Thread.CurrentThread.CurrentUICulture = context.UICultureInfo;
-            ErrorReporter.ReportAddress = context.ReportAddress;
+            ErrorReporter.ReportAddress = ConfigurationManager.AppSettings["ReportAddress"];
             CopyrightText = MainResources.GetString("Copyright");
         }
 

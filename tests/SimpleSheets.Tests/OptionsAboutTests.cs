@@ -225,7 +225,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void WithoutTheReceiverOkGivesTheErrorMessage()
         {
-            ErrorReporter.ReportAddress = new AppContext().ReportAddress.Replace("8765", "9");
+            ErrorReporter.ReportAddress = "http://127.0.0.1:9/report";
             using (ExportPanel panel = new ExportPanel(new ExportRequest { Document = "boom" }))
             {
                 Tuple<string, string> message = panel.GetPathPair();
