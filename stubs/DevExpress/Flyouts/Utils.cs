@@ -34,7 +34,7 @@ namespace DevExpress.Utils
     }
 
     // The colours and font of a visual element; the owner applies them when Changed is raised.
-    public class AppearanceObject
+    public partial class AppearanceObject
     {
         private static Font defaultFont = Control.DefaultFont;
         private Color backColor = Color.Empty;

@@ -31,6 +31,22 @@ namespace DevExpress.XtraEditors
 
     public class XtraUserControl : UserControl
     {
+        private bool loaded;
+
+        // Runs once, when the control is first loaded.
+        protected virtual void OnFirstLoad()
+        {
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            if (!this.loaded)
+            {
+                this.loaded = true;
+                this.OnFirstLoad();
+            }
+            base.OnLoad(e);
+        }
     }
 
     public static class XtraMessageBox

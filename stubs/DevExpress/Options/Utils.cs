@@ -38,7 +38,7 @@ namespace DevExpress.Utils
     }
 
     // The alignment of an element's text.
-    public class TextOptions
+    public partial class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
 
@@ -46,7 +46,7 @@ namespace DevExpress.Utils
     }
 
     // Which of an appearance's settings are in use.
-    public class AppearanceOptions
+    public partial class AppearanceOptions
     {
         public bool UseTextOptions { get; set; }
     }

@@ -819,7 +819,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemPictureEdit
+    public partial class RepositoryItemPictureEdit
     {
         private readonly PictureBox owner;
         private PictureSizeMode sizeMode;

@@ -1,0 +1,497 @@
+// Stand-in for the DevExpress WinForms suite, written from this project's callers.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils.Drawing;
+
+namespace DevExpress.Utils
+{
+    public enum WordWrap
+    {
+        Default = 0,
+        Wrap = 1,
+        NoWrap = 2
+    }
+
+    public enum Trimming
+    {
+        Default = 0,
+        None = 1,
+        Character = 2,
+        Word = 3,
+        EllipsisCharacter = 4,
+        EllipsisWord = 5,
+        EllipsisPath = 6
+    }
+
+    public enum EditorShowMode
+    {
+        Default = 0,
+        MouseDown = 1,
+        MouseUp = 2,
+        Click = 3,
+        MouseDownFocused = 4
+    }
+
+    public enum ToolTipStyle
+    {
+        Default = 0,
+        Windows7 = 1,
+        WindowsXP = 2
+    }
+
+    public enum ToolTipType
+    {
+        Default = 0,
+        Standard = 1,
+        SuperTip = 2,
+        Flyout = 3
+    }
+
+    public partial class TextOptions
+    {
+        private static readonly TextOptions multiLine = new TextOptions { WordWrap = WordWrap.Wrap };
+
+        public Trimming Trimming { get; set; }
+
+        public WordWrap WordWrap { get; set; }
+
+        public static TextOptions DefaultOptionsMultiLine
+        {
+            get { return multiLine; }
+        }
+
+        // The text format these options stand for.
+        public StringFormat GetStringFormat()
+        {
+            StringFormat format = new StringFormat();
+            format.Alignment = HAlignment == HorzAlignment.Center ? StringAlignment.Center : HAlignment == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
+            format.LineAlignment = VAlignment == VertAlignment.Top ? StringAlignment.Near : VAlignment == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Center;
+            format.Trimming = Trimming == Trimming.None ? StringTrimming.None : Trimming == Trimming.Word ? StringTrimming.Word : StringTrimming.EllipsisCharacter;
+            if (WordWrap != WordWrap.Wrap)
+            {
+                format.FormatFlags |= StringFormatFlags.NoWrap;
+            }
+            return format;
+        }
+    }
+
+    public partial class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+
+        public bool UseForeColor { get; set; }
+
+        public bool UseBackColor { get; set; }
+    }
+
+    public partial class AppearanceObject
+    {
+        public TextOptions GetTextOptions()
+        {
+            return TextOptions;
+        }
+
+        public void FillRectangle(GraphicsCache cache, Rectangle bounds)
+        {
+            if (BackColor != Color.Empty)
+            {
+                cache.FillRectangle(BackColor, bounds);
+            }
+        }
+
+        public void Assign(AppearanceObject source)
+        {
+            BackColor = source.BackColor;
+            ForeColor = source.ForeColor;
+            Font = source.Font;
+        }
+    }
+
+    // Colours and font a skin or the code proposes for an element.
+    public class AppearanceDefault
+    {
+        public AppearanceDefault()
+        {
+        }
+
+        public AppearanceDefault(Color foreColor, Color backColor)
+        {
+            ForeColor = foreColor;
+            BackColor = backColor;
+        }
+
+        public Color ForeColor { get; set; }
+
+        public Color BackColor { get; set; }
+
+        public Font Font { get; set; }
+    }
+
+    // The content of a rich tooltip: a title, a body text and images.
+    public class SuperToolTip
+    {
+        public int MaxWidth { get; set; }
+
+        public string Title { get; private set; }
+
+        public Image TitleImage { get; private set; }
+
+        public string Text { get; private set; }
+
+        public Image Image { get; private set; }
+
+        public void Setup(SuperToolTipSetupArgs args)
+        {
+            Title = args.Title.Text;
+            TitleImage = args.Title.Image;
+            Text = args.Contents.Text;
+            Image = args.Contents.Image;
+        }
+    }
+
+    public class ToolTipItemInfo
+    {
+        public string Text { get; set; }
+
+        public Image Image { get; set; }
+    }
+
+    public class SuperToolTipSetupArgs
+    {
+        private readonly ToolTipItemInfo title = new ToolTipItemInfo();
+        private readonly ToolTipItemInfo contents = new ToolTipItemInfo();
+
+        public ToolTipItemInfo Title
+        {
+            get { return title; }
+        }
+
+        public ToolTipItemInfo Contents
+        {
+            get { return contents; }
+        }
+
+        public bool AllowHtmlText { get; set; }
+
+        public bool ShowFooterSeparator { get; set; }
+    }
+
+    // What a tooltip shows for one object under the mouse.
+    public class ToolTipControlInfo
+    {
+        public object Object { get; set; }
+
+        public string Text { get; set; }
+
+        public SuperToolTip SuperTip { get; set; }
+
+        public ToolTipType ToolTipType { get; set; }
+
+        public bool ImmediateToolTip { get; set; }
+
+        public bool HideHintOnMouseMove { get; set; }
+    }
+
+    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    {
+        public ToolTipControllerGetActiveObjectInfoEventArgs(Control selectedControl, Point controlMousePosition)
+        {
+            SelectedControl = selectedControl;
+            ControlMousePosition = controlMousePosition;
+        }
+
+        public Control SelectedControl { get; private set; }
+
+        public Point ControlMousePosition { get; private set; }
+
+        public ToolTipControlInfo Info { get; set; }
+    }
+
+    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
+
+    // Shows tooltips for the controls that name it; asks GetActiveObjectInfo what to show under the mouse.
+    public class ToolTipController : IDisposable
+    {
+        private readonly ToolTip toolTip = new ToolTip();
+        private readonly List<Control> controls = new List<Control>();
+        private object lastObject;
+
+        public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+
+        public bool AllowHtmlText { get; set; }
+
+        public bool AutoPopDelayEnabled { get; set; }
+
+        public DefaultBoolean CloseOnClick { get; set; }
+
+        public bool KeepWhileHovered { get; set; }
+
+        public bool Rounded { get; set; }
+
+        public int RoundRadius { get; set; }
+
+        public ToolTipStyle ToolTipStyle { get; set; }
+
+        public ToolTipType ToolTipType { get; set; }
+
+        public int InitialDelay
+        {
+            get { return toolTip.InitialDelay; }
+            set { toolTip.InitialDelay = value; }
+        }
+
+        public int ReshowDelay
+        {
+            get { return toolTip.ReshowDelay; }
+            set { toolTip.ReshowDelay = value; }
+        }
+
+        public int AutoPopDelay
+        {
+            get { return toolTip.AutoPopDelay; }
+            set { toolTip.AutoPopDelay = value; }
+        }
+
+        public bool ShowBeak { get; set; }
+
+        public bool ShowShadow { get; set; }
+
+        // The info a control's handlers give for the point under the mouse, or null.
+        public ToolTipControlInfo GetInfo(Control control, Point point)
+        {
+            ToolTipControllerGetActiveObjectInfoEventHandler handler = GetActiveObjectInfo;
+            if (handler == null)
+            {
+                return null;
+            }
+            ToolTipControllerGetActiveObjectInfoEventArgs args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, point);
+            handler(this, args);
+            return args.Info;
+        }
+
+        public void Attach(Control control)
+        {
+            if (controls.Contains(control))
+            {
+                return;
+            }
+            controls.Add(control);
+            control.MouseMove += (sender, e) => ShowFor(control, e.Location);
+            control.MouseLeave += (sender, e) => { toolTip.Hide(control); lastObject = null; };
+        }
+
+        private void ShowFor(Control control, Point point)
+        {
+            ToolTipControlInfo info = GetInfo(control, point);
+            object current = info == null ? null : info.Object;
+            if (Equals(current, lastObject))
+            {
+                return;
+            }
+            lastObject = current;
+            if (info == null)
+            {
+                toolTip.Hide(control);
+                return;
+            }
+            string text = info.SuperTip != null ? (info.SuperTip.Title + Environment.NewLine + info.SuperTip.Text).Trim() : info.Text;
+            toolTip.Show(text ?? string.Empty, control, point.X + 16, point.Y + 16);
+        }
+
+        public void Dispose()
+        {
+            toolTip.Dispose();
+        }
+    }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    public enum ObjectState
+    {
+        Normal = 0,
+        Hot = 1,
+        Pressed = 2,
+        Disabled = 4,
+        Selected = 8
+    }
+
+    // Drawing helpers over one Graphics, with cached brushes.
+    public class GraphicsCache : IDisposable
+    {
+        private readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
+
+        public GraphicsCache(Graphics graphics)
+        {
+            Graphics = graphics;
+        }
+
+        public Graphics Graphics { get; private set; }
+
+        public Brush GetSolidBrush(Color color)
+        {
+            SolidBrush brush;
+            if (!brushes.TryGetValue(color, out brush))
+            {
+                brush = new SolidBrush(color);
+                brushes[color] = brush;
+            }
+            return brush;
+        }
+
+        public void FillRectangle(Brush brush, Rectangle bounds)
+        {
+            Graphics.FillRectangle(brush, bounds);
+        }
+
+        public void FillRectangle(Color color, Rectangle bounds)
+        {
+            Graphics.FillRectangle(GetSolidBrush(color), bounds);
+        }
+
+        public void DrawString(string text, Font font, Color color, Rectangle bounds, StringFormat format)
+        {
+            Graphics.DrawString(text ?? string.Empty, font, GetSolidBrush(color), bounds, format);
+        }
+
+        public void Dispose()
+        {
+            foreach (SolidBrush brush in brushes.Values)
+            {
+                brush.Dispose();
+            }
+            brushes.Clear();
+        }
+    }
+}
+
+namespace DevExpress.Utils.Text
+{
+    // The laid-out text StringPainter would draw.
+    public class StringInfo
+    {
+        public string Text { get; set; }
+
+        public Rectangle Bounds { get; set; }
+    }
+
+    public class StringPainter
+    {
+        private static readonly StringPainter defaultPainter = new StringPainter();
+
+        public static StringPainter Default
+        {
+            get { return defaultPainter; }
+        }
+
+        public StringInfo DrawString(GraphicsCache cache, AppearanceObject appearance, string text, Rectangle bounds, TextOptions options, TextOptions defaultOptions)
+        {
+            using (StringFormat format = options.GetStringFormat())
+            {
+                if (defaultOptions != null && defaultOptions.WordWrap == WordWrap.Wrap && options.WordWrap == WordWrap.Default)
+                {
+                    format.FormatFlags &= ~StringFormatFlags.NoWrap;
+                }
+                Color color = appearance.ForeColor == Color.Empty ? SystemColors.ControlText : appearance.ForeColor;
+                cache.DrawString(text, appearance.Font, color, bounds, format);
+            }
+            return new StringInfo { Text = text, Bounds = bounds };
+        }
+    }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    // One item of a popup menu; Click runs when it is chosen.
+    public class DXMenuItem
+    {
+        public DXMenuItem()
+        {
+            Visible = true;
+            Enabled = true;
+        }
+
+        public DXMenuItem(string caption)
+            : this()
+        {
+            Caption = caption;
+        }
+
+        public DXMenuItem(string caption, EventHandler click)
+            : this(caption)
+        {
+            if (click != null)
+            {
+                Click += click;
+            }
+        }
+
+        public event EventHandler Click;
+
+        public string Caption { get; set; }
+
+        public bool Visible { get; set; }
+
+        public bool Enabled { get; set; }
+
+        public bool BeginGroup { get; set; }
+
+        public Image Image { get; set; }
+
+        public Image ImageOptionsImage { get; set; }
+
+        public object Tag { get; set; }
+
+        public void PerformClick()
+        {
+            EventHandler handler = Click;
+            if (handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+    }
+
+    public class DXMenuItemCollection : System.Collections.ObjectModel.Collection<DXMenuItem>
+    {
+    }
+
+    // A popup menu; shown as a context menu strip with its visible items.
+    public class DXPopupMenu : DXMenuItem
+    {
+        private readonly DXMenuItemCollection items = new DXMenuItemCollection();
+
+        public DXMenuItemCollection Items
+        {
+            get { return items; }
+        }
+
+        public ContextMenuStrip CreateStrip()
+        {
+            ContextMenuStrip strip = new ContextMenuStrip();
+            foreach (DXMenuItem item in items)
+            {
+                if (!item.Visible)
+                {
+                    continue;
+                }
+                if (item.BeginGroup && strip.Items.Count > 0)
+                {
+                    strip.Items.Add(new ToolStripSeparator());
+                }
+                DXMenuItem menuItem = item;
+                ToolStripMenuItem stripItem = new ToolStripMenuItem(item.Caption, item.Image ?? item.ImageOptionsImage, (sender, e) => menuItem.PerformClick());
+                stripItem.Enabled = item.Enabled;
+                strip.Items.Add(stripItem);
+            }
+            return strip;
+        }
+
+        public void Show(Control control, Point point)
+        {
+            CreateStrip().Show(control, point);
+        }
+    }
+}
