@@ -16,6 +16,8 @@ namespace DevExpress.XtraEditors
     {
         private static TouchUIMode touchUIMode = TouchUIMode.False;
 
+        public static Font DefaultFont { get; set; }
+
         public static TouchUIMode TouchUIMode
         {
             get { return touchUIMode; }
@@ -442,18 +444,6 @@ namespace DevExpress.XtraEditors
 namespace DevExpress.XtraEditors.Controls
 {
     using System.Collections.ObjectModel;
-
-    public enum BorderStyles
-    {
-        Default = 0,
-        NoBorder = 1,
-        Flat = 2,
-        HotFlat = 3,
-        UltraFlat = 4,
-        Simple = 5,
-        Office2003 = 6,
-        Style3D = 7
-    }
 
     public enum CameraMenuItemVisibility
     {
