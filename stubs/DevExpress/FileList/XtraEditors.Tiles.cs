@@ -527,3 +527,11 @@ namespace DevExpress.XtraEditors
         }
     }
 }
+
+namespace DevExpress.XtraGrid.Views.Tile
+{
+    // A tile element as the tile views and tile bars take it.
+    public class TileViewItemElement : DevExpress.XtraEditors.TileItemElement
+    {
+    }
+}
