@@ -43,6 +43,7 @@ namespace App
             pendingPath = path;
             queryControlHandler -= OnQueryDocumentControl;
             queryControlHandler += OnQueryDocumentControl;
+            RecordFile(path);
             return TabbedView.AddDocument(path == null ? string.Empty : Path.GetFileName(path), typeof(SpreadsheetDocumentView).Name);
         }
 
