@@ -23,7 +23,6 @@ namespace App
     internal sealed class ColorSetter { internal static void Invoke(Control control, string name) { control.Name = name; } }
     internal sealed class ComboBoxEditFactory { internal static ComboBoxEdit Call() { return new ComboBoxEdit(); } }
     internal sealed class ComboPropertiesReader { internal static RepositoryItemComboBox Invoke(ComboBoxEdit edit) { return edit.Properties; } }
-    internal sealed class ComponentDisposer { internal static void Invoke(IDisposable value) { value.Dispose(); } }
     internal sealed class ConstantHolder16
     {
         internal static void Invoke(BaseLayoutItem item, bool visible) { item.TextVisible = visible; }
@@ -58,7 +57,6 @@ namespace App
     }
     internal sealed class Holder0032 { internal static int Apply(FormCollection forms) { return forms.Count; } }
     internal sealed class Holder005 { internal static void Invoke(Form form) { form.Close(); } }
-    internal sealed class Holder009 { internal static int Apply(string value) { return value.Length; } }
     internal sealed class Holder0202
     {
         internal static void Invoke(LayoutControlGroup group, bool visible) { group.GroupBordersVisible = visible; }
@@ -241,7 +239,6 @@ namespace App
     }
     internal sealed class Sentinel060 { internal static bool Call(string value) { return string.IsNullOrEmpty(value); } }
     internal sealed class Sentinel105 { internal static void Invoke(BaseEdit edit, object value) { edit.EditValue = value; } }
-    internal sealed class Sentinel106 { internal static string Apply(string value) { return value.Trim(); } }
     internal sealed class Sentinel127
     {
         internal static string Apply(ResourceManager resources, string name) { return resources.GetString(name); }
