@@ -31,6 +31,7 @@ namespace App
             Directory.CreateDirectory(UserDataFolder);
             context.FilePath = UserStateFile;
             context.Load();
+            InitializeOptions();
         }
 
         public override ApplicationSettings Settings
@@ -61,6 +62,7 @@ namespace App
             }
             MainForm = form;
             InitializeMainForm(form);
+            InitializeOptionsPages(form);
             UpdateTitle();
         }
 
