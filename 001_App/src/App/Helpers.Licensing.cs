@@ -25,10 +25,6 @@ namespace App
 	{
 		internal static object[] Create(int length) { return new object[length]; }
 	}
-	internal static class StringArrayFactory
-	{
-		internal static string[] CreateArray(int length) { return new string[length]; }
-	}
 	internal static class ByteJaggedArrayFactory
 	{
 		internal static byte[][] CreateArray(int length) { return new byte[length][]; }

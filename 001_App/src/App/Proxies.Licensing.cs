@@ -106,7 +106,6 @@ namespace App
     internal sealed class InstanceHolder091 { internal static void Write(TextWriter writer, string text) { writer.Write(text); } }
     internal sealed class InstanceHolder0942 { internal static string GetExecutablePath() { return Application.ExecutablePath; }
         internal static string Invoke() { return Application.ExecutablePath; } }
-    internal sealed class InstanceHolder103 { internal static bool Exists(string path) { return File.Exists(path); } }
     internal sealed class InstanceHolder1053 { internal static byte Read(BinaryReader reader) { return reader.ReadByte(); } }
     internal sealed class InstanceHolder1115 { internal static int Invoke(string text, char value, int startIndex) { return text.IndexOf(value, startIndex); } }
     internal sealed class InstanceHolder1256 { internal static int Invoke(Encoding encoding, string text, int charIndex, int charCount, byte[] bytes, int byteIndex) { return encoding.GetBytes(text, charIndex, charCount, bytes, byteIndex); } }

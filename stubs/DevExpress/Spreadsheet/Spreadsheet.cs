@@ -27,7 +27,6 @@ namespace DevExpress.Spreadsheet
         bool LoadDocument(string fileName);
         void CreateNewDocument();
         void ExportToPdf(Stream stream);
-        void CreateNewDocument();
     }
 
     public class Workbook : IWorkbook, IDisposable
@@ -89,13 +88,6 @@ namespace DevExpress.Spreadsheet
         public void ExportToPdf(Stream stream)
         {
             DocumentFiles.WritePdf(worksheets[0], stream);
-        }
-
-        // An empty workbook of one sheet.
-        public void CreateNewDocument()
-        {
-            worksheets.Items.Clear();
-            worksheets.Items.Add(new Worksheet("Sheet1"));
         }
 
         public void Dispose()
