@@ -247,7 +247,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool SummariesIgnoreNullValues { get; set; }
     }
 
-    public class GridOptionsView
+    public partial class GridOptionsView
     {
         public GridOptionsView()
         {

@@ -157,7 +157,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
 
     // The base of all views: owned by a grid control, draws into it and takes its mouse.
-    public abstract class BaseView : Component
+    public abstract partial class BaseView : Component
     {
         private GridControl gridControl;
 

@@ -33,7 +33,7 @@ namespace DevExpress.XtraGrid
     }
 
     // The control that shows its main view's rows; paints and forwards the mouse to the view.
-    public class GridControl : UserControl
+    public partial class GridControl : UserControl
     {
         public const int InvalidRowHandle = int.MinValue;
 
@@ -261,7 +261,7 @@ namespace DevExpress.XtraGrid.Menu
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public class OptionsColumn
+    public partial class OptionsColumn
     {
         public OptionsColumn()
         {
@@ -308,7 +308,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool ImmediateUpdateRowPosition { get; set; }
     }
 
-    public class OptionsColumnFilter
+    public partial class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; }
 

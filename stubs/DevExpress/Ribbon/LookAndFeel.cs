@@ -5,7 +5,7 @@ using System.Drawing;
 namespace DevExpress.LookAndFeel
 {
     // The application's look and feel; StyleChanged tells the controls to repaint.
-    public class UserLookAndFeel
+    public partial class UserLookAndFeel
     {
         private static readonly UserLookAndFeel defaultLookAndFeel = new UserLookAndFeel();
 

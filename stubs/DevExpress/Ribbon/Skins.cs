@@ -6,7 +6,7 @@ using DevExpress.LookAndFeel;
 namespace DevExpress.Skins
 {
     // The plain skin: every element has the system's control colours.
-    public class Skin
+    public partial class Skin
     {
         private readonly Dictionary<string, SkinElement> elements = new Dictionary<string, SkinElement>();
         private readonly Dictionary<string, object> properties = new Dictionary<string, object>();
@@ -31,7 +31,7 @@ namespace DevExpress.Skins
         }
     }
 
-    public class SkinElement
+    public partial class SkinElement
     {
         private readonly SkinColor color = new SkinColor();
         private readonly SkinPaddingEdges contentMargins = new SkinPaddingEdges();

@@ -47,7 +47,7 @@ namespace DevExpress.Skins
         }
     }
 
-    public class CommonSkins
+    public partial class CommonSkins
     {
         public static Skin GetSkin(UserLookAndFeel lookAndFeel) { return SkinManager.GetSkin(SkinProductId.Common); }
     }
