@@ -66,15 +66,14 @@ namespace App
             return Color.FromArgb(255, color);
         }
 
-        public static Color Mix(Color first, Color second)
+        public static Color Mix(Color color, double amount)
         {
-            return Color.FromArgb((first.A + second.A) / 2, (first.R + second.R) / 2, (first.G + second.G) / 2, (first.B + second.B) / 2);
+            return ChangeBrightness(color, amount);
         }
 
-        // The colour, or the window text colour when none is set.
-        public static Color Check(Color color)
+        public static bool Check(Color color)
         {
-            return color.IsEmpty ? SystemColors.WindowText : color;
+            return IsDark(color);
         }
 
         private static int Clamp(int value)

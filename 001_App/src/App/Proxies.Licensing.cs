@@ -17,7 +17,8 @@ namespace App
     internal sealed class ConstantHolder03 { internal static byte[] Create(uint value) { return BitConverter.GetBytes(value); } }
     internal sealed class ConstantHolder51 { internal static Exception CreateException(string message, Exception inner) { return new ArgumentException(message, inner); } }
     internal sealed class ConstantHolder70 { internal static string Concat(string first, string second, string third) { return string.Concat(first, second, third); }
-        internal static string Invoke(string first, string second, string third) { return string.Concat(first, second, third); } }
+        internal static string Invoke(string first, string second, string third) { return string.Concat(first, second, third); }
+        internal static string Call(string first, string second, string third) { return string.Concat(first, second, third); } }
     internal sealed class CoveVault { internal static object Invoke(Hashtable table, object key) { return table[key]; } }
 	internal sealed class DefaultHolder017
 	{

@@ -98,6 +98,8 @@ namespace DevExpress.Skins
         public const string SkinRecentContentCaptionForeColor = "RecentContentCaptionForeColor";
         public const string SkinTabHeaderPage = "TabHeaderPage";
         public const string SkinApplicationButtonContainerControl = "ApplicationButtonContainerControl";
+        public const string SkinRecentItem = "RecentItem";
+        public const string SkinPopupGalleryItemCaption = "PopupGalleryItemCaption";
 
         public static Skin GetSkin(UserLookAndFeel lookAndFeel)
         {

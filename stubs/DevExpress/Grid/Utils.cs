@@ -173,7 +173,7 @@ namespace DevExpress.Utils
             get { return contents; }
         }
 
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
 
         public bool ShowFooterSeparator { get; set; }
     }
@@ -377,7 +377,7 @@ namespace DevExpress.Utils.Text
         public Rectangle Bounds { get; set; }
     }
 
-    public class StringPainter
+    public partial class StringPainter
     {
         private static readonly StringPainter defaultPainter = new StringPainter();
 
@@ -454,7 +454,7 @@ namespace DevExpress.Utils.Menu
         }
     }
 
-    public class DXMenuItemCollection : System.Collections.ObjectModel.Collection<DXMenuItem>
+    public partial class DXMenuItemCollection : System.Collections.ObjectModel.Collection<DXMenuItem>
     {
     }
 

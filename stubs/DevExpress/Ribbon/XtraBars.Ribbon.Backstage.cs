@@ -35,7 +35,7 @@ namespace DevExpress.XtraBars.Ribbon
 
     // The File menu: shown from the ribbon's application button, it covers the form; its items stand in a left
     // column (a back button first), the selected tab's content fills the rest.
-    public class BackstageViewControl : Control
+    public partial class BackstageViewControl : Control
     {
         private readonly BackstageViewItemCollection items;
         private readonly Panel itemColumn = new Panel();

@@ -39,7 +39,7 @@ namespace DevExpress.XtraBars.Docking2010
 
 namespace DevExpress.XtraBars.Docking2010.Views
 {
-    public class BaseDocument
+    public partial class BaseDocument
     {
         private string caption;
 

@@ -1,0 +1,99 @@
+using System;
+using System.Data;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraEditors;
+
+namespace App
+{
+    // The file list's members its pieces call and no piece defines.
+    public sealed partial class BandedGridPanel
+    {
+        // The shell's file list under the name OnFirstLoad reads it by.
+        private RowSource ResourceManagerAccessor
+        {
+            get { return dataSource; }
+        }
+
+        private UserLookAndFeel ActiveLookAndFeel
+        {
+            get { return UserLookAndFeel.Default; }
+        }
+
+        // The tiles and the quick search, applied to the grid.
+        private void ApplyFilter()
+        {
+            gridView.ActiveFilterCriteria = CombinedCriteria;
+            if (FilterChanged != null)
+            {
+                FilterChanged(this, EventArgs.Empty);
+            }
+        }
+
+        // A tile flag changed: the list follows.
+        private void UpdateItems()
+        {
+            ApplyFilter();
+        }
+
+        private void BindData()
+        {
+            bindingSource.ResetBindings(false);
+        }
+
+        private void ApplyInitialState()
+        {
+            RebuildTiles();
+            ApplyFilter();
+        }
+
+        // The search box looks in the name and folder columns.
+        private void OnQueryIsSearchColumn(object sender, QueryIsSearchColumnEventArgs e)
+        {
+            e.IsSearchColumn = e.FieldName == ResourceStrings.DecodeChunk(65044) || e.FieldName == ResourceStrings.DecodeChunk(65079);
+        }
+
+        private void SaveTileState()
+        {
+            dataSource.SaveFileList();
+        }
+
+        private void SaveDataEvent()
+        {
+            dataSource.SaveFileList();
+        }
+
+        private void RefreshSelectedRows()
+        {
+            gridView.InvalidateRows();
+        }
+
+        private void xtraTabControl1_SelectedPageChanged()
+        {
+            if (SelectionChanged != null)
+            {
+                SelectionChanged(this, EventArgs.Empty);
+            }
+        }
+
+        private void RefreshGrid()
+        {
+            gridView.RefreshData();
+        }
+
+        // Rows dropped on a file row: categories set its category, tags link to it.
+        private static bool IsEnabledRow(DataRow row)
+        {
+            return IsActiveRow(row) || IsExpandedRow(row);
+        }
+
+        private static bool IsActiveRow(DataRow row)
+        {
+            return row.Table.TableName == ResourceStrings.DecodeChunk(62452);
+        }
+
+        private static bool IsExpandedRow(DataRow row)
+        {
+            return row.Table.TableName == ResourceStrings.DecodeChunk(62404);
+        }
+    }
+}
