@@ -17,7 +17,8 @@ namespace App
     internal sealed class ConstantHolder03 { internal static byte[] Create(uint value) { return BitConverter.GetBytes(value); } }
     internal sealed class ConstantHolder51 { internal static Exception CreateException(string message, Exception inner) { return new ArgumentException(message, inner); } }
     internal sealed class ConstantHolder70 { internal static string Concat(string first, string second, string third) { return string.Concat(first, second, third); }
-        internal static string Invoke(string first, string second, string third) { return string.Concat(first, second, third); } }
+        internal static string Invoke(string first, string second, string third) { return string.Concat(first, second, third); }
+        internal static string Call(string first, string second, string third) { return string.Concat(first, second, third); } }
     internal sealed class CoveVault { internal static object Invoke(Hashtable table, object key) { return table[key]; } }
 	internal sealed class DefaultHolder017
 	{
@@ -106,7 +107,6 @@ namespace App
     internal sealed class InstanceHolder091 { internal static void Write(TextWriter writer, string text) { writer.Write(text); } }
     internal sealed class InstanceHolder0942 { internal static string GetExecutablePath() { return Application.ExecutablePath; }
         internal static string Invoke() { return Application.ExecutablePath; } }
-    internal sealed class InstanceHolder103 { internal static bool Exists(string path) { return File.Exists(path); } }
     internal sealed class InstanceHolder1053 { internal static byte Read(BinaryReader reader) { return reader.ReadByte(); } }
     internal sealed class InstanceHolder1115 { internal static int Invoke(string text, char value, int startIndex) { return text.IndexOf(value, startIndex); } }
     internal sealed class InstanceHolder1256 { internal static int Invoke(Encoding encoding, string text, int charIndex, int charCount, byte[] bytes, int byteIndex) { return encoding.GetBytes(text, charIndex, charCount, bytes, byteIndex); } }

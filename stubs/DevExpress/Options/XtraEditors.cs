@@ -445,18 +445,6 @@ namespace DevExpress.XtraEditors.Controls
 {
     using System.Collections.ObjectModel;
 
-    public enum BorderStyles
-    {
-        Default = 0,
-        NoBorder = 1,
-        Flat = 2,
-        HotFlat = 3,
-        UltraFlat = 4,
-        Simple = 5,
-        Office2003 = 6,
-        Style3D = 7
-    }
-
     public enum CameraMenuItemVisibility
     {
         Auto = 0,
@@ -821,7 +809,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemPictureEdit
+    public partial class RepositoryItemPictureEdit
     {
         private readonly PictureBox owner;
         private PictureSizeMode sizeMode;

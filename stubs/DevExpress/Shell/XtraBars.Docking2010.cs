@@ -39,7 +39,7 @@ namespace DevExpress.XtraBars.Docking2010
 
 namespace DevExpress.XtraBars.Docking2010.Views
 {
-    public class BaseDocument
+    public partial class BaseDocument
     {
         private string caption;
 
@@ -50,6 +50,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
         }
 
         public Control Control { get; set; }
+        public object Tag { get; set; }
         public string Caption
         {
             get { return caption; }
@@ -58,7 +59,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public DocumentProperties Properties { get; private set; }
         public bool IsVisible { get; set; }
         public bool IsFloating { get; set; }
-        public object Tag { get; set; }
         public Size FloatSize { get; set; }
         internal TabPage Page;
     }
@@ -146,6 +146,23 @@ namespace DevExpress.XtraBars.Docking2010.Views
             BaseDocument document = new Tabbed.Document();
             document.Control = control;
             document.Caption = control.Text;
+            return AddDocument(document);
+        }
+
+        // A document whose control QueryControl supplies.
+        public BaseDocument AddDocument(string caption, string controlName)
+        {
+            BaseDocument document = new Tabbed.Document();
+            document.Caption = caption;
+            QueryControlEventArgs query = new QueryControlEventArgs(document);
+            if (QueryControl != null) QueryControl(this, query);
+            document.Control = query.Control;
+            return AddDocument(document);
+        }
+
+        private BaseDocument AddDocument(BaseDocument document)
+        {
+            Control control = document.Control;
             Documents.Add(document);
             if (DocumentAdded != null) DocumentAdded(this, new DocumentEventArgs(document));
             document.Page = new TabPage(document.Caption);

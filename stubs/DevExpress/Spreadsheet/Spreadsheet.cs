@@ -24,8 +24,9 @@ namespace DevExpress.Spreadsheet
     {
         WorksheetCollection Worksheets { get; }
         bool LoadDocument(Stream stream, DocumentFormat format);
-        void ExportToPdf(Stream stream);
+        bool LoadDocument(string fileName);
         void CreateNewDocument();
+        void ExportToPdf(Stream stream);
     }
 
     public class Workbook : IWorkbook, IDisposable
@@ -67,17 +68,26 @@ namespace DevExpress.Spreadsheet
             return true;
         }
 
-        // Writes the first sheet's cells on a page; a sheet without cells gives a document without pages.
-        public void ExportToPdf(Stream stream)
-        {
-            DocumentFiles.WritePdf(worksheets[0], stream);
-        }
-
-        // An empty workbook of one sheet.
+        // One empty sheet.
         public void CreateNewDocument()
         {
             worksheets.Items.Clear();
             worksheets.Items.Add(new Worksheet("Sheet1"));
+        }
+
+        // Reads the file in the format its extension names.
+        public bool LoadDocument(string fileName)
+        {
+            using (FileStream stream = File.OpenRead(fileName))
+            {
+                return LoadDocument(stream, DocumentSaving.FormatOf(fileName));
+            }
+        }
+
+        // Writes the first sheet's cells on a page; a sheet without cells gives a document without pages.
+        public void ExportToPdf(Stream stream)
+        {
+            DocumentFiles.WritePdf(worksheets[0], stream);
         }
 
         public void Dispose()
@@ -114,6 +124,18 @@ namespace DevExpress.Spreadsheet
         {
             cells[((long)rowIndex << 14) | (long)columnIndex] = new Cell(rowIndex, columnIndex, new CellValue(value));
         }
+
+        internal void ClearValue(int rowIndex, int columnIndex)
+        {
+            cells.Remove(((long)rowIndex << 14) | (long)columnIndex);
+        }
+
+        // The cell at the position, or null where it holds no value.
+        internal Cell GetCell(int rowIndex, int columnIndex)
+        {
+            Cell cell;
+            return cells.TryGetValue(((long)rowIndex << 14) | (long)columnIndex, out cell) ? cell : null;
+        }
     }
 
     public class Cell
@@ -142,5 +164,9 @@ namespace DevExpress.Spreadsheet
         }
 
         internal string Text => Convert.ToString(Data, CultureInfo.CurrentCulture);
+
+        public bool IsNumeric => Data is double;
+
+        public double NumericValue => Data is double ? (double)Data : 0;
     }
 }
