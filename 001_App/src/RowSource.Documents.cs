@@ -43,6 +43,7 @@ namespace App
             pendingPath = path;
             queryControlHandler -= OnQueryDocumentControl;
             queryControlHandler += OnQueryDocumentControl;
+            RecordFile(path);
             return TabbedView.AddDocument(path == null ? string.Empty : Path.GetFileName(path), typeof(SpreadsheetDocumentView).Name);
         }
 
@@ -82,6 +83,7 @@ namespace App
         {
             string path = document.Tag as string;
             document.Caption = File.Exists(path) ? Path.GetFileName(path) : path;
+            RecordFile(path);
             UpdateTitle();
         }
 

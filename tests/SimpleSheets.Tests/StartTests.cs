@@ -13,7 +13,9 @@ namespace SimpleSheets.Tests
     {
         private static Thread Start(RowSource application, params string[] args)
         {
+            // A background thread: a failed test does not keep the test run (and the single-instance lock) alive.
             Thread thread = new Thread(() => application.Run(args));
+            thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             return thread;
@@ -26,6 +28,13 @@ namespace SimpleSheets.Tests
             Assert.True(condition());
         }
 
+        // The main window has loaded: its first workbook tab is there.
+        private static bool Loaded(RowSource application)
+        {
+            Form form = application.MainForm;
+            return form != null && form.IsHandleCreated && OnForm(form, () => application.TabbedView.Documents.Count == 1);
+        }
+
         private static T OnForm<T>(Form form, Func<T> read)
         {
             return (T)form.Invoke(read);
@@ -36,9 +45,9 @@ namespace SimpleSheets.Tests
         {
             RowSource application = new RowSource();
             Thread thread = Start(application);
-            WaitFor(() => application.MainForm != null && application.MainForm.IsHandleCreated && application.MainForm.Visible);
+            WaitFor(() => Loaded(application));
             MainForm form = (MainForm)application.MainForm;
-            Assert.Equal(new[] { "New", "Open", "Save", "Save As", "Print", "Close", "Exit" },
+            Assert.Equal(new[] { "New", "Open", "Save", "Save As", "Print", "Close", "Exit", "Options", "About" },
                 OnForm(form, () => form.Backstage.Items.Select(item => item.Caption).ToArray()));
             Assert.Same(form.Ribbon, OnForm(form, () => form.Controls.OfType<DevExpress.XtraBars.Ribbon.RibbonControl>().Single()));
             Assert.Matches("^Book [0-9]+$", OnForm(form, () => application.TabbedView.Documents.Single().Caption));
@@ -59,7 +68,7 @@ namespace SimpleSheets.Tests
             // Subscribed after the shell's own OnStartupNextInstance: reached only when that one has run through.
             first.StartupNextInstance += (sender, e) => handedOver.Add(string.Join(" ", e.CommandLine));
             Thread thread = Start(first);
-            WaitFor(() => first.MainForm != null && first.MainForm.IsHandleCreated && first.MainForm.Visible);
+            WaitFor(() => Loaded(first));
 
             string exe = Path.Combine(Path.GetDirectoryName(typeof(RowSource).Assembly.Location), "SimpleSheets.exe");
             using (System.Diagnostics.Process second = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" Book.xlsx Other.csv") { UseShellExecute = false }))

@@ -44,6 +44,11 @@ namespace App
     internal sealed class InstanceHolder0662 { internal static void Invoke(BaseDocument document, string fileName) { document.Tag = fileName; } }
     internal sealed class InstanceHolder0673 { internal static void Invoke(DockManager manager) { manager.EndUpdate(); } }
     internal sealed class InstanceHolder085 { internal static void Invoke(BarEditItem item, bool value) { item.AutoFillWidth = value; } }
+    internal sealed class InstanceHolder103
+    {
+        internal static bool Exists(string path) { return File.Exists(path); }
+        internal static bool Call(string path) { return File.Exists(path); }
+    }
     internal sealed class InstanceHolder116 { internal static void Invoke(RepositoryItemZoomTrackBar properties, bool value) { properties.AllowUseMiddleValue = value; } }
     internal sealed class InstanceHolder1165 { internal static void Invoke(BackgroundWorker worker, bool value) { worker.WorkerSupportsCancellation = value; } }
     internal sealed class InstanceHolder1395 { internal static System.Collections.Generic.IEnumerable<Cell> Invoke(Range range) { return range.ExistingCells; } }

@@ -34,7 +34,7 @@ namespace DevExpress.Utils
     }
 
     // The colours and font of a visual element; the owner applies them when Changed is raised.
-    public class AppearanceObject
+    public partial class AppearanceObject
     {
         private static Font defaultFont = Control.DefaultFont;
         private Color backColor = Color.Empty;
@@ -42,6 +42,10 @@ namespace DevExpress.Utils
         private Font font;
 
         public event EventHandler Changed;
+
+        public TextOptions TextOptions { get; } = new TextOptions();
+
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
 
         public static Font DefaultFont
         {
