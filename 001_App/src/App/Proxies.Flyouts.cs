@@ -67,7 +67,7 @@ namespace App
     internal sealed class Holder059 { internal static void Apply(FileDialog dialog, string extension) { dialog.DefaultExt = extension; } }
     internal sealed class Holder063 { internal static IEnumerator<string> Invoke(IEnumerable<string> items) { return items.GetEnumerator(); } }
     internal sealed class Holder064 { internal static DialogResult Apply(CommonDialog dialog) { return dialog.ShowDialog(); } }
-    internal sealed class Holder0692 { internal static void Apply(AppearanceObject appearance, Color color) { appearance.ForeColor = color; } }
+    internal sealed class Holder0692 { internal static void Apply(AppearanceObject appearance, Color color) { appearance.ForeColor = color; } internal static void Invoke(AppearanceObject appearance, Color color) { appearance.ForeColor = color; } }
     internal sealed class Holder074 { internal static DialogResult Call(Form owner, FlyoutAction action, Control control, bool closeOnEscape) { return FlyoutDialog.Show(owner, control, action, closeOnEscape); } }
     internal sealed class Holder077 { internal static void Invoke(Button button, DialogResult result) { button.DialogResult = result; } }
     internal sealed class Holder0912 { internal static void Invoke(List<FlyoutCommand> commands, FlyoutCommand command) { commands.Add(command); } }
@@ -132,7 +132,7 @@ namespace App
     internal sealed class InstanceHolder0964 { internal static Form Apply(FormCollection forms, int index) { return forms[index]; } }
     internal sealed class InstanceHolder0984 { internal static void Invoke(Form form, FormBorderStyle style) { form.FormBorderStyle = style; } }
     internal sealed class InstanceHolder101 { internal static void Invoke(Control control, Size size) { control.Size = size; } }
-    internal sealed class InstanceHolder1010 { internal static void Apply(RepositoryItemTextEdit properties, bool value) { properties.ReadOnly = value; } }
+    internal sealed class InstanceHolder1010 { internal static void Apply(RepositoryItemTextEdit properties, bool value) { properties.ReadOnly = value; } internal static void Invoke(DevExpress.XtraGrid.Columns.OptionsColumn options, bool value) { options.ReadOnly = value; } internal static void Invoke(DevExpress.XtraEditors.Repository.RepositoryItemRatingControl properties, bool value) { properties.ReadOnly = value; } }
     internal sealed class InstanceHolder1024
     {
         internal static LayoutControlItem Invoke(LayoutControlGroup group, BaseLayoutItem baseItem, InsertType insertType) { return group.AddItem(baseItem, insertType); }
@@ -156,15 +156,16 @@ namespace App
     {
         internal static void Invoke(Control control) { control.SuspendLayout(); }
         internal static void Apply(Control control) { control.SuspendLayout(); }
+        internal static void Call(Control control) { control.SuspendLayout(); }
     }
-    internal sealed class InstanceHolder1423 { internal static void Invoke(object value, string name) { Guard.ArgumentNotNull(value, name); } }
+    internal sealed class InstanceHolder1423 { internal static void Invoke(object value, string name) { Guard.ArgumentNotNull(value, name); } internal static void Call(object value, string name) { Guard.ArgumentNotNull(value, name); } }
     internal sealed class InstanceHolder1432 { internal static void Apply(RepositoryItemTextEdit properties, DefaultBoolean value) { properties.AllowMouseWheel = value; } }
     internal sealed class InstanceHolder16 { internal static void Invoke(Control control, KeyEventHandler handler) { control.KeyDown += handler; } }
     internal sealed class InstanceHolder36 { internal static string CombinePath(string first, string second) { return string.Concat(first, second); } }
     internal sealed class InstanceHolder552 { internal static void Apply(FileDialog dialog, string filter) { dialog.Filter = filter; } }
     internal sealed class InstanceHolder63 { internal static DialogResult Invoke(FlyoutCommand command) { return command.Result; } }
     internal sealed class InstanceHolder64 { internal static void Apply(BaseEdit edit, EventHandler handler) { edit.EditValueChanged += handler; } }
-    internal sealed class InstanceHolder662 { internal static Control.ControlCollection Invoke(Control control) { return control.Controls; } }
+    internal sealed class InstanceHolder662 { internal static Control.ControlCollection Invoke(Control control) { return control.Controls; } internal static Control.ControlCollection Call(Control control) { return control.Controls; } }
     internal sealed class InstanceHolder68 { internal static void Apply(FileDialog dialog, string directory) { dialog.InitialDirectory = directory; } }
     internal sealed class InstanceHolder72 { internal static Size Invoke(LayoutControlGroup group) { return group.MaxSize; } }
     internal sealed class InstanceHolder762
@@ -236,6 +237,7 @@ namespace App
     {
         internal static void Invoke(Control control) { control.ResumeLayout(); }
         internal static void Apply(Control control) { control.ResumeLayout(); }
+        internal static void Call(Control control) { control.ResumeLayout(); }
     }
     internal sealed class Sentinel060 { internal static bool Call(string value) { return string.IsNullOrEmpty(value); } }
     internal sealed class Sentinel105 { internal static void Invoke(BaseEdit edit, object value) { edit.EditValue = value; } }

@@ -17,7 +17,8 @@ namespace App
     internal sealed class ConstantHolder03 { internal static byte[] Create(uint value) { return BitConverter.GetBytes(value); } }
     internal sealed class ConstantHolder51 { internal static Exception CreateException(string message, Exception inner) { return new ArgumentException(message, inner); } }
     internal sealed class ConstantHolder70 { internal static string Concat(string first, string second, string third) { return string.Concat(first, second, third); }
-        internal static string Invoke(string first, string second, string third) { return string.Concat(first, second, third); } }
+        internal static string Invoke(string first, string second, string third) { return string.Concat(first, second, third); }
+        internal static string Call(string first, string second, string third) { return string.Concat(first, second, third); } }
     internal sealed class CoveVault { internal static object Invoke(Hashtable table, object key) { return table[key]; } }
 	internal sealed class DefaultHolder017
 	{
@@ -64,7 +65,7 @@ namespace App
     internal sealed class Holder1312 { internal static BinaryWriter Create(Stream stream, Encoding encoding) { return new BinaryWriter(stream, encoding); } }
     internal sealed class Holder137 { internal static byte[] Invoke(MemoryStream stream) { return stream.ToArray(); } }
     internal sealed class ImageResizer { internal static ICollection Invoke(Hashtable table) { return table.Keys; } }
-    internal sealed class InletVault { internal static string GetDirectoryName(string path) { return Path.GetDirectoryName(path); } }
+    internal sealed class InletVault { internal static string GetDirectoryName(string path) { return Path.GetDirectoryName(path); } internal static string Call(string path) { return Path.GetDirectoryName(path); } }
     internal sealed class InnerErrorFactory { internal static Exception Create(string message, Exception inner) { return new FormatException(message, inner); } }
     internal sealed class InstanceHolder0132
     {

@@ -93,7 +93,7 @@ namespace DevExpress.Skins
         public const string SkinGroupPanelNoBorder = "GroupPanelNoBorder";
     }
 
-    public static class RibbonSkins
+    public static partial class RibbonSkins
     {
         public const string SkinRecentContentCaptionForeColor = "RecentContentCaptionForeColor";
         public const string SkinTabHeaderPage = "TabHeaderPage";

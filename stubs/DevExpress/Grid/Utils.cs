@@ -173,7 +173,7 @@ namespace DevExpress.Utils
             get { return contents; }
         }
 
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
 
         public bool ShowFooterSeparator { get; set; }
     }

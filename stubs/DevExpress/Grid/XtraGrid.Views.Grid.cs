@@ -434,7 +434,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     // A view of rows and columns painted as a table, with preview text and the style, draw, menu and click events.
-    public class GridView : ColumnView
+    public partial class GridView : ColumnView
     {
         private int pressedRowHandle = GridControl.InvalidRowHandle;
         private int rangeStartRowHandle = GridControl.InvalidRowHandle;

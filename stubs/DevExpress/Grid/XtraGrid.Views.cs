@@ -240,7 +240,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     // A view of rows and columns: the rows of the grid's data source, filtered, searched and sorted.
-    public abstract class ColumnView : BaseView
+    public abstract partial class ColumnView : BaseView
     {
         private readonly GridColumnCollection columns;
         private readonly GridColumnSortInfoCollection sortInfo;

@@ -1,0 +1,23 @@
+using System.Drawing;
+using System.IO;
+
+namespace App
+{
+    // The names the recent-documents list (BandedGridPanel3) uses for a file's icon and thumbnail.
+    internal static partial class TableRowSource
+    {
+        // The icon of a file type, in the list's small size: the program's own icon (its files are workbooks).
+        internal static Image Format(string extension, FormatKind kind)
+        {
+            using (Icon icon = new Icon((Icon)RowSource.IconResources.GetObject("AppIcon"), 16, 16))
+            {
+                return icon.ToBitmap();
+            }
+        }
+
+        internal static Image FormatPart(string path, int width, int height, ColumnSpec spec)
+        {
+            return GetThumbnail(path, width, height, spec);
+        }
+    }
+}
