@@ -6,7 +6,7 @@ using System.IO;
 namespace App
 {
     // What the file list shows for a file path: its icon, a thumbnail, its type text.
-    internal static class TableRowSource
+    internal static partial class TableRowSource
     {
         internal enum IconSize
         {
