@@ -228,13 +228,13 @@ namespace App
     internal sealed class ButtonCreator { internal static WindowsUISeparator Call() { return new WindowsUISeparator(); } }
     internal sealed class LayoutVisibilitySetter { internal static void Invoke(LayoutControlItem item, LayoutVisibility visibility) { item.Visibility = visibility; } }
     internal sealed class InternalHolder139 { internal static Delegate Call(Delegate first, Delegate second) { return Delegate.Combine(first, second); } }
-    internal sealed class GridLoadedChecker { internal static void Invoke(GridControl grid) { grid.CreateControl(); } }
+    internal sealed class GridLoadedChecker { internal static bool Invoke(GridControl grid) { return grid.IsHandleCreated; } }
     internal sealed class ColumnOptionSetterG { internal static void Invoke(OptionsColumn options, bool value) { options.FixedWidth = value; } }
     internal sealed class ColumnOptionSetterI { internal static void Invoke(OptionsColumn options, DefaultBoolean value) { options.AllowHtmlDraw = value; } }
     internal sealed class ColumnOptionSetterL { internal static void Invoke(OptionsColumn options, DefaultBoolean value) { options.ShowCaptionInHeader = value; } }
     internal sealed class FilterOptionSetter { internal static void Invoke(OptionsColumnFilter options, bool value) { options.AllowAutoFilter = value; } }
     internal sealed class InstanceHolder1042 { internal static AppearanceOptions Invoke(AppearanceObject appearance) { return appearance.Options; } }
-    internal sealed class ColumnOptionSetterB { internal static void Invoke(OptionsColumn options, bool value) { options.AllowMove = value; } }
+    internal sealed class ColumnOptionSetterB { internal static void Invoke(OptionsColumn options, bool value) { options.AllowMove = value; }  internal static void Invoke(OptionsColumn options, DefaultBoolean value) { options.AllowSort = value; } }
     internal sealed class ButtonChecker { internal static bool Invoke(BaseButton button) { return button.Visible; } }
     internal sealed class InstanceHolder1103 { internal static int Invoke(WindowsUIButtonCollection buttons, BaseButton button) { return buttons.IndexOf(button); } }
     internal sealed class InstanceHolder0052 { internal static object Invoke(ITileItem item) { return item.Tag; } }
