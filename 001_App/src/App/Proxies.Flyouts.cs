@@ -158,7 +158,7 @@ namespace App
         internal static void Apply(Control control) { control.SuspendLayout(); }
         internal static void Call(Control control) { control.SuspendLayout(); }
     }
-    internal sealed class InstanceHolder1423 { internal static void Invoke(object value, string name) { Guard.ArgumentNotNull(value, name); } }
+    internal sealed class InstanceHolder1423 { internal static void Invoke(object value, string name) { Guard.ArgumentNotNull(value, name); } internal static void Call(object value, string name) { Guard.ArgumentNotNull(value, name); } }
     internal sealed class InstanceHolder1432 { internal static void Apply(RepositoryItemTextEdit properties, DefaultBoolean value) { properties.AllowMouseWheel = value; } }
     internal sealed class InstanceHolder16 { internal static void Invoke(Control control, KeyEventHandler handler) { control.KeyDown += handler; } }
     internal sealed class InstanceHolder36 { internal static string CombinePath(string first, string second) { return string.Concat(first, second); } }

@@ -65,7 +65,7 @@ namespace App
     internal sealed class Holder1312 { internal static BinaryWriter Create(Stream stream, Encoding encoding) { return new BinaryWriter(stream, encoding); } }
     internal sealed class Holder137 { internal static byte[] Invoke(MemoryStream stream) { return stream.ToArray(); } }
     internal sealed class ImageResizer { internal static ICollection Invoke(Hashtable table) { return table.Keys; } }
-    internal sealed class InletVault { internal static string GetDirectoryName(string path) { return Path.GetDirectoryName(path); } }
+    internal sealed class InletVault { internal static string GetDirectoryName(string path) { return Path.GetDirectoryName(path); } internal static string Call(string path) { return Path.GetDirectoryName(path); } }
     internal sealed class InnerErrorFactory { internal static Exception Create(string message, Exception inner) { return new FormatException(message, inner); } }
     internal sealed class InstanceHolder0132
     {
