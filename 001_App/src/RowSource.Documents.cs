@@ -43,6 +43,8 @@ namespace App
             pendingPath = path;
             queryControlHandler -= OnQueryDocumentControl;
             queryControlHandler += OnQueryDocumentControl;
+            TabbedView.ControlShown -= OnDocumentShown;
+            TabbedView.ControlShown += OnDocumentShown;
             RecordFile(path);
             return TabbedView.AddDocument(path == null ? string.Empty : Path.GetFileName(path), typeof(SpreadsheetDocumentView).Name);
         }
@@ -94,6 +96,13 @@ namespace App
                 return;
             e.Document.Tag = pendingPath;
             e.Control = new SpreadsheetDocumentView(this, e.Document, AllowsEditing);
+        }
+
+        // After the shell's load step: a new workbook's tab takes the default name the load gave it.
+        private void OnDocumentShown(object sender, DevExpress.XtraBars.Docking2010.Views.DeferredControlLoadEventArgs e)
+        {
+            if (string.IsNullOrEmpty(e.Document.Caption))
+                UpdateDocument(e.Document);
         }
     }
 
