@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using App;
 using DevExpress.XtraBars;
@@ -14,10 +15,19 @@ namespace SimpleSheets.Tests
     // (the tab is made by hand here, not through the main window's document manager).
     public class DocumentTests
     {
+        // The application with a data folder of its own.
+        private static RowSource NewSource()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "documents-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(home);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+            return new RowSource();
+        }
+
         private static SpreadsheetDocumentView Open(string path)
         {
             var document = new Document { Tag = path };
-            var view = new SpreadsheetDocumentView(new RowSource(), document, false);
+            var view = new SpreadsheetDocumentView(NewSource(), document, false);
             Assert.Null(view.GetFault());
             return view;
         }
@@ -34,6 +44,53 @@ namespace SimpleSheets.Tests
             grid.BeginEdit(false);
             grid.EditingControl.Text = text;
             grid.EndEdit();
+        }
+
+        // Runs the action on the application's UI thread; the first modal dialog that opens meanwhile is answered with the button.
+        private static T Answer<T>(RowSource application, string button, Func<T> action)
+        {
+            return (T)application.MainForm.Invoke(new Func<T>(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    Button answer = dialog.Controls.OfType<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.OfType<Control>())).OfType<Button>().First(b => b.Text == button);
+                    answer.PerformClick();
+                };
+                timer.Start();
+                try { return action(); }
+                finally { timer.Dispose(); }
+            }));
+        }
+
+        [Fact]
+        public void ClosingAModifiedTabAsksYesNoCancelAlsoAtExit()
+        {
+            string first = Path.ChangeExtension(Path.GetTempFileName(), ".csv"), second = Path.ChangeExtension(Path.GetTempFileName(), ".csv");
+            File.WriteAllText(first, "1\n");
+            File.WriteAllText(second, "2\n");
+            RowSource application = NewSource();
+            Thread thread = new Thread(() => application.Run(new[] { first, second })) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            for (int i = 0; i < 200 && !(application.MainForm != null && application.MainForm.IsHandleCreated && application.TabbedView.Documents.Count == 2); i++)
+                Thread.Sleep(50);
+            var tab = application.TabbedView.ActiveDocument;
+            application.MainForm.Invoke(new Action(() => Type((SpreadsheetDocumentView)tab.Control, 0, 0, "7")));
+
+            Assert.False(Answer(application, "Cancel", () => application.TabbedView.Controller.Close(tab)));
+            Assert.Equal(2, application.TabbedView.Documents.Count);
+            Assert.True(Answer(application, "Yes", () => application.TabbedView.Controller.Close(tab)));
+            Assert.Equal("7", File.ReadAllText(second).Trim());
+
+            application.MainForm.Invoke(new Action(() => Type((SpreadsheetDocumentView)application.TabbedView.ActiveDocument.Control, 0, 0, "8")));
+            Answer(application, "No", () => { application.MainForm.Close(); return 0; });
+            Assert.True(thread.Join(10000));
+            Assert.Equal("1", File.ReadAllText(first).Trim());
         }
 
         [Fact]
@@ -60,7 +117,7 @@ namespace SimpleSheets.Tests
         {
             string path = Path.ChangeExtension(Path.GetTempFileName(), ".xlsx");
             File.WriteAllText(path, "not a workbook");
-            var view = new SpreadsheetDocumentView(new RowSource(), new Document { Tag = path }, false);
+            var view = new SpreadsheetDocumentView(NewSource(), new Document { Tag = path }, false);
             Assert.NotNull(view.GetFault());
         }
 
