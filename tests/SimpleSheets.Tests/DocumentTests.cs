@@ -140,6 +140,29 @@ namespace SimpleSheets.Tests
         }
 
         [Fact]
+        public void SelectedNumbersShowSumCountAverageAndTheSliderZooms()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            SpreadsheetDocumentView view = Open(null);
+            Type(view, 0, 0, "2");
+            Type(view, 1, 0, "4");
+            Type(view, 2, 0, "x");
+            SpreadsheetStatusBar bar = view.Controls.OfType<SpreadsheetStatusBar>().Single();
+            Func<string[]> shown = () => bar.ItemLinks.Select(link => link.Item).OfType<BarStaticItem>().Where(item => item.Visibility == BarItemVisibility.Always).Select(item => item.Caption).ToArray();
+            view.Spreadsheet.SelectRange(0, 0, 2, 0);
+            for (int i = 0; i < 100 && !shown().Contains("Sum: 6"); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.Subset(new System.Collections.Generic.HashSet<string>(shown()), new System.Collections.Generic.HashSet<string> { "Sum: 6", "Count: 2", "Average: 3" });
+
+            bar.ItemLinks.Select(link => link.Item).OfType<BarEditItem>().Single().EditValue = 150;
+            Assert.Equal(1.5f, view.Spreadsheet.ActiveView.ZoomFactor);
+            Assert.Contains(shown(), caption => caption.StartsWith("150"));
+        }
+
+        [Fact]
         public void MailMergeCheckItemShowsAndHidesThePanels()
         {
             SpreadsheetDocumentView view = Open(null);
