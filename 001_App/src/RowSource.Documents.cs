@@ -98,11 +98,14 @@ namespace App
             e.Control = new SpreadsheetDocumentView(this, e.Document, AllowsEditing);
         }
 
-        // After the shell's load step: a new workbook's tab takes the default name the load gave it.
+        // After the shell's load step: a new workbook's tab takes the default name the load gave it;
+        // its Workspaces menu works with the workspaces of its document type.
         private void OnDocumentShown(object sender, DevExpress.XtraBars.Docking2010.Views.DeferredControlLoadEventArgs e)
         {
             if (string.IsNullOrEmpty(e.Document.Caption))
                 UpdateDocument(e.Document);
+            foreach (DevExpress.XtraBars.BarWorkspaceMenuItem item in ((SpreadsheetDocumentView)e.Document.Control).Ribbon.Items.OfType<DevExpress.XtraBars.BarWorkspaceMenuItem>())
+                item.WorkspaceManager = GetWorkspaceManager(typeof(SpreadsheetDocumentView));
         }
     }
 

@@ -114,7 +114,7 @@ namespace App
 	internal sealed class InstanceHolder42 { internal static RibbonStatusBar Invoke(RibbonControl ribbon) { return ribbon.StatusBar; } }
 	internal sealed class InstanceHolder44 { internal static object Invoke(BaseDocument document) { return document.Tag; } }
 	internal sealed class InstanceHolder472 { internal static Color Invoke(UserLookAndFeel lookAndFeel) { return lookAndFeel.SkinMaskColor; } }
-	internal sealed class InstanceHolder61 { internal static string Invoke(IWorkspace workspace) { return workspace.Name; } }
+	internal sealed class InstanceHolder61 { internal static string Invoke(IWorkspace workspace) { return workspace.Path; } }
 	internal sealed class InstanceHolder652 { internal static BarAndDockingController Invoke(RibbonControl ribbon) { return ribbon.Controller; } }
 	internal sealed class InstanceHolder7 { internal static int Invoke(Control control) { return control.Height; } }
 	internal sealed class InstanceHolder712 { internal static bool Call(Color first, Color second) { return first != second; } }

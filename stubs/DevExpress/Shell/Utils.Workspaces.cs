@@ -34,6 +34,15 @@ namespace DevExpress.Utils
             WorkspaceSaved?.Invoke(this, new WorkspaceEventArgs(workspace));
         }
 
+        // Adds the workspace kept in the stream under the name.
+        public void LoadWorkspace(string name, System.IO.Stream stream)
+        {
+            System.IO.MemoryStream source = new System.IO.MemoryStream();
+            stream.CopyTo(source);
+            Workspaces.RemoveAll(w => w.Name == name);
+            Workspaces.Add(new Workspace(name, source.ToArray()));
+        }
+
         public void ApplyWorkspace(string name)
         {
             IWorkspace workspace = Workspaces.Find(w => w.Name == name);

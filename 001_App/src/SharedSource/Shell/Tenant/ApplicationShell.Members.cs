@@ -77,6 +77,8 @@ namespace App
         // The main window's document area and the handlers written for its events.
         protected void InitializeMainForm(App.MainForm form)
         {
+            workspaceManagers[typeof(App.MainForm)] = new WorkspaceManager();
+            form.Load += InitializeApplication;
             form.Load += OnMainFormLoad;
             form.FormClosing += OnMainFormClosing;
             form.FormClosed += OnFormClosed;
@@ -187,7 +189,7 @@ namespace App
             RestoreDocumentLayout();
         }
 
-        private WorkspaceManager GetWorkspaceManager(Type documentType)
+        protected WorkspaceManager GetWorkspaceManager(Type documentType)
         {
             WorkspaceManager workspaceManager;
             workspaceManagers.TryGetValue(documentType, out workspaceManager);
@@ -201,7 +203,20 @@ namespace App
 
         private void InitializeWorkspaces()
         {
-            workspaceManagers[typeof(App.MainForm)] = new WorkspaceManager();
+            AddWorkspaceManager(typeof(SpreadsheetDocumentView));
+        }
+
+        // A document type's workspaces: those kept in the settings; a saved one is kept there and made the type's active one.
+        private void AddWorkspaceManager(Type documentType)
+        {
+            WorkspaceManager manager = new WorkspaceManager();
+            foreach (SimpleFramework.Classes.Settings.Workspace saved in Settings.WorkspaceManagement.GetWorkspaces(documentType.FullName))
+                manager.LoadWorkspace(saved.Name, new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(saved.Source)));
+            WorkspaceHandlers handlers = new WorkspaceHandlers { documentType = documentType, workspaceManager = manager, shell = this };
+            manager.WorkspaceSaved += handlers.OnWorkspaceClosed;
+            manager.WorkspaceSaved += handlers.OnWorkspaceChanged;
+            manager.AfterApplyWorkspace += handlers.OnWorkspaceOpened;
+            workspaceManagers[documentType] = manager;
         }
 
         private void InitializeCommands()
