@@ -102,10 +102,10 @@ namespace App
         // its Workspaces menu works with the workspaces of its document type.
         private void OnDocumentShown(object sender, DevExpress.XtraBars.Docking2010.Views.DeferredControlLoadEventArgs e)
         {
-            if (string.IsNullOrEmpty(e.Document.Caption))
-                UpdateDocument(e.Document);
             foreach (DevExpress.XtraBars.BarWorkspaceMenuItem item in ((SpreadsheetDocumentView)e.Document.Control).Ribbon.Items.OfType<DevExpress.XtraBars.BarWorkspaceMenuItem>())
                 item.WorkspaceManager = GetWorkspaceManager(typeof(SpreadsheetDocumentView));
+            if (string.IsNullOrEmpty(e.Document.Caption))
+                UpdateDocument(e.Document);
         }
     }
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using App;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
+using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using Xunit;
 
@@ -15,6 +16,10 @@ namespace SimpleSheets.Tests
     // (the tab is made by hand here, not through the main window's document manager).
     public class DocumentTests
     {
+        private sealed class PoolContext : SynchronizationContext
+        {
+        }
+
         // The application with a data folder of its own.
         private static RowSource NewSource()
         {
@@ -46,6 +51,22 @@ namespace SimpleSheets.Tests
             grid.EndEdit();
         }
 
+        // Runs the application on a thread of its own until its main window shows the number of tabs, named, the last one active.
+        private static Thread Run(RowSource application, int tabs, params string[] args)
+        {
+            Thread thread = new Thread(() => application.Run(args)) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            for (int i = 0; i < 200 && !(application.MainForm != null && application.MainForm.IsHandleCreated && application.TabbedView != null && application.TabbedView.Documents.Count == tabs && application.TabbedView.ActiveDocument == application.TabbedView.Documents[tabs - 1] && application.TabbedView.Documents.All(tab => !string.IsNullOrEmpty(tab.Caption))); i++)
+                Thread.Sleep(50);
+            return thread;
+        }
+
+        private static bool PanelShown(BaseDocument tab)
+        {
+            return ((Control)tab.Control).Controls.OfType<DockPanel>().Single(p => p.Name == "fieldListDockPanel").Visible;
+        }
+
         // Runs the action on the application's UI thread; the first modal dialog that opens meanwhile is answered with the button.
         private static T Answer<T>(RowSource application, string button, Func<T> action)
         {
@@ -74,11 +95,7 @@ namespace SimpleSheets.Tests
             File.WriteAllText(first, "1\n");
             File.WriteAllText(second, "2\n");
             RowSource application = NewSource();
-            Thread thread = new Thread(() => application.Run(new[] { first, second })) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            for (int i = 0; i < 200 && !(application.MainForm != null && application.MainForm.IsHandleCreated && application.TabbedView.Documents.Count == 2); i++)
-                Thread.Sleep(50);
+            Thread thread = Run(application, 2, first, second);
             var tab = application.TabbedView.ActiveDocument;
             application.MainForm.Invoke(new Action(() => Type((SpreadsheetDocumentView)tab.Control, 0, 0, "7")));
 
@@ -91,6 +108,30 @@ namespace SimpleSheets.Tests
             Answer(application, "No", () => { application.MainForm.Close(); return 0; });
             Assert.True(thread.Join(10000));
             Assert.Equal("1", File.ReadAllText(first).Trim());
+        }
+
+        [Fact]
+        public void ASavedWorkspaceIsKeptAndAppliedToTheNextTabAlsoAfterARestart()
+        {
+            RowSource application = NewSource();
+            Thread thread = Run(application, 1);
+            application.MainForm.Invoke(new Action(() =>
+            {
+                SpreadsheetDocumentView view = (SpreadsheetDocumentView)application.TabbedView.ActiveDocument.Control;
+                ((BarCheckItem)view.Ribbon.Items[4]).PerformClick();
+                view.Ribbon.Items.OfType<BarWorkspaceMenuItem>().Single().WorkspaceManager.CaptureWorkspace("Merge");
+                Assert.True(PanelShown(application.GetDocument(null, true)));
+                foreach (BaseDocument tab in application.TabbedView.Documents.ToList())
+                    application.TabbedView.Controller.Close(tab);
+                application.MainForm.Close();
+            }));
+            Assert.True(thread.Join(10000));
+
+            RowSource restarted = new RowSource();
+            thread = Run(restarted, 1);
+            Assert.True((bool)restarted.MainForm.Invoke(new Func<bool>(() => PanelShown(restarted.TabbedView.ActiveDocument))));
+            restarted.MainForm.Invoke(new Action(restarted.MainForm.Close));
+            Assert.True(thread.Join(10000));
         }
 
         [Fact]
@@ -142,19 +183,17 @@ namespace SimpleSheets.Tests
         [Fact]
         public void SelectedNumbersShowSumCountAverageAndTheSliderZooms()
         {
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            SpreadsheetDocumentView view = Open(null);
-            Type(view, 0, 0, "2");
-            Type(view, 1, 0, "4");
-            Type(view, 2, 0, "x");
+            string path = Path.ChangeExtension(Path.GetTempFileName(), ".csv");
+            File.WriteAllText(path, "2\n4\nx\n");
+            SpreadsheetDocumentView view = new SpreadsheetDocumentView(NewSource(), new Document { Tag = path }, false);
+            // The status bar's worker reports back on a pool thread (Mono posts a form's context to the process's first UI thread).
+            SynchronizationContext.SetSynchronizationContext(new PoolContext());
+            Assert.Null(view.GetFault());
             SpreadsheetStatusBar bar = view.Controls.OfType<SpreadsheetStatusBar>().Single();
             Func<string[]> shown = () => bar.ItemLinks.Select(link => link.Item).OfType<BarStaticItem>().Where(item => item.Visibility == BarItemVisibility.Always).Select(item => item.Caption).ToArray();
             view.Spreadsheet.SelectRange(0, 0, 2, 0);
             for (int i = 0; i < 100 && !shown().Contains("Sum: 6"); i++)
-            {
-                Application.DoEvents();
                 Thread.Sleep(20);
-            }
             Assert.Subset(new System.Collections.Generic.HashSet<string>(shown()), new System.Collections.Generic.HashSet<string> { "Sum: 6", "Count: 2", "Average: 3" });
 
             bar.ItemLinks.Select(link => link.Item).OfType<BarEditItem>().Single().EditValue = 150;

@@ -195,14 +195,17 @@ namespace DevExpress.XtraSpreadsheet
             return cells.Select(c => new Range(ActiveSheet, c.RowIndex, c.ColumnIndex, c.RowIndex, c.ColumnIndex)).ToList();
         }
 
-        // Selects the block of cells (row and column indexes from 0).
+        // Selects the block of cells (row and column indexes from 0): one selection change.
         public void SelectRange(int topRow, int leftColumn, int bottomRow, int rightColumn)
         {
+            filling = true;
             grid.ClearSelection();
             grid.CurrentCell = grid[leftColumn, topRow];
             for (int row = topRow; row <= bottomRow; row++)
                 for (int column = leftColumn; column <= rightColumn; column++)
                     grid[column, row].Selected = true;
+            filling = false;
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public bool CreateNewDocument()
