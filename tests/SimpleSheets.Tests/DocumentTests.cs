@@ -67,7 +67,7 @@ namespace SimpleSheets.Tests
             return ((Control)tab.Control).Controls.OfType<DockPanel>().Single(p => p.Name == "fieldListDockPanel").Visible;
         }
 
-        // Runs the action on the application's UI thread; the first modal dialog that opens meanwhile is answered with the button.
+        // Runs the action on the application's UI thread; a modal dialog of that thread with the button is answered with it.
         private static T Answer<T>(RowSource application, string button, Func<T> action)
         {
             return (T)application.MainForm.Invoke(new Func<T>(() =>
@@ -75,11 +75,12 @@ namespace SimpleSheets.Tests
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (sender, e) =>
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (dialog == null)
+                    Button answer = Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired)
+                        .SelectMany(f => f.Controls.OfType<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.OfType<Control>())))
+                        .OfType<Button>().FirstOrDefault(b => b.Text == button);
+                    if (answer == null)
                         return;
                     timer.Stop();
-                    Button answer = dialog.Controls.OfType<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.OfType<Control>())).OfType<Button>().First(b => b.Text == button);
                     answer.PerformClick();
                 };
                 timer.Start();

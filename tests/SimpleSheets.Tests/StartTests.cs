@@ -28,11 +28,11 @@ namespace SimpleSheets.Tests
             Assert.True(condition());
         }
 
-        // The main window has loaded: its first workbook tab is there.
+        // The main window has loaded: its first workbook tab is there and named.
         private static bool Loaded(RowSource application)
         {
             Form form = application.MainForm;
-            return form != null && form.IsHandleCreated && OnForm(form, () => application.TabbedView.Documents.Count == 1);
+            return form != null && form.IsHandleCreated && OnForm(form, () => application.TabbedView.Documents.Count == 1 && application.TabbedView.Documents[0].Caption != string.Empty);
         }
 
         private static T OnForm<T>(Form form, Func<T> read)
@@ -71,14 +71,24 @@ namespace SimpleSheets.Tests
             WaitFor(() => Loaded(first));
 
             string exe = Path.Combine(Path.GetDirectoryName(typeof(RowSource).Assembly.Location), "SimpleSheets.exe");
-            using (System.Diagnostics.Process second = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" Book.xlsx Other.csv") { UseShellExecute = false }))
+            // Files that open: a file that does not would stop the first at its error message.
+            string book = Path.ChangeExtension(Path.GetTempFileName(), ".csv"), other = Path.ChangeExtension(Path.GetTempFileName(), ".csv");
+            File.WriteAllText(book, "1\n");
+            File.WriteAllText(other, "2\n");
+            using (System.Diagnostics.Process second = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" " + book + " " + other) { UseShellExecute = false }))
             {
                 Assert.True(second.WaitForExit(20000));
                 Assert.Equal(0, second.ExitCode);
             }
-            WaitFor(() => handedOver.Contains("Book.xlsx Other.csv"));
+            WaitFor(() => handedOver.Contains(book + " " + other));
 
-            first.MainForm.Invoke(new Action(first.MainForm.Close));
+            // Closing the window closes the active tab first and stays while others are open: the tabs are closed here.
+            first.MainForm.Invoke(new Action(() =>
+            {
+                foreach (DevExpress.XtraBars.Docking2010.Views.BaseDocument tab in first.TabbedView.Documents.ToList())
+                    first.TabbedView.Controller.Close(tab);
+                first.MainForm.Close();
+            }));
             Assert.True(thread.Join(10000));
         }
     }
