@@ -16,6 +16,27 @@ namespace App
         public override string SupportAddress { get { return MainResources.GetString("SupportAddress"); } }
         public override bool IsAutoSaveAvailable { get { return true; } }
 
+        // The licence client's state and usage, as the start's licence client reports them.
+        public override string LicenseInfo { get { return InstanceHolder87.SharedState == null ? null : ((AuthenticatedWebClient)InstanceHolder87.SharedState).EntryTypeText; } }
+        public override AppOptions ExtraInfo
+        {
+            get
+            {
+                BinaryRecordWriter client = InstanceHolder87.SharedState;
+                if (client == null)
+                    return null;
+                return new AppOptions
+                {
+                    HeaderText = ((AuthenticatedWebClient)client).UserName,
+                    HasReportBar = client.LimitInstances, ReportMaximum = client.InstanceLimit, ReportPosition = client.InstanceCount,
+                    HasLineText = client.LimitExecutions, LineMaximum = client.RunLimit, LinePosition = client.ExecutionCount,
+                    HasPassText = client.LimitDays, PassMaximum = client.DayLimit, PassPosition = client.DayCount,
+                    HasTestingLabel = client.LimitRecords, TestingMaximum = client.UseLimit, TestingPosition = client.RecordCount,
+                    HasFillerText = client.LimitSize, FillerMaximum = client.SizeUsed, FillerPosition = client.SizeUsed
+                };
+            }
+        }
+
         // Called once the settings are loaded: the language they name; the error-report address the program's configuration gives.
         private void InitializeOptions()
         {

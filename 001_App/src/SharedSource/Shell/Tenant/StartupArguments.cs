@@ -38,6 +38,7 @@ namespace App
         // computer's usage.
         internal void LogComputerUsage()
         {
+            BinaryRecordWriter.StartLicensing(ProductName, System.IO.Path.Combine(shell.UserDataFolder, ProductName + ".lic"), KeyValueSeparator, KeyPairSeparator);
         }
     }
 }
