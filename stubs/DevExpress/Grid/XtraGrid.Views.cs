@@ -411,6 +411,9 @@ namespace DevExpress.XtraGrid.Views.Base
             rows.Clear();
             if (list != null)
             {
+                // While the filters are evaluated every row of the source has its handle (unbound columns read rows by handle).
+                rows.AddRange(Enumerable.Range(0, list.Count));
+                List<int> visible = new List<int>();
                 for (int i = 0; i < list.Count; i++)
                 {
                     int index = i;
@@ -423,8 +426,10 @@ namespace DevExpress.XtraGrid.Views.Base
                     {
                         continue;
                     }
-                    rows.Add(i);
+                    visible.Add(i);
                 }
+                rows.Clear();
+                rows.AddRange(visible);
                 List<GridColumn> sortColumns = columns.Where(column => column.GroupIndex >= 0).OrderBy(column => column.GroupIndex)
                     .Concat(columns.Where(column => column.GroupIndex < 0 && column.SortOrder != ColumnSortOrder.None).OrderBy(column => column.SortIndex)).ToList();
                 if (sortColumns.Count > 0)
