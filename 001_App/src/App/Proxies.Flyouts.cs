@@ -175,7 +175,11 @@ namespace App
         internal static void Apply(Control.ControlCollection controls, Control control) { controls.Add(control); }
     }
     internal sealed class InstanceHolder84 { internal static void Call(ref Size size, int width, int height) { size = new Size(width, height); } }
-    internal sealed class InstanceSharedHolder137 { internal static Form Invoke(Control control) { return control.FindForm(); } }
+    internal sealed class InstanceSharedHolder137
+    {
+        internal static Form Invoke(Control control) { return control.FindForm(); }
+        internal static Form Call(Control control) { return control.FindForm(); }
+    }
     internal sealed class InternalHolder103 { internal static Tuple<string, string> Invoke(string first, string second) { return Tuple.Create(first, second); } }
     internal sealed class ItemLocationSetter { internal static void Invoke(LayoutControlItem item, Locations location) { item.TextLocation = location; } }
     internal sealed class ItemSizeReader { internal static Size Invoke(LayoutControlItem item) { return item.MinSize; } }
@@ -214,7 +218,11 @@ namespace App
     }
     internal sealed class SelfHolder26 { internal static void Apply(LayoutControlItem item, ContentAlignment alignment) { item.ControlAlignment = alignment; } }
     internal sealed class SelfHolder41 { internal static void Apply(FileDialog dialog, string title) { dialog.Title = title; } }
-    internal sealed class SelfHolder58 { internal static void Apply(RepositoryItemTextEdit properties, bool value) { properties.AutoHeight = value; } }
+    internal sealed class SelfHolder58
+    {
+        internal static void Apply(RepositoryItemTextEdit properties, bool value) { properties.AutoHeight = value; }
+        internal static void Invoke(DevExpress.XtraEditors.Repository.RepositoryItemZoomTrackBar properties, bool value) { properties.AutoHeight = value; }
+    }
     internal sealed class SelfHolder87
     {
         internal static void Invoke(LayoutControlItem item, Control control) { item.Control = control; }
@@ -234,7 +242,13 @@ namespace App
     internal sealed class Sentinel060 { internal static bool Call(string value) { return string.IsNullOrEmpty(value); } }
     internal sealed class Sentinel105 { internal static void Invoke(BaseEdit edit, object value) { edit.EditValue = value; } }
     internal sealed class Sentinel106 { internal static string Apply(string value) { return value.Trim(); } }
-    internal sealed class Sentinel127 { internal static string Apply(ResourceManager resources, string name) { return resources.GetString(name); } }
+    internal sealed class Sentinel127
+    {
+        internal static string Apply(ResourceManager resources, string name) { return resources.GetString(name); }
+        internal static string Call(ResourceManager resources, string name) { return resources.GetString(name); }
+        internal static string Invoke(ResourceManager resources, string name) { return resources.GetString(name); }
+        internal static string Invoke(string title, string suffix) { return string.Concat(title, suffix); }
+    }
     internal sealed class SingletonHolder003
     {
         internal static void Invoke(BaseLayoutItem item, DevExpress.XtraLayout.Utils.Padding padding) { item.Padding = padding; }
@@ -260,6 +274,7 @@ namespace App
     {
         internal static string Apply(Exception error) { return error.Message; }
         internal static string Apply(string document) { return document.ToString(); }
+        internal static string Invoke(Exception error) { return error.Message; }
     }
     internal sealed class SizeProvider { internal static Size Apply(LayoutControlItem item) { return item.MinSize; } }
     internal sealed class SizeSetter { internal static void Invoke(Control control, Size size) { control.Size = size; } }
