@@ -5,7 +5,7 @@ namespace App
 {
 	// The program's settings: ApplicationSettings saved to the program's settings file.
 	[Serializable]
-	public class AppContext : ApplicationSettings
+	public partial class AppContext : ApplicationSettings
 	{
 	}
 }

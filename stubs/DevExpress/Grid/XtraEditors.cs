@@ -159,7 +159,7 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     // A row of stars a grid column shows and edits; the value is the number of stars.
-    public class RepositoryItemRatingControl
+    public partial class RepositoryItemRatingControl
     {
         public RepositoryItemRatingControl()
         {
