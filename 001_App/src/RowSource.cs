@@ -8,7 +8,7 @@ using SimpleFramework.Classes.Settings;
 namespace App
 {
     // SimpleSheets' application: the shell with the program's settings, main window and documents.
-    public class RowSource : ApplicationShell
+    public partial class RowSource : ApplicationShell
     {
         private readonly AppContext context = new AppContext();
 

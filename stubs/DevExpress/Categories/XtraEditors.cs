@@ -778,3 +778,19 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 }
+
+namespace DevExpress.XtraEditors
+{
+    public partial class BaseEdit
+    {
+        public System.ComponentModel.IComponent StyleController { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItemComboBox
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+}

@@ -108,7 +108,7 @@ namespace DevExpress.XtraEditors
     }
 
     // An editor: its value is its text, changes raise EditValueChanged.
-    public class BaseEdit : TextBox
+    public partial class BaseEdit : TextBox
     {
         public event EventHandler EditValueChanged;
 
@@ -214,7 +214,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemComboBox : RepositoryItemTextEdit
+    public partial class RepositoryItemComboBox : RepositoryItemTextEdit
     {
         private readonly ComboBoxItemCollection items;
         private readonly AppearanceObject appearanceDropDown = new AppearanceObject();

@@ -605,7 +605,7 @@ namespace DevExpress.XtraLayout
     }
 
     // Places its items in rows from the top, each row as wide as the control; raises LayoutUpdate after placing them.
-    public class LayoutControl : Control
+    public partial class LayoutControl : Control
     {
         private readonly LayoutControlGroup root = new LayoutControlGroup();
         private bool updating;
