@@ -35,7 +35,16 @@ namespace App
         internal static Size Invoke(Control control) { return control.Size; }
         internal static Size Apply(Control control) { return control.Size; }
     }
-    internal sealed class DefaultBoolSetter { internal static void Apply(RepositoryItemTextEdit properties, DefaultBoolean value) { properties.AllowNullInput = value; } }
+    internal sealed class DefaultBoolSetter
+    {
+        internal static void Apply(RepositoryItemTextEdit properties, DefaultBoolean value) { properties.AllowNullInput = value; }
+        internal static void Invoke(RepositoryItemTextEdit properties, DefaultBoolean value) { properties.AllowNullInput = value; }
+            internal static void Invoke(RepositoryItemSearchLookUpEdit properties, DefaultBoolean value) { properties.AllowHtmlDraw = value; }
+            internal static void Invoke(RepositoryItemColorPickEdit properties, DefaultBoolean value) { properties.AllowHtmlDraw = value; }
+            internal static void Invoke(RepositoryItemRatingControl properties, DefaultBoolean value) { properties.AllowHtmlDraw = value != DefaultBoolean.False; }
+            internal static void Invoke(RepositoryItemTokenEdit properties, DefaultBoolean value) { properties.AllowHtmlDraw = value; }
+            internal static void Invoke(RepositoryItemPictureEdit properties, DefaultBoolean value) { properties.AllowHtmlDraw = value; }
+    }
     internal sealed class DefaultBooleanOptions { internal static void Apply(LayoutControlGroup group, DefaultBoolean value) { group.EnableIndentsWithoutBorders = value; } }
     internal sealed class DefaultHolder014 { internal static SimpleSeparator Call() { return new SimpleSeparator(); } }
     internal sealed class DefaultHolder100 { internal static SaveFileDialog Invoke() { return new SaveFileDialog(); } }
@@ -49,7 +58,11 @@ namespace App
     internal sealed class EnumeratorCurrentReader { internal static string Invoke(IEnumerator<string> enumerator) { return enumerator.Current; } }
     internal sealed class FirCarrier { internal static FormCollection Invoke() { return Application.OpenForms; } }
     internal sealed class FlyoutActionFactory { internal static FlyoutAction Call() { return new FlyoutAction(); } }
-    internal sealed class FontFactory { internal static Font Call(string family, float size, FontStyle style, GraphicsUnit unit, byte charset) { return new Font(family, size, style, unit, charset); } }
+    internal sealed class FontFactory
+    {
+        internal static Font Call(string family, float size, FontStyle style, GraphicsUnit unit, byte charset) { return new Font(family, size, style, unit, charset); }
+        internal static Font Run(string family, float size, FontStyle style, GraphicsUnit unit, byte charset) { return new Font(family, size, style, unit, charset); }
+    }
     internal sealed class FormSizeReader { internal static Size Invoke(Form form) { return form.Size; } }
     internal sealed class HeightReader
     {
@@ -64,7 +77,11 @@ namespace App
         internal static void Invoke(LayoutControlGroup group, bool visible) { group.GroupBordersVisible = visible; }
         internal static void Apply(LayoutControlGroup group, bool visible) { group.GroupBordersVisible = visible; }
     }
-    internal sealed class Holder031 { internal static TextEdit Call() { return new TextEdit(); } }
+    internal sealed class Holder031
+    {
+        internal static TextEdit Call() { return new TextEdit(); }
+        internal static TextEdit Run() { return new TextEdit(); }
+    }
     internal sealed class Holder052 { internal static void Invoke(KeyEventArgs e, bool handled) { e.Handled = handled; } }
     internal sealed class Holder059 { internal static void Apply(FileDialog dialog, string extension) { dialog.DefaultExt = extension; } }
     internal sealed class Holder063 { internal static IEnumerator<string> Invoke(IEnumerable<string> items) { return items.GetEnumerator(); } }
@@ -82,7 +99,11 @@ namespace App
         internal static void Apply(Control control, DockStyle dock) { control.Dock = dock; }
     }
     internal sealed class Holder1132 { internal static void Invoke(Control control, int width) { control.Width = width; } }
-    internal sealed class Holder1242 { internal static LayoutControl Call() { return new LayoutControl(); } }
+    internal sealed class Holder1242
+    {
+        internal static LayoutControl Call() { return new LayoutControl(); }
+        internal static LayoutControl Run() { return new LayoutControl(); }
+    }
     internal sealed class Holder1282 { internal static int Invoke(Control control) { return control.Width; } }
     internal sealed class Holder132
     {
@@ -96,7 +117,11 @@ namespace App
         internal static void Invoke(Control control, System.Windows.Forms.Padding padding) { control.Padding = padding; }
         internal static void Apply(Control control, System.Windows.Forms.Padding padding) { control.Padding = padding; }
     }
-    internal sealed class InstanceHolder009 { internal static void Apply(RepositoryItemTextEdit properties, bool value) { properties.AllowFocused = value; } }
+    internal sealed class InstanceHolder009
+    {
+        internal static void Apply(RepositoryItemTextEdit properties, bool value) { properties.AllowFocused = value; }
+        internal static void Invoke(RepositoryItemColorPickEdit properties, bool value) { properties.AllowMouseWheel = value; }
+    }
     internal sealed class InstanceHolder016 { internal static void Apply(Control control, EventHandler handler) { control.Click += handler; } }
     internal sealed class InstanceHolder0203
     {
@@ -109,7 +134,11 @@ namespace App
         internal static Size Invoke(LayoutControlGroup group) { return group.MinSize; }
         internal static Size Apply(LayoutControlGroup group) { return group.MinSize; }
     }
-    internal sealed class InstanceHolder0404 { internal static RepositoryItemTextEdit Apply(TextEdit edit) { return edit.Properties; } }
+    internal sealed class InstanceHolder0404
+    {
+        internal static RepositoryItemTextEdit Apply(TextEdit edit) { return edit.Properties; }
+        internal static RepositoryItemTextEdit Invoke(TextEdit edit) { return edit.Properties; }
+    }
     internal sealed class InstanceHolder043 { internal static Size Invoke(Control control) { return control.ClientSize; } }
     internal sealed class InstanceHolder0473 { internal static void Invoke(BaseLayoutItem item, string text) { item.Text = text; } }
     internal sealed class InstanceHolder0503 { internal static void Apply(FileDialog dialog, string fileName) { dialog.FileName = fileName; } }
@@ -134,7 +163,12 @@ namespace App
     internal sealed class InstanceHolder0964 { internal static Form Apply(FormCollection forms, int index) { return forms[index]; } }
     internal sealed class InstanceHolder0984 { internal static void Invoke(Form form, FormBorderStyle style) { form.FormBorderStyle = style; } }
     internal sealed class InstanceHolder101 { internal static void Invoke(Control control, Size size) { control.Size = size; } }
-    internal sealed class InstanceHolder1010 { internal static void Apply(RepositoryItemTextEdit properties, bool value) { properties.ReadOnly = value; } }
+    internal sealed class InstanceHolder1010
+    {
+        internal static void Apply(RepositoryItemTextEdit properties, bool value) { properties.ReadOnly = value; }
+        internal static void Invoke(RepositoryItemTextEdit properties, bool value) { properties.ReadOnly = value; }
+            internal static void Invoke(RepositoryItemPictureEdit properties, bool value) { properties.ReadOnly = value; }
+    }
     internal sealed class InstanceHolder1024
     {
         internal static LayoutControlItem Invoke(LayoutControlGroup group, BaseLayoutItem baseItem, InsertType insertType) { return group.AddItem(baseItem, insertType); }
@@ -160,12 +194,25 @@ namespace App
         internal static void Apply(Control control) { control.SuspendLayout(); }
     }
     internal sealed class InstanceHolder1423 { internal static void Invoke(object value, string name) { Guard.ArgumentNotNull(value, name); } }
-    internal sealed class InstanceHolder1432 { internal static void Apply(RepositoryItemTextEdit properties, DefaultBoolean value) { properties.AllowMouseWheel = value; } }
+    internal sealed class InstanceHolder1432
+    {
+        internal static void Apply(RepositoryItemTextEdit properties, DefaultBoolean value) { properties.AllowMouseWheel = value; }
+        internal static void Invoke(RepositoryItemTextEdit properties, DefaultBoolean value) { properties.AllowMouseWheel = value; }
+            internal static void Invoke(RepositoryItemSearchLookUpEdit properties, DefaultBoolean value) { properties.AllowNullInput = value; }
+            internal static void Invoke(RepositoryItemColorPickEdit properties, DefaultBoolean value) { properties.AllowGlyphSkinning = value; }
+    }
     internal sealed class InstanceHolder16 { internal static void Invoke(Control control, KeyEventHandler handler) { control.KeyDown += handler; } }
     internal sealed class InstanceHolder36 { internal static string CombinePath(string first, string second) { return string.Concat(first, second); } }
     internal sealed class InstanceHolder552 { internal static void Apply(FileDialog dialog, string filter) { dialog.Filter = filter; } }
     internal sealed class InstanceHolder63 { internal static DialogResult Invoke(FlyoutCommand command) { return command.Result; } }
-    internal sealed class InstanceHolder64 { internal static void Apply(BaseEdit edit, EventHandler handler) { edit.EditValueChanged += handler; } }
+    internal sealed class InstanceHolder64
+    {
+        internal static void Apply(BaseEdit edit, EventHandler handler) { edit.EditValueChanged += handler; }
+        internal static void Invoke(SearchLookUpEdit edit, EventHandler handler) { edit.EditValueChanged += handler; }
+            internal static void Invoke(ColorPickEdit edit, EventHandler handler) { edit.EditValueChanged += handler; }
+            internal static void Invoke(RatingControl edit, EventHandler handler) { edit.EditValueChanged += handler; }
+            internal static void Invoke(TokenEdit edit, EventHandler handler) { edit.EditValueChanged += handler; }
+    }
     internal sealed class InstanceHolder662 { internal static Control.ControlCollection Invoke(Control control) { return control.Controls; } }
     internal sealed class InstanceHolder68 { internal static void Apply(FileDialog dialog, string directory) { dialog.InitialDirectory = directory; } }
     internal sealed class InstanceHolder72 { internal static Size Invoke(LayoutControlGroup group) { return group.MaxSize; } }
@@ -222,6 +269,8 @@ namespace App
     {
         internal static void Apply(RepositoryItemTextEdit properties, bool value) { properties.AutoHeight = value; }
         internal static void Invoke(DevExpress.XtraEditors.Repository.RepositoryItemZoomTrackBar properties, bool value) { properties.AutoHeight = value; }
+            internal static void Invoke(RepositoryItemColorPickEdit properties, bool value) { properties.ShowPopupShadow = value; }
+            internal static void Invoke(RepositoryItemPictureEdit properties, bool value) { properties.AllowScrollViaMouseDrag = value; }
     }
     internal sealed class SelfHolder87
     {

@@ -33,7 +33,11 @@ namespace App
 		internal static void Invoke(BackstageViewItem item, bool value) { item.Enabled = value; }
 	}
 	internal sealed class ConstantHolder40 { internal static void Invoke(DocumentProperties properties, DefaultBoolean value) { properties.AllowPin = value; } }
-	internal sealed class ConstantHolder70 { internal static string Invoke(string first, string second, string third) { return string.Concat(first, second, third); } }
+    internal sealed class ConstantHolder70
+    {
+        internal static string Invoke(string first, string second, string third) { return string.Concat(first, second, third); }
+        internal static string Run(string first, string second, string third) { return string.Concat(first, second, third); }
+    }
 	internal sealed class ControlAssigner { internal static void Invoke(QueryControlEventArgs e, Control control) { e.Control = control; } }
 	internal sealed class ControlVisibilitySetter { internal static void Invoke(Control control, bool visible) { control.Visible = visible; } }
 	internal sealed class CountReader { internal static int Call(BaseDocumentCollection documents) { return documents.Count; } }
@@ -178,7 +182,11 @@ namespace App
 	internal sealed class SessionBuilder { internal static void Invoke(WorkspaceManager workspaceManager, DefaultBoolean value) { workspaceManager.SaveTargetControlSettings = value; } }
 	internal sealed class SessionCodec { internal static void Invoke(RibbonControl ribbon, bool value) { ribbon.AllowMdiChildButtons = value; } }
 	internal sealed class SessionFilter { internal static void Invoke(RibbonControl ribbon, DefaultBoolean value) { ribbon.ShowItemCaptionsInPageHeader = value; } }
-	internal sealed class SharedHolder142 { internal static Type Invoke(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); } }
+    internal sealed class SharedHolder142
+    {
+        internal static Type Invoke(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); }
+        internal static Type Run(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); }
+    }
 	internal sealed class ShellFormAccess { internal static RibbonControl Invoke(TabbedView view) { return ((RibbonForm)view.Manager.ContainerControl).Ribbon; } }
 	internal sealed class ShutdownHook { internal static void Call(IDisposable shell) { shell.Dispose(); } }
 	internal sealed class SingletonHolder004 { internal static Control Invoke(QueryControlEventArgs e) { return e.Control; } }
