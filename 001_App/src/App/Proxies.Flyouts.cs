@@ -192,6 +192,7 @@ namespace App
     {
         internal static void Invoke(Control control) { control.SuspendLayout(); }
         internal static void Apply(Control control) { control.SuspendLayout(); }
+            internal static void Run(Control control) { control.SuspendLayout(); }
     }
     internal sealed class InstanceHolder1423 { internal static void Invoke(object value, string name) { Guard.ArgumentNotNull(value, name); } }
     internal sealed class InstanceHolder1432
@@ -213,7 +214,11 @@ namespace App
             internal static void Invoke(RatingControl edit, EventHandler handler) { edit.EditValueChanged += handler; }
             internal static void Invoke(TokenEdit edit, EventHandler handler) { edit.EditValueChanged += handler; }
     }
-    internal sealed class InstanceHolder662 { internal static Control.ControlCollection Invoke(Control control) { return control.Controls; } }
+    internal sealed class InstanceHolder662
+    {
+        internal static Control.ControlCollection Invoke(Control control) { return control.Controls; }
+        internal static Control.ControlCollection Run(Control control) { return control.Controls; }
+    }
     internal sealed class InstanceHolder68 { internal static void Apply(FileDialog dialog, string directory) { dialog.InitialDirectory = directory; } }
     internal sealed class InstanceHolder72 { internal static Size Invoke(LayoutControlGroup group) { return group.MaxSize; } }
     internal sealed class InstanceHolder762
@@ -287,6 +292,7 @@ namespace App
     {
         internal static void Invoke(Control control) { control.ResumeLayout(); }
         internal static void Apply(Control control) { control.ResumeLayout(); }
+            internal static void Run(Control control) { control.ResumeLayout(); }
     }
     internal sealed class Sentinel060 { internal static bool Call(string value) { return string.IsNullOrEmpty(value); } }
     internal sealed class Sentinel105 { internal static void Invoke(BaseEdit edit, object value) { edit.EditValue = value; } }

@@ -794,3 +794,24 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 }
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItemTextEdit
+    {
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+
+        public FormatInfo EditFormat { get; } = new FormatInfo();
+    }
+
+    public partial class RepositoryItemPictureEdit
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public bool ShowEditMenuItem { get; set; }
+
+        public ExportMode ExportMode { get; set; }
+
+        public ZoomingOperationMode ZoomingOperationMode { get; set; }
+    }
+}

@@ -20,3 +20,23 @@ namespace DevExpress.XtraLayout
         }
     }
 }
+
+namespace DevExpress.XtraLayout
+{
+    using System.Drawing;
+    using DevExpress.Utils;
+
+    public partial class LayoutControlGroup
+    {
+        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
+
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
+
+        public Image Image { get; set; }
+    }
+
+    public partial class LayoutControlItem
+    {
+        public Image Image { get; set; }
+    }
+}

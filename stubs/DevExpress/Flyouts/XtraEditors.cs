@@ -190,7 +190,7 @@ namespace DevExpress.XtraEditors.Repository
     using DevExpress.XtraEditors.Controls;
 
     // The settings of a text editor.
-    public class RepositoryItemTextEdit
+    public partial class RepositoryItemTextEdit
     {
         private readonly TextBox owner;
 

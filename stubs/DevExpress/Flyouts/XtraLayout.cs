@@ -91,7 +91,7 @@ namespace DevExpress.XtraLayout
     }
 
     // One cell of the layout: a control, with its text above or beside it.
-    public class LayoutControlItem : BaseLayoutItem
+    public partial class LayoutControlItem : BaseLayoutItem
     {
         private Control control;
 
