@@ -451,7 +451,7 @@ namespace DevExpress.XtraEditors
                 {
                     this.Items.Add(new LookUpItem(this.properties.GetValue(row, this.properties.ValueMember), Convert.ToString(this.properties.GetValue(row, this.properties.DisplayMember))));
                 }
-                if (this.AddNewValue != null)
+                if (this.AddNewValue != null && this.properties.ShowAddNewButton)
                 {
                     this.Items.Add(AddNewText);
                 }

@@ -128,15 +128,15 @@ namespace App {
             if (ref_tree == null || ref_tree.Table == null) {
                 return false;
             }
-            var name = Convert.ToString(ref_tree["name"]);
-            var alias = Convert.ToString(ref_tree["alias"]);
-            var entryColor = Color.FromArgb(Convert.ToInt32(ref_tree["color"]));
-            var names = ref_tree.Table.Select().Select(x => Convert.ToString(x["name"])).Distinct().ToArray();
+            var name = Convert.ToString(ref_tree["Alias"]);
+            var alias = Convert.ToString(ref_tree["Name"]);
+            var entryColor = Color.FromArgb(Convert.ToInt32(ref_tree["Color"]));
+            var names = ref_tree.Table.Select().Select(x => Convert.ToString(x["Alias"])).Distinct().ToArray();
 
             using (var editor = new EntryEditor(name, alias, entryColor, names)) {
                 if (FlyoutDialogs.ShowControlFlyoutOkCancel(context, editor, RowSource.CurrentLanguage["_1.en.ui.BI_ColumnChart.s_1_7210_Button.Text"], string.Empty) !=
                     System.Windows.Forms.DialogResult.OK) {
-                    return true;
+                    return false;
                 }
 
                 if (string.IsNullOrEmpty(editor.Alias)) {
@@ -144,14 +144,14 @@ namespace App {
                 }
 
                 // Check for duplicate names
-                var x_row = ref_tree.Table.Select().FirstOrDefault(c => !object.Equals(c["ref_tree"], ref_tree["ref_tree"]) && string.Equals(Convert.ToString(c["alias"]), editor.Alias));
+                var x_row = ref_tree.Table.Select().FirstOrDefault(c => !object.Equals(c["ID"], ref_tree["ID"]) && string.Equals(Convert.ToString(c["Name"]), editor.Alias));
                 var promptDialogResult = System.Windows.Forms.DialogResult.Yes;
 
                 if (x_row != null) {
                     // if the data is duplicating an existing one then show a warning message to the user.
                     promptDialogResult = FlyoutDialogs.ShowFlyoutDialog(context,
                         "This category already exists. Do you want to replace the existing category?",
-                        Convert.ToString(x_row["alias"]),
+                        Convert.ToString(x_row["Name"]),
                         new[] { DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Yes, DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.No,
                         DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Cancel });
                 }
@@ -162,12 +162,12 @@ namespace App {
                     try {
                         if (x_row != null) {
                             if (promptDialogResult == System.Windows.Forms.DialogResult.Yes) {
-                                var rows = x_row.GetChildRows("column").ToArray();
+                                var rows = x_row.GetChildRows("FileCategory").ToArray();
 
                                 for (var i = 0;
                                     i <
                                     rows.Length; i++) {
-                                    rows[i]["ref_tree"] = ref_tree["ref_tree"];
+                                    rows[i]["Selected"] = ref_tree["ID"];
                                 }
 
                                 x_row.Delete();
@@ -176,16 +176,16 @@ namespace App {
                                 x_row.Delete();
                             }
                             else {
-                                return true;
+                                return false;
                             }
                         }
 
-                        ref_tree["name"] = editor.EntryName;
-                        ref_tree["alias"] = editor.Alias;
+                        ref_tree["Alias"] = editor.EntryName;
+                        ref_tree["Name"] = editor.Alias;
 
 
                         var color = editor.EntryColor;
-                        ref_tree["color"] = color.ToArgb();
+                        ref_tree["Color"] = color.ToArgb();
                     }
                     finally {
                         splashScreenManager.CloseWaitForm();
