@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 namespace App
 {
 	// The helpers of the categories, tags and filter panels.
-	internal static class DisposableTryCasts { internal static IDisposable TryCast(object value) { return value as IDisposable; } }
 	internal static class DataRowCasts { internal static DataRow Cast(object value) { return (DataRow)value; } }
 	internal static class MatchCasts { internal static Match Cast(object value) { return (Match)value; } }
 	internal static class TokenEditTokenCasts { internal static TokenEditToken Cast(object value) { return (TokenEditToken)value; } }

@@ -14,10 +14,6 @@ namespace App
 	internal static class TileHandlerTryCasts { internal static MainForm TryCast(Form value) { return value as MainForm; } }
 	internal static class UserLookAndFeelTryCasts { internal static UserLookAndFeel TryCast(object value) { return value as UserLookAndFeel; } }
 	internal static class WorkspaceEventArgsCast { internal static WorkspaceEventArgs AsWorkspaceEventArgs(EventArgs value) { return value as WorkspaceEventArgs; } }
-	internal static class ObjectArrays
-	{
-		internal static object[] Create(int length) { return new object[length]; }
-	}
 	internal static class DemoWaitFormTypeHandleProvider { internal static RuntimeTypeHandle GetTypeHandle() { return typeof(DemoWaitForm).TypeHandle; } }
 	internal sealed class PayloadHolder16 { internal static IJobState Payload; }
 	internal sealed class ProviderHolder126 { internal static IRibbonHost Provider; }

@@ -51,7 +51,6 @@ namespace App
     internal sealed class TableNotifier { internal static void Invoke(DataTable table) { table.AcceptChanges(); } }
     internal sealed class InstanceHolder1345 { internal static bool Invoke(DataSet data) { return data.HasChanges(); } }
     internal sealed class ConstantHolder31 { internal static IEnumerator Invoke(DataRowCollection rows) { return rows.GetEnumerator(); } }
-    internal sealed class InstanceHolder063 { internal static object Invoke(IEnumerator enumerator) { return enumerator.Current; } }
     internal sealed class PatternMatches { internal static MatchCollection Call(string input, string pattern) { return Regex.Matches(input, pattern); } }
     internal sealed class SingletonHolder073 { internal static IEnumerator Invoke(MatchCollection matches) { return matches.GetEnumerator(); } }
     internal sealed class InstanceHolder0212 { internal static string Invoke(Match match) { return match.Value; } }
