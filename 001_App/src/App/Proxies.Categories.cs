@@ -24,6 +24,8 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
+using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace App
 {
@@ -111,8 +113,12 @@ namespace App
     internal sealed class ViewFlagSetter1 { internal static void Invoke(GridOptionsView options, bool value) { options.ColumnAutoWidth = value; } }
     internal sealed class ViewFlagSetter2 { internal static void Invoke(GridOptionsView options, bool value) { options.ShowPreview = value; } }
     internal sealed class SelfHolder100 { internal static GridColumnSortInfoCollection Invoke(AdvBandedGridView view) { return view.SortInfo; } }
-    internal sealed class SortInfoAdder { internal static void Invoke(GridColumnSortInfoCollection sortInfo, GridColumnSortInfo info) { sortInfo.Add(info); } }
-    internal sealed class Sentinel120 { internal static GridColumnSortInfo Run(GridColumn column, ColumnSortOrder order) { return new GridColumnSortInfo(column, order); } }
+    internal sealed class SortInfoAdder { internal static GridColumnSortInfo Invoke(GridColumnSortInfoCollection sortInfo, GridColumnSortInfo info) { sortInfo.Add(info); return info; } }
+    internal sealed class Sentinel120
+    {
+        internal static GridColumnSortInfo Run(GridColumn column, ColumnSortOrder order) { return new GridColumnSortInfo(column, order); }
+        internal static GridColumnSortInfo Call(GridColumn column, ColumnSortOrder order) { return new GridColumnSortInfo(column, order); }
+    }
     internal sealed class Sentinel075 { internal static GridColumnSortInfo Invoke(GridColumnSortInfoCollection sortInfo, int index, GridColumnSortInfo info) { return sortInfo[index] = info; } }
     internal sealed class ColumnStringSetter { internal static void Invoke(GridColumn column, string caption) { column.Caption = caption; } }
     internal sealed class Holder1042 { internal static AppearanceOptions Invoke(AppearanceObject appearance) { return appearance.Options; } }
@@ -129,7 +135,11 @@ namespace App
     internal sealed class ColorOptionSetter1 { internal static void Invoke(RepositoryItemColorPickEdit properties, DefaultBoolean value) { properties.AllowNullInput = value; } }
     internal sealed class ColorOptionSetter2 { internal static void Invoke(RepositoryItemColorPickEdit properties, DefaultBoolean value) { properties.AllowDropDownWhenReadOnly = value; } }
     internal sealed class InstanceHolder1343 { internal static void Invoke(RepositoryItemColorPickEdit properties, Color color) { properties.AutomaticColor = color; } }
-    internal sealed class Sentinel112 { internal static Color Run() { return Color.Empty; } }
+    internal sealed class Sentinel112
+    {
+        internal static Color Run() { return Color.Empty; }
+        internal static Color Get() { return Color.Empty; }
+    }
     internal sealed class Sentinel077 { internal static void Invoke(RepositoryItemColorPickEdit properties, HorzAlignment alignment) { properties.ColorAlignment = alignment; } }
     internal sealed class InstanceHolder822 { internal static void Invoke(RepositoryItemColorPickEdit properties, ColorText text) { properties.ColorText = text; } }
     internal sealed class ConstantHolder63 { internal static void Invoke(RepositoryItemColorPickEdit properties, bool value) { properties.ShowCustomColors = value; } }
@@ -181,7 +191,11 @@ namespace App
     internal sealed class InstanceHolder0413 { internal static void Invoke(Control control) { control.Refresh(); } }
     internal sealed class PictureEditFactory { internal static PictureEdit Run() { return new PictureEdit(); } }
     internal sealed class Sentinel051 { internal static RepositoryItemPictureEdit Invoke(PictureEdit edit) { return edit.Properties; } }
-    internal sealed class InstanceHolder0992 { internal static AppearanceObject Invoke(RepositoryItemPictureEdit properties) { return properties.Appearance; } }
+    internal sealed class InstanceHolder0992
+    {
+        internal static AppearanceObject Invoke(RepositoryItemPictureEdit properties) { return properties.Appearance; }
+        internal static AppearanceObject Invoke(RepositoryItemSearchLookUpEdit properties) { return properties.Appearance; }
+    }
     internal sealed class Holder085 { internal static void Invoke(RepositoryItemPictureEdit properties, bool value) { properties.AllowFocused = value; } }
     internal sealed class OrderDispatcher { internal static void Invoke(RepositoryItemPictureEdit properties, DefaultBoolean value) { properties.AllowScrollOnMouseWheel = value; } }
     internal sealed class PictureVisibleSetter { internal static void Invoke(RepositoryItemPictureEdit properties, bool value) { properties.ShowScrollBars = value; } }
@@ -196,4 +210,67 @@ namespace App
     internal sealed class InstanceHolder0474 { internal static void Invoke(RepositoryItemPictureEdit properties, DefaultBoolean value) { properties.ShowZoomSubMenu = value; } }
     internal sealed class InstanceHolder1383 { internal static void Invoke(RepositoryItemPictureEdit properties, PictureSizeMode mode) { properties.SizeMode = mode; } }
     internal sealed class ZoomingModeSetter { internal static void Invoke(RepositoryItemPictureEdit properties, DevExpress.XtraEditors.Repository.ZoomingOperationMode mode) { properties.ZoomingOperationMode = mode; } }
+    internal sealed class ActiveLookAndFeelAccessor { internal static UserLookAndFeel Invoke(UserLookAndFeel lookAndFeel) { return lookAndFeel.ActiveLookAndFeel; } }
+    internal sealed class ColorBlender { internal static Color Get(int alpha, Color color) { return Color.FromArgb(alpha, color); } }
+    internal sealed class SkinPropertiesAccessor { internal static SkinColors Invoke(Skin skin) { return skin.Colors; } }
+    internal sealed class InstanceHolder124 { internal static Color Get() { return SystemColors.Window; } }
+    internal sealed class InternalHolder74 { internal static Color Get() { return SystemColors.WindowText; } }
+    internal sealed class EditDropDownAppearanceAccessor { internal static AppearanceObject Invoke(RepositoryItemSearchLookUpEdit properties) { return properties.AppearanceDropDown; } }
+    internal sealed class MouseXAccessor { internal static int Invoke(MouseEventArgs e) { return e.X; } }
+    internal sealed class RowRefresher { internal static void Invoke(ColumnView view, int rowHandle) { view.RefreshRow(rowHandle); } }
+    internal sealed class ViewEventSubscriber { internal static void Invoke(AdvBandedGridView view, EventHandler handler) { view.MouseLeave += handler; } }
+    internal sealed class Holder130 { internal static GridColumn Invoke(RowCellCustomDrawEventArgs e) { return e.Column; } }
+    internal sealed class ConstantHolder66 { internal static int Invoke(RowCellCustomDrawEventArgs e) { return e.RowHandle; } }
+    internal sealed class Holder1082 { internal static Color Get(int argb) { return Color.FromArgb(argb); } }
+    internal sealed class SelfHolder90 { internal static Rectangle Invoke(RowCellCustomDrawEventArgs e) { return e.Bounds; } }
+    internal sealed class DefaultHolder078 { internal static void Get(ref Rectangle rectangle, int x, int y) { rectangle.Inflate(x, y); } }
+    internal sealed class InstanceHolder2 { internal static GraphicsCache Invoke(RowCellCustomDrawEventArgs e) { return e.Cache; } }
+    internal sealed class InstanceHolder026 { internal static void Invoke(GraphicsCache cache, Color color, Rectangle rectangle) { cache.FillRectangle(color, rectangle); } }
+    internal sealed class InstanceHolder1352 { internal static void Invoke(RowCellCustomDrawEventArgs e, bool handled) { e.Handled = handled; } }
+    internal sealed class DefaultHolder062 { internal static List<IBoundProperty> Get() { return new List<IBoundProperty>(); } }
+    internal sealed class SingletonHolder0732 { internal static void Invoke(List<IBoundProperty> list, IBoundProperty property) { list.Add(property); } }
+    internal sealed class InstanceHolder0644 { internal static DevExpress.XtraEditors.Filtering.UnboundFilterColumn Get(string caption, string fieldName, Type type, RepositoryItemSearchLookUpEdit editor, DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass clauseClass) { return new DevExpress.XtraEditors.Filtering.UnboundFilterColumn(caption, fieldName, type, editor, clauseClass); } }
+    internal sealed class ViewColumnsAccessor { internal static GridColumnCollection Invoke(AdvBandedGridView view) { return view.Columns; } }
+    internal sealed class ViewColumnsGetter { internal static GridColumnCollection Invoke(AdvBandedGridView view) { return view.Columns; } }
+    internal sealed class ViewAppearanceGetter { internal static GridViewAppearances Invoke(AdvBandedGridView view) { return view.Appearance; } }
+    internal sealed class VertScrollVisibilitySetter { internal static void Invoke(AdvBandedGridView view, ScrollVisibility visibility) { view.VertScrollVisibility = visibility; } }
+    internal sealed class OptionFlagSetter1 { internal static void Invoke(GridOptionsBehavior options, DefaultBoolean value) { options.AllowDeleteRows = value; } }
+    internal sealed class OptionFlagSetter2 { internal static void Invoke(GridOptionsBehavior options, DefaultBoolean value) { options.AllowFixedGroups = value; } }
+    internal sealed class OptionFlagSetter3 { internal static void Invoke(GridOptionsBehavior options, bool value) { options.AutoExpandAllGroups = value; } }
+    internal sealed class OptionFlagSetter4 { internal static void Invoke(GridOptionsBehavior options, bool value) { options.AutoPopulateColumns = value; } }
+    internal sealed class BehaviorOptionSetter01 { internal static void Invoke(GridOptionsBehavior options, DefaultBoolean value) { options.AllowDeleteRows = value; } }
+    internal sealed class BehaviorOptionSetter02 { internal static void Invoke(GridOptionsBehavior options, bool value) { options.AutoExpandAllGroups = value; } }
+    internal sealed class BehaviorOptionSetter03 { internal static void Invoke(GridOptionsBehavior options, bool value) { options.AutoPopulateColumns = value; } }
+    internal sealed class OptionFlagSetter5 { internal static void Invoke(GridOptionsFilter options, bool value) { options.AllowColumnMRUFilterList = value; } }
+    internal sealed class OptionFlagSetter6 { internal static void Invoke(GridOptionsFilter options, bool value) { options.UseNewCustomFilterDialog = value; } }
+    internal sealed class FilterOptionSetter01 { internal static void Invoke(GridOptionsFilter options, bool value) { options.AllowColumnMRUFilterList = value; } }
+    internal sealed class FilterOptionSetter02 { internal static void Invoke(GridOptionsFilter options, bool value) { options.UseNewCustomFilterDialog = value; } }
+    internal sealed class OptionFlagSetter7 { internal static void Invoke(ColumnViewOptionsFind options, bool value) { options.ShowCloseButton = value; } }
+    internal sealed class OptionFlagSetter8 { internal static void Invoke(ColumnViewOptionsFind options, bool value) { options.ShowFindButton = value; } }
+    internal sealed class FindOptionSetter01 { internal static void Invoke(ColumnViewOptionsFind options, bool value) { options.ShowCloseButton = value; } }
+    internal sealed class ViewOptionsGetterA { internal static GridOptionsMenu Invoke(AdvBandedGridView view) { return view.OptionsMenu; } }
+    internal sealed class OptionsGroupAccessor { internal static GridOptionsMenu Invoke(AdvBandedGridView view) { return view.OptionsMenu; } }
+    internal sealed class OptionFlagSetter9 { internal static void Invoke(GridOptionsMenu options, bool value) { options.ShowAddNewSummaryItem = value; } }
+    internal sealed class OptionFlagSetter10 { internal static void Invoke(GridOptionsMenu options, bool value) { options.ShowGroupSortSummaryItems = value; } }
+    internal sealed class OptionsGroupSetter01 { internal static void Invoke(GridOptionsMenu options, bool value) { options.ShowAddNewSummaryItem = value; } }
+    internal sealed class OptionsGroupSetter02 { internal static void Invoke(GridOptionsMenu options, bool value) { options.ShowGroupSortSummaryItems = value; } }
+    internal sealed class OptionFlagSetter11 { internal static void Invoke(GridOptionsCustomization options, bool value) { options.AllowBandResizing = value; } }
+    internal sealed class OptionFlagSetter12 { internal static void Invoke(GridOptionsCustomization options, bool value) { options.AllowColumnMoving = value; } }
+    internal sealed class ViewOptionsGetterB { internal static GridOptionsSelection Invoke(AdvBandedGridView view) { return view.OptionsSelection; } }
+    internal sealed class OptionFlagSetter13 { internal static void Invoke(GridOptionsSelection options, bool value) { options.EnableAppearanceFocusedRow = value; } }
+    internal sealed class SelectionOptionSetter01 { internal static void Invoke(GridOptionsSelection options, bool value) { options.EnableAppearanceFocusedRow = value; } }
+    internal sealed class OptionFlagSetter14 { internal static void Invoke(GridOptionsView options, bool value) { options.ColumnAutoWidth = value; } }
+    internal sealed class OptionFlagSetter15 { internal static void Invoke(GridOptionsView options, bool value) { options.ShowPreview = value; } }
+    internal sealed class ViewOptionSetter01 { internal static void Invoke(GridOptionsView options, bool value) { options.ShowPreview = value; } }
+    internal sealed class ColumnOptionSetter01 { internal static void Invoke(OptionsColumn options, bool value) { options.AllowFocus = value; } }
+    internal sealed class ColumnOptionSetter02 { internal static void Invoke(OptionsColumn options, DefaultBoolean value) { options.AllowMergeCells = value; } }
+    internal sealed class ColumnOptionSetter03 { internal static void Invoke(OptionsColumn options, DefaultBoolean value) { options.ShowCaptionInHeader = value; } }
+    internal sealed class ColumnNumberSetter { internal static void Invoke(GridColumn column, int width) { column.MinWidth = width; } }
+    internal sealed class ColumnNumberSetter1 { internal static void Invoke(GridColumn column, int width) { column.MinWidth = width; } }
+    internal sealed class ColumnNumberSetter2 { internal static void Invoke(GridColumn column, int width) { column.MaxWidth = width; } }
+    internal sealed class ColumnTextSetter { internal static void Invoke(GridColumn column, string caption) { column.Caption = caption; } }
+    internal sealed class MenuImageSetter1 { internal static void Invoke(DXMenuItem item, Image image) { item.Image = image; } }
+    internal sealed class MenuImageSetter2 { internal static void Invoke(DXMenuItem item, Image image) { item.ImageOptionsImage = image; } }
+    internal sealed class MenuClickAdder { internal static void Invoke(DXMenuItem item, EventHandler handler) { item.Click += handler; } }
+    internal sealed class SearchBoxParentSetter { internal static void Invoke(Control control, Control parent) { control.Parent = parent; } }
 }

@@ -28,12 +28,29 @@ using DevExpress.XtraLayout;
 namespace App
 {
     // Proxies the file list shares with the categories panels (same text as theirs).
-    internal sealed class ControlTheming { internal static void Run(Control control) { control.SuspendLayout(); } }
-    internal sealed class Holder128 { internal static ResourceManager Run() { return RowSource.ImageResources; } }
+    internal sealed class ControlTheming
+    {
+        internal static void Run(Control control) { control.SuspendLayout(); }
+        internal static void Call(Control control) { control.SuspendLayout(); }
+    }
+    internal sealed class Holder128
+    {
+        internal static ResourceManager Run() { return RowSource.ImageResources; }
+        internal static ResourceManager Call() { return RowSource.ImageResources; }
+    }
     internal sealed class InstanceHolder0642 { internal static Image Invoke(ResourceManager resources, string name) { return (Image)resources.GetObject(name); } }
-    internal sealed class OrderAdapter { internal static UserLookAndFeel Run() { return UserLookAndFeel.Default; } }
+    internal sealed class OrderAdapter
+    {
+        internal static UserLookAndFeel Run() { return UserLookAndFeel.Default; }
+        internal static UserLookAndFeel Call() { return UserLookAndFeel.Default; }
+            internal static UserLookAndFeel Get() { return UserLookAndFeel.Default; }
+    }
     internal sealed class InstanceHolder004 { internal static void Invoke(UserLookAndFeel lookAndFeel, EventHandler handler) { lookAndFeel.StyleChanged += handler; } }
-    internal sealed class InternalHolder82 { internal static BindingSource Run(object dataSource, string dataMember) { return new BindingSource(dataSource, dataMember); } }
+    internal sealed class InternalHolder82
+    {
+        internal static BindingSource Run(object dataSource, string dataMember) { return new BindingSource(dataSource, dataMember); }
+        internal static BindingSource Call(object dataSource, string dataMember) { return new BindingSource(dataSource, dataMember); }
+    }
     internal sealed class InstanceHolder0882 { internal static DataTableCollection Invoke(DataSet data) { return data.Tables; } }
     internal sealed class ConstantHolder68 { internal static DataTable Invoke(DataTableCollection tables, string name) { return tables[name]; } }
     internal sealed class Holder126 { internal static void Invoke(DataTable table, DataRowChangeEventHandler handler) { table.RowChanged += handler; } }
@@ -50,7 +67,11 @@ namespace App
         internal static void Invoke(RepositoryItemPictureEdit properties, string text) { properties.NullText = text; }
         internal static void Invoke(RepositoryItemSearchLookUpEdit properties, string text) { properties.NullText = text; }
     }
-    internal sealed class BandedViewFactory { internal static AdvBandedGridView Run() { return new AdvBandedGridView(); } }
+    internal sealed class BandedViewFactory
+    {
+        internal static AdvBandedGridView Run() { return new AdvBandedGridView(); }
+        internal static AdvBandedGridView Call() { return new AdvBandedGridView(); }
+    }
     internal sealed class ViewAppearanceAccessor { internal static GridViewAppearances Invoke(AdvBandedGridView view) { return view.Appearance; } }
     internal sealed class SelfHolder69 { internal static AppearanceObject Invoke(GridViewAppearances appearances) { return appearances.Row; } }
     internal sealed class InstanceHolder0254 { internal static void Invoke(AdvBandedGridView view, BorderStyles style) { view.BorderStyle = style; } }
@@ -141,7 +162,11 @@ namespace App
     internal sealed class InstanceHolder0484 { internal static void Invoke(GridOptionsView options, DefaultBoolean value) { options.AllowGlyphSkinning = value; } }
     internal sealed class Holder0542 { internal static void Invoke(GridOptionsView options, bool value) { options.ShowViewCaption = value; } }
     internal sealed class WaitAnimationSetter { internal static void Invoke(GridOptionsView options, WaitAnimationOptions value) { options.WaitAnimationOptions = value; } }
-    internal sealed class BasilCarrier { internal static BandedGridColumn Run() { return new BandedGridColumn(); } }
+    internal sealed class BasilCarrier
+    {
+        internal static BandedGridColumn Run() { return new BandedGridColumn(); }
+        internal static BandedGridColumn Call() { return new BandedGridColumn(); }
+    }
     internal sealed class InstanceHolder029 { internal static int Invoke(GridColumnCollection columns, GridColumn column) { return ((IList)columns).Add(column); } }
     internal sealed class Holder104 { internal static void Invoke(GridColumn column, int index) { column.GroupIndex = index; } }
     internal sealed class GroupIntervalSetter { internal static void Invoke(GridColumn column, ColumnGroupInterval interval) { column.GroupInterval = interval; } }
@@ -172,7 +197,11 @@ namespace App
     internal sealed class InstanceHolder1302 { internal static OptionsColumnFilter Invoke(GridColumn column) { return column.OptionsFilter; } }
     internal sealed class Holder021 { internal static void Invoke(OptionsColumnFilter options, bool value) { options.AllowAutoFilter = value; } }
     internal sealed class RequestCodec { internal static void Invoke(OptionsColumnFilter options, DefaultBoolean value) { options.AllowInHeaderSearch = value; } }
-    internal sealed class InstanceHolder017 { internal static GridBand Run() { return new GridBand(); } }
+    internal sealed class InstanceHolder017
+    {
+        internal static GridBand Run() { return new GridBand(); }
+        internal static GridBand Call() { return new GridBand(); }
+    }
     internal sealed class Holder003 { internal static BandedGridColumnCollection Invoke(GridBand band) { return band.Columns; } }
     internal sealed class InstanceHolder0243 { internal static GridColumn Invoke(GridColumnCollection columns, int index) { return columns[index]; } }
     internal sealed class ColumnAlignmentApplier { internal static void Invoke(BandedGridColumnCollection columns, GridColumn column) { columns.Add((BandedGridColumn)column); } }

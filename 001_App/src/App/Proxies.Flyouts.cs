@@ -84,7 +84,11 @@ namespace App
     internal sealed class Holder059 { internal static void Apply(FileDialog dialog, string extension) { dialog.DefaultExt = extension; } }
     internal sealed class Holder063 { internal static IEnumerator<string> Invoke(IEnumerable<string> items) { return items.GetEnumerator(); } }
     internal sealed class Holder064 { internal static DialogResult Apply(CommonDialog dialog) { return dialog.ShowDialog(); } }
-    internal sealed class Holder0692 { internal static void Apply(AppearanceObject appearance, Color color) { appearance.ForeColor = color; } }
+    internal sealed class Holder0692
+    {
+        internal static void Apply(AppearanceObject appearance, Color color) { appearance.ForeColor = color; }
+        internal static void Invoke(AppearanceObject appearance, Color color) { appearance.ForeColor = color; }
+    }
     internal sealed class Holder074 { internal static DialogResult Call(Form owner, FlyoutAction action, Control control, bool closeOnEscape) { return FlyoutDialog.Show(owner, control, action, closeOnEscape); } }
     internal sealed class Holder077 { internal static void Invoke(Button button, DialogResult result) { button.DialogResult = result; } }
     internal sealed class Holder0912 { internal static void Invoke(List<FlyoutCommand> commands, FlyoutCommand command) { commands.Add(command); } }
@@ -191,6 +195,7 @@ namespace App
         internal static void Invoke(Control control) { control.SuspendLayout(); }
         internal static void Apply(Control control) { control.SuspendLayout(); }
             internal static void Run(Control control) { control.SuspendLayout(); }
+            internal static void Call(Control control) { control.SuspendLayout(); }
     }
     internal sealed class InstanceHolder1423 { internal static void Invoke(object value, string name) { Guard.ArgumentNotNull(value, name); } }
     internal sealed class InstanceHolder1432
@@ -216,6 +221,7 @@ namespace App
     {
         internal static Control.ControlCollection Invoke(Control control) { return control.Controls; }
         internal static Control.ControlCollection Run(Control control) { return control.Controls; }
+            internal static Control.ControlCollection Call(Control control) { return control.Controls; }
     }
     internal sealed class InstanceHolder68 { internal static void Apply(FileDialog dialog, string directory) { dialog.InitialDirectory = directory; } }
     internal sealed class InstanceHolder72 { internal static Size Invoke(LayoutControlGroup group) { return group.MaxSize; } }
@@ -291,6 +297,7 @@ namespace App
         internal static void Invoke(Control control) { control.ResumeLayout(); }
         internal static void Apply(Control control) { control.ResumeLayout(); }
             internal static void Run(Control control) { control.ResumeLayout(); }
+            internal static void Call(Control control) { control.ResumeLayout(); }
     }
     internal sealed class Sentinel060 { internal static bool Call(string value) { return string.IsNullOrEmpty(value); } }
     internal sealed class Sentinel105 { internal static void Invoke(BaseEdit edit, object value) { edit.EditValue = value; } }

@@ -18,6 +18,8 @@ namespace App
     internal sealed class ConstantHolder51 { internal static Exception CreateException(string message, Exception inner) { return new ArgumentException(message, inner); } }
     internal sealed class ConstantHolder70 { internal static string Concat(string first, string second, string third) { return string.Concat(first, second, third); }
         internal static string Invoke(string first, string second, string third) { return string.Concat(first, second, third); }         internal static string Run(string first, string second, string third) { return string.Concat(first, second, third); }
+            internal static string Call(string first, string second, string third) { return string.Concat(first, second, third); }
+            internal static string Get(string first, string second, string third) { return string.Concat(first, second, third); }
     }
     internal sealed class CoveVault { internal static object Invoke(Hashtable table, object key) { return table[key]; } }
 	internal sealed class DefaultHolder017
@@ -112,7 +114,11 @@ namespace App
     internal sealed class InstanceHolder1256 { internal static int Invoke(Encoding encoding, string text, int charIndex, int charCount, byte[] bytes, int byteIndex) { return encoding.GetBytes(text, charIndex, charCount, bytes, byteIndex); } }
     internal sealed class InstanceHolder1303 { internal static void Invoke(Stream stream, byte[] buffer, int offset, int count) { stream.Write(buffer, offset, count); } }
     internal sealed class InstanceHolder1322 { internal static string Invoke(string value) { return value.ToString(); } }
-    internal sealed class InstanceHolder135 { internal static bool Call(string first, string second) { return string.Equals(first, second); } }
+    internal sealed class InstanceHolder135
+    {
+        internal static bool Call(string first, string second) { return string.Equals(first, second); }
+        internal static bool Get(string first, string second) { return string.Equals(first, second); }
+    }
     internal sealed class InstanceHolder139 { internal static ushort Read(byte[] value, int startIndex) { return BitConverter.ToUInt16(value, startIndex); } }
     internal sealed class InstanceHolder145 { internal static string ReadString(BinaryReader reader) { return reader.ReadString(); } }
     internal sealed class InstanceHolder22 { internal static StreamWriter CreateWriter(string path) { return new StreamWriter(path); } }

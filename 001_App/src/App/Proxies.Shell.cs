@@ -58,7 +58,11 @@ namespace App
 	internal sealed class Holder0942 { internal static void Invoke(RibbonControl ribbon, bool value) { ribbon.DrawGroupCaptions = value; } }
 	internal sealed class Holder103 { internal static void Invoke(RibbonApplicationButtonOptions options, object dropDownControl) { options.DropDownControl = dropDownControl; } }
 	internal sealed class Holder109 { internal static bool Invoke(object first, object second) { return object.Equals(first, second); } }
-	internal sealed class Holder1142 { internal static void Invoke(RibbonControl ribbon, bool value) { ribbon.ShowToolbarCustomizeItem = value; } }
+    internal sealed class Holder1142
+    {
+        internal static void Invoke(RibbonControl ribbon, bool value) { ribbon.ShowToolbarCustomizeItem = value; }
+        internal static void Invoke(DevExpress.XtraGrid.GridControl grid, bool value) { grid.AllowDrop = value; }
+    }
 	internal sealed class Holder116 { internal static void Invoke(EventHandler<DocumentEventArgs> handler, object sender, DocumentEventArgs e) { handler(sender, e); } }
 	internal sealed class Holder1222 { internal static Control Get() { return new Panel(); } }
 	internal sealed class InstanceHolder014 { internal static string Invoke(string first, string second, string third, string fourth) { return string.Concat(first, second, third, fourth); } }
@@ -175,6 +179,8 @@ namespace App
     {
         internal static Type Invoke(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); }
         internal static Type Run(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); }
+            internal static Type Call(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); }
+            internal static Type Get(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); }
     }
 	internal sealed class ShellFormAccess { internal static RibbonControl Invoke(TabbedView view) { return ((RibbonForm)view.Manager.ContainerControl).Ribbon; } }
 	internal sealed class ShutdownHook { internal static void Call(IDisposable shell) { shell.Dispose(); } }

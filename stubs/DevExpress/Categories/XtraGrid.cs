@@ -60,3 +60,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean AllowGlyphSkinning { get; set; }
     }
 }
+
+namespace DevExpress.XtraGrid.Menu
+{
+    using DevExpress.XtraGrid.Views.Base;
+    using DevExpress.XtraGrid.Views.Grid;
+
+    public partial class GridViewMenu
+    {
+        // The menu of the view a hit info names.
+        public GridViewMenu(BaseView view)
+            : this((GridView)view)
+        {
+        }
+    }
+}

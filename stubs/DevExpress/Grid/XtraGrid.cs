@@ -248,7 +248,7 @@ namespace DevExpress.XtraGrid.Repository
 namespace DevExpress.XtraGrid.Menu
 {
     // The context menu a grid view shows; the PopupMenuShowing handlers fill it.
-    public class GridViewMenu : DevExpress.Utils.Menu.DXPopupMenu
+    public partial class GridViewMenu : DevExpress.Utils.Menu.DXPopupMenu
     {
         public GridViewMenu(GridView view)
         {
