@@ -14,14 +14,11 @@ namespace App
 	internal static class DataRowCasts { internal static DataRow Cast(object value) { return (DataRow)value; } }
 	internal static class MatchCasts { internal static Match Cast(object value) { return (Match)value; } }
 	internal static class TokenEditTokenCasts { internal static TokenEditToken Cast(object value) { return (TokenEditToken)value; } }
-	internal static class GridColumnTypeHandles { internal static RuntimeTypeHandle GetTypeHandle() { return typeof(GridColumn).TypeHandle; } }
 	internal static class GuidTypeHandles { internal static RuntimeTypeHandle GetTypeHandle() { return typeof(Guid).TypeHandle; } }
-	internal static class AdvBandedGridViewTryCasts { internal static AdvBandedGridView TryCast(object value) { return value as AdvBandedGridView; } }
 	internal static class ColorTryCasts { internal static object TryCast(object value) { return value is Color ? value : null; } }
 	internal static class ColorUnboxes { internal static Color Unbox(object value) { return (Color)value; } }
 	internal static class IntTryCasts { internal static object TryCast(object value) { return value is int ? value : null; } }
 	internal static class IntUnboxes { internal static int Unbox(object value) { return (int)value; } }
-	internal static class BaseViewArrays { internal static BaseView[] Create(int length) { return new BaseView[length]; } }
 	// No row: what the detail pane shows when no file is picked.
 	internal sealed class RowHolder { internal static DataRow Row; }
 	// The hit info of the last mouse press in the pick list (none until one is taken).
