@@ -35,6 +35,19 @@ namespace DevExpress.XtraBars.Navigation
 
     public delegate void StateChangedEventHandler(object sender, StateChangedEventArgs e);
 
+    // A click on one of the pane's own buttons.
+    public class BaseButtonEventArgs : EventArgs
+    {
+        public BaseButtonEventArgs(object button)
+        {
+            this.Button = button;
+        }
+
+        public object Button { get; private set; }
+    }
+
+    public delegate void BaseButtonEventHandler(object sender, BaseButtonEventArgs e);
+
     public abstract class NavigationPageBase : Panel
     {
         private string caption = string.Empty;
@@ -130,7 +143,7 @@ namespace DevExpress.XtraBars.Navigation
 
         public event StateChangedEventHandler StateChanged;
 
-        public event DevExpress.XtraEditors.ButtonPanel.BaseButtonEventHandler CustomButtonClick;
+        public event BaseButtonEventHandler CustomButtonClick;
 
         public event EventHandler SelectedPageChanged;
 
@@ -152,10 +165,10 @@ namespace DevExpress.XtraBars.Navigation
             this.customButton.Size = new Size(StripWidth - 6, 28);
             this.customButton.Click += delegate
             {
-                DevExpress.XtraEditors.ButtonPanel.BaseButtonEventHandler handler = this.CustomButtonClick;
+                BaseButtonEventHandler handler = this.CustomButtonClick;
                 if (handler != null)
                 {
-                    handler(this, new DevExpress.XtraEditors.ButtonPanel.BaseButtonEventArgs(null));
+                    handler(this, new BaseButtonEventArgs(this.customButton));
                 }
             };
             this.pageProperties.Changed += delegate { this.OnPagesChanged(); };

@@ -130,7 +130,7 @@ namespace DevExpress.XtraEditors
     public delegate void FilterChangedEventHandler(object sender, FilterChangedEventArgs e);
 
     // A filter editor: rows of "column  operator  value", all of which must hold (an And group).
-    // A column with children (a look-up column) offers its children; a column with an editor picks its value from
+    // A column with children (a look-up column) offers its children instead of itself; a column with an editor picks its value from
     // the editor's list. FilterCriteria is null while no condition is complete.
     public class FilterControl : Panel
     {
@@ -194,8 +194,12 @@ namespace DevExpress.XtraEditors
             List<FilterColumn> result = new List<FilterColumn>();
             foreach (FilterColumn column in this.filterColumns)
             {
-                result.Add(column);
-                result.AddRange(column.Children.OfType<FilterColumn>());
+                List<FilterColumn> children = column.Children.OfType<FilterColumn>().ToList();
+                if (children.Count == 0)
+                {
+                    result.Add(column);
+                }
+                result.AddRange(children);
             }
             return result;
         }
