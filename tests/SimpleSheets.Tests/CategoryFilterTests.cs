@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using App;
+using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using Xunit;
 
@@ -23,6 +25,57 @@ namespace SimpleSheets.Tests
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Call(object owner, string method)
+        {
+            owner.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(owner, new object[] { owner, EventArgs.Empty });
+        }
+
+        private static IEnumerable<T> All<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T)
+                    yield return (T)child;
+                foreach (T found in All<T>(child))
+                    yield return found;
+            }
+        }
+
+        // Answers the modal dialogs as they open, in order: each answer types the name (if any) into the dialog's
+        // second text box, then clicks the button with the given text.
+        private static Timer Answer(params string[] answers)
+        {
+            Queue<string> queue = new Queue<string>(answers);
+            HashSet<Form> answered = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !answered.Contains(f));
+                if (dialog == null || queue.Count == 0)
+                    return;
+                answered.Add(dialog);
+                string[] answer = queue.Dequeue().Split('|');
+                if (answer.Length > 1)
+                    All<TextEdit>(dialog).ElementAt(1).Text = answer[1];
+                All<Button>(dialog).First(b => b.Text == answer[0]).PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static DataRow AddCategory(RowSource source, string answerName, params string[] answers)
+        {
+            DataTable categories = source.Data.Tables["Categories"];
+            DataRow row = categories.NewRow();
+            row["ID"] = Guid.NewGuid();
+            using (Form owner = new Form())
+            using (Answer(answers))
+            {
+                owner.Show();
+                return EntryEditor.ShowEditor(owner, row) ? row : null;
+            }
         }
 
         // J10: the detail pane shows the picked file's category, colour, rating and tags, and keeps what is changed.
@@ -59,5 +112,150 @@ namespace SimpleSheets.Tests
                 Assert.Equal(tag["ID"], file.GetChildRows("Layout").Single()["Tag"]);
             }
         }
-    }
+    
+        // J10: "add new" in the category look-up opens the category flyout; OK adds the category, Cancel adds nothing.
+        [Fact]
+        public void AddNewOpensTheCategoryFlyoutAndOnlyOkAddsTheCategory()
+        {
+            RowSource source = NewSource();
+            source.RecordFile(Path.GetTempFileName());
+            DataRow file = source.Data.Tables["Files"].Rows[0];
+            using (Form form = new Form())
+            {
+                GridEditorControl pane = new GridEditorControl(source);
+                form.Controls.Add(pane);
+                form.Show();
+                pane.ActiveFilter = file;
+                SearchLookUpEdit lookUp = Field<SearchLookUpEdit>(pane, "searchLookUpEdit");
+                using (Answer("Cancel|Ignored"))
+                {
+                    lookUp.SelectedIndex = lookUp.Items.Count - 1;
+                }
+                Assert.Empty(source.Data.Tables["Categories"].Rows);
+                using (Answer("OK|Invoices"))
+                {
+                    lookUp.SelectedIndex = lookUp.Items.Count - 1;
+                }
+                DataRow category = source.Data.Tables["Categories"].Rows.Cast<DataRow>().Single();
+                Assert.Equal("Invoices", category["Name"]);
+                Assert.Equal(category["ID"], file["Selected"]);
+            }
+        }
+
+        // A name that already exists asks Yes / No / Cancel: Yes moves the old category's files to the new one and
+        // drops the old one, No drops the old one, Cancel changes nothing and adds nothing.
+        [Fact]
+        public void ADuplicateCategoryNameAsksAndDoesWhatTheAnswerSays()
+        {
+            RowSource source = NewSource();
+            source.RecordFile(Path.GetTempFileName());
+            DataTable categories = source.Data.Tables["Categories"];
+            DataRow old = categories.Rows.Add(Guid.NewGuid(), "Budget", "Work", 0);
+            DataRow file = source.Data.Tables["Files"].Rows[0];
+            file["Selected"] = old["ID"];
+
+            Assert.Null(AddCategory(source, null, "OK|Budget", "Cancel"));
+            Assert.Equal(DataRowState.Added, old.RowState);
+
+            DataRow added = AddCategory(source, null, "OK|Budget", "Yes");
+            Assert.NotNull(added);
+            Assert.Equal(DataRowState.Detached, old.RowState);
+            Assert.Equal(added["ID"], file["Selected"]);
+        }
+
+        private static FilterSettingsPage ShowSettings(RowSource source, Form form)
+        {
+            FilterSettingsPage page = new FilterSettingsPage(source);
+            form.Size = new Size(1200, 800);
+            form.Controls.Add(page);
+            form.Show();
+            Application.DoEvents();
+            return page;
+        }
+
+        // J11: the navigation pane collapses, expands and keeps its width; a filter on the tag column narrows the file
+        // list and the status page says a filter is set; a filter that matches nothing empties the list.
+        [Fact]
+        public void TheSettingsTabsPaneAndFilterEditorWork()
+        {
+            RowSource source = NewSource();
+            string first = Path.GetTempFileName(), second = Path.GetTempFileName();
+            source.RecordFile(first);
+            source.RecordFile(second);
+            DataRow tag = source.Data.Tables["Tags"].Rows.Add(Guid.NewGuid(), "Draft", "D", 0);
+            source.Data.Tables["Layout"].Rows.Add(second, tag["ID"]);
+            using (Form form = new Form())
+            {
+                FilterSettingsPage page = ShowSettings(source, form);
+                NavigationPaneControl pane = Field<NavigationPaneControl>(page, "navigationFrame");
+                pane.State = NavigationPaneState.Collapsed;
+                Assert.Equal(40, pane.Width);
+                pane.State = NavigationPaneState.Expanded;
+                pane.Width = 420;
+                Assert.Equal(420, ((App.AppContext)source.Context).FileManagementSettings.NavigationPaneWidth);
+
+                FilterControl filter = Field<FilterControl>(page, "filterControl");
+                BandedGridPanel files = Field<BandedGridPanel>(page, "filterEditor");
+                var view = (DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView)All<DevExpress.XtraGrid.GridControl>(files).First().MainView;
+                Assert.Equal(2, view.DataRowCount);
+                FilterControl.ConditionRow condition = filter.AddCondition();
+                condition.Column = filter.FilterColumns.SelectMany(c => c.Children.OfType<DevExpress.XtraEditors.Filtering.FilterColumn>()).Single();
+                condition.Value = tag["ID"];
+                Assert.Equal(1, view.DataRowCount);
+                Assert.Equal(second, view.GetDataRow(view.GetVisibleRowHandle(0))["Source"]);
+                Assert.Equal("Filter set", Field<NavigationPage>(page, "filterStatusItem").Caption);
+
+                condition.Operator = DevExpress.Data.Filtering.BinaryOperatorType.NotEqual;
+                Assert.Equal(first, view.GetDataRow(view.GetVisibleRowHandle(0))["Source"]);
+                FilterControl.ConditionRow nothing = filter.AddCondition();
+                nothing.Column = condition.Column;
+                nothing.Value = tag["ID"];
+                Assert.Equal(0, view.DataRowCount);
+            }
+        }
+
+        // J11: the pick list sorts, filters and sums up; Copy / Paste / Clear of the categories list act on the
+        // selected rows.
+        [Fact]
+        public void ThePickListSortsFiltersSumsAndTheCategoriesListCopiesPastesClears()
+        {
+            RowSource source = NewSource();
+            DataTable tags = source.Data.Tables["Tags"];
+            tags.Rows.Add(Guid.NewGuid(), "Beta", "B", 0);
+            tags.Rows.Add(Guid.NewGuid(), "Alpha", "A", 0);
+            DataTable categories = source.Data.Tables["Categories"];
+            categories.Rows.Add(Guid.NewGuid(), "Budget", "Work", 0);
+            using (Form form = new Form())
+            {
+                FilterSettingsPage page = ShowSettings(source, form);
+                Field<NavigationPaneControl>(page, "navigationFrame").SelectedPage = Field<NavigationPage>(page, "fileManagementPage");
+                Application.DoEvents();
+                BandedGridPanel2 pickList = Field<BandedGridPanel2>(page, "layoutManager");
+                var view = Field<DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView>(pickList, "bandedView");
+                Call(pickList, "OnSortClick");
+                Assert.Equal("Alpha", view.GetDataRow(view.GetVisibleRowHandle(0))["Name"]);
+                Call(pickList, "OnSortClick");
+                Assert.Equal("Beta", view.GetDataRow(view.GetVisibleRowHandle(0))["Name"]);
+                view.FocusedRowHandle = view.GetVisibleRowHandle(0);
+                Call(pickList, "OnFilterClick");
+                Assert.Equal(1, view.DataRowCount);
+                Call(pickList, "OnFilterClick");
+                Assert.Equal(2, view.DataRowCount);
+                view.SelectRow(view.GetVisibleRowHandle(1));
+                Call(pickList, "OnSummaryClick");
+                Assert.Equal("2 items, 1 selected", pickList.Summary);
+
+                BandedGridControl list = Field<BandedGridControl>(page, "pageSelector");
+                var listView = Field<DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView>(list, "bandedGridView");
+                listView.SelectRow(listView.GetVisibleRowHandle(0));
+                list.CopyRows(list, EventArgs.Empty);
+                list.PasteRows(list, EventArgs.Empty);
+                Assert.Equal(2, categories.Rows.Count);
+                Assert.Equal(new[] { "Budget", "Budget" }, categories.Rows.Cast<DataRow>().Select(r => r["Name"]));
+                listView.SelectRow(listView.GetVisibleRowHandle(1));
+                list.ClearRows(list, EventArgs.Empty);
+                Assert.Empty(categories.Select());
+            }
+        }
+}
 }

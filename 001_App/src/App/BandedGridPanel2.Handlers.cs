@@ -65,11 +65,11 @@ namespace App
             bandedView.RefreshRow(e.FocusedRowHandle);
         }
 
+        // A summary on show follows the selection.
         private void OnSelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            bool any = bandedView.SelectedRowsCount > 0 || bandedView.IsDataRow(bandedView.FocusedRowHandle);
-            filterMenuItem.Enabled = any;
-            secondButton.Enabled = any;
+            if (bandedView.OptionsView.ShowViewCaption)
+                OnSummaryClick(sender, e);
         }
 
         private void HandleViewMouse(object sender, MouseEventArgs e)

@@ -276,7 +276,7 @@ namespace DevExpress.XtraEditors
             public FilterColumn Column
             {
                 get { return this.columnBox.SelectedItem == null ? null : (FilterColumn)((Choice)this.columnBox.SelectedItem).Value; }
-                set { this.columnBox.SelectedIndex = this.columnBox.Items.Cast<Choice>().ToList().FindIndex(choice => choice.Value == value); }
+                set { this.columnBox.SelectedIndex = this.columnBox.Items.Cast<Choice>().ToList().FindIndex(choice => ((FilterColumn)choice.Value).FieldName == value.FieldName); }
             }
 
             public BinaryOperatorType Operator

@@ -426,7 +426,14 @@ namespace DevExpress.XtraEditors
             set
             {
                 this.editValue = value is DBNull ? null : value;
-                this.SelectEditValue();
+                if (this.Items.Count == 0)
+                {
+                    this.FillItems();
+                }
+                else
+                {
+                    this.SelectEditValue();
+                }
             }
         }
 
@@ -469,12 +476,6 @@ namespace DevExpress.XtraEditors
             this.filling = true;
             try
             {
-                if (this.Items.Count == 0 && this.properties.DataSource != null)
-                {
-                    this.filling = wasFilling;
-                    this.FillItems();
-                    return;
-                }
                 int index = -1;
                 for (int i = 0; i < this.Items.Count; i++)
                 {
