@@ -171,7 +171,12 @@ namespace App
 	internal sealed class SessionBuilder { internal static void Invoke(WorkspaceManager workspaceManager, DefaultBoolean value) { workspaceManager.SaveTargetControlSettings = value; } }
 	internal sealed class SessionCodec { internal static void Invoke(RibbonControl ribbon, bool value) { ribbon.AllowMdiChildButtons = value; } }
 	internal sealed class SessionFilter { internal static void Invoke(RibbonControl ribbon, DefaultBoolean value) { ribbon.ShowItemCaptionsInPageHeader = value; } }
-	internal sealed class SharedHolder142 { internal static Type Invoke(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); } internal static Type Call(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); } }
+    internal sealed class SharedHolder142
+    {
+        internal static Type Invoke(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); } internal static Type Call(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); }
+        internal static Type Run(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); }
+            internal static Type Get(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); }
+    }
 	internal sealed class ShellFormAccess { internal static RibbonControl Invoke(TabbedView view) { return ((RibbonForm)view.Manager.ContainerControl).Ribbon; } }
 	internal sealed class ShutdownHook { internal static void Call(IDisposable shell) { shell.Dispose(); } }
 	internal sealed class SingletonHolder004 { internal static Control Invoke(QueryControlEventArgs e) { return e.Control; } }
