@@ -63,6 +63,7 @@ namespace App
             MainForm = form;
             InitializeMainForm(form);
             InitializeOptionsPages(form);
+            InitializeOpenPage(form);
             UpdateTitle();
         }
 

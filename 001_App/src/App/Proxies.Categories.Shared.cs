@@ -32,5 +32,5 @@ using DevExpress.XtraGrid.Repository;
 namespace App
 {
     // Proxies the categories panels share with the file list (BandedGridPanel, BandedGridPanel3).
-    internal sealed class Holder013 { internal static void Invoke(PictureEdit edit, BorderStyles style) { edit.Properties.BorderStyle = style; } }
+    internal sealed class Holder013 { internal static void Invoke(PictureEdit edit, BorderStyles style) { edit.Properties.BorderStyle = style; } internal static void Invoke(DevExpress.XtraBars.Ribbon.RecentItemControl control, BorderStyles style) { control.BorderStyle = style; } }
 }

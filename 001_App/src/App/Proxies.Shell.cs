@@ -85,7 +85,7 @@ namespace App
 	internal sealed class InstanceHolder0804 { internal static AssemblyName Invoke(Assembly assembly) { return assembly.GetName(); } }
 	internal sealed class InstanceHolder0822 { internal static string Invoke(Type type) { return type.FullName; } }
 	internal sealed class InstanceHolder0852 { internal static void Invoke(UserLookAndFeel lookAndFeel) { lookAndFeel.ResetSkinMaskColors(); } }
-	internal sealed class InstanceHolder089 { internal static RibbonControl Invoke(RibbonForm form) { return form.Ribbon; } }
+	internal sealed class InstanceHolder089 { internal static RibbonControl Invoke(RibbonForm form) { return form.Ribbon; } internal static RibbonControl Invoke(Form form) { return ((RibbonForm)form).Ribbon; } }
 	internal sealed class InstanceHolder090 { internal static void Invoke(ApplicationFormSettings settings, int left) { settings.Left = left; } }
 	internal sealed class InstanceHolder0903 { internal static void Invoke(RibbonControl ribbon, RibbonControl child) { ribbon.MergeRibbon(child); } }
 	internal sealed class InstanceHolder0913 { internal static IWorkspace Invoke(WorkspaceEventArgs e) { return e.Workspace; } }
@@ -94,7 +94,7 @@ namespace App
 	internal sealed class InstanceHolder100 { internal static void Call(bool throwExceptionIfAlreadyClosed) { SplashScreenManager.CloseForm(throwExceptionIfAlreadyClosed); } }
 	internal sealed class InstanceHolder1094 { internal static void Invoke(EventHandler<DeferredControlLoadEventArgs> handler, object sender, DeferredControlLoadEventArgs e) { handler(sender, e); } }
 	internal sealed class InstanceHolder1135 { internal static bool Invoke(Control control) { return control.IsDisposed; } }
-	internal sealed class InstanceHolder1145 { internal static bool Invoke(Control control) { return control.Enabled; } }
+	internal sealed class InstanceHolder1145 { internal static bool Invoke(Control control) { return control.Enabled; } internal static bool Invoke(BackstageViewControl backstage) { return backstage.Visible; } }
 	internal sealed class InstanceHolder1152 { internal static void Invoke(WorkspaceManager workspaceManager, string name) { workspaceManager.ApplyWorkspace(name); } }
 	internal sealed class InstanceHolder1185 { internal static void Invoke(UserLookAndFeel lookAndFeel, Color maskColor, Color maskColor2) { lookAndFeel.SetSkinMaskColors(maskColor, maskColor2); } }
 	internal sealed class InstanceHolder119

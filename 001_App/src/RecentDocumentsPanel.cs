@@ -1,0 +1,2 @@
+// The Open page's Recent tab shows the file list.
+global using RecentDocumentsPanel = App.BandedGridPanel;
