@@ -117,6 +117,13 @@ namespace DevExpress.XtraBars.Ribbon
         public RecentTabItem()
         {
             TabPanel = new RecentPanel();
+            TabPanel.Changed += (sender, e) =>
+            {
+                if (Selected)
+                {
+                    RecentControl.ShowSelectedTab();
+                }
+            };
         }
 
         public RecentPanel TabPanel { get; private set; }
@@ -195,9 +202,9 @@ namespace DevExpress.XtraBars.Ribbon
             }
         }
 
-        private void ShowSelectedTab()
+        internal void ShowSelectedTab()
         {
-            foreach (Control control in base.Controls.Cast<Control>().Where(control => control != content && control != navigation).ToList())
+            foreach (Control control in base.Controls.OfType<RecentControlItemControlContainer>().ToList())
             {
                 control.Visible = false;
             }
