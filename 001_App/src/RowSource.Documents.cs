@@ -37,7 +37,7 @@ namespace App
         // The open tab of the file, or a new one when asked; a null path gives a new workbook.
         public BaseDocument GetDocument(string path, bool create)
         {
-            BaseDocument document = path == null ? null : FindDocument(path, true);
+            BaseDocument document = path == null ? null : FindDocument(path, false);
             if (document != null || !create)
                 return document;
             pendingPath = path;
@@ -47,11 +47,14 @@ namespace App
             return TabbedView.AddDocument(path == null ? string.Empty : Path.GetFileName(path), typeof(SpreadsheetDocumentView).Name);
         }
 
-        public BaseDocument FindDocument(string path, bool activate)
+        // The file's tab, activated; when it has none and open is asked, a new tab with the file (a click in the file list).
+        public BaseDocument FindDocument(string path, bool open)
         {
             BaseDocument document = TabbedView.Documents.FirstOrDefault(d => string.Equals(d.Tag as string, path, StringComparison.OrdinalIgnoreCase));
-            if (document != null && activate)
+            if (document != null)
                 TabbedView.Controller.Activate(document);
+            else if (open)
+                document = GetDocument(path, true);
             return document;
         }
 

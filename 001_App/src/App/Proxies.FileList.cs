@@ -40,7 +40,7 @@ namespace App
     internal sealed class SingletonHolder110 { internal static void Invoke(PopupMenuShowingEventArgs e, bool value) { e.Allow = value; } }
     internal sealed class ChannelInvoker { internal static bool Invoke(GridHitInfo hitInfo) { return hitInfo.InDataRow; } }
     internal sealed class MenuItemCheck { internal static bool Invoke(DXMenuItem item) { return item.Visible; } }
-    internal sealed class Holder004 { internal static void Invoke(DXMenuItem item, bool value) { item.Enabled = value; } }
+    internal sealed class Holder004 { internal static void Invoke(DXMenuItem item, bool value) { item.BeginGroup = value; } }
     internal sealed class MenuArgsAccessor { internal static GridViewMenu Invoke(PopupMenuShowingEventArgs e) { return e.Menu; } }
     internal sealed class ClockProvider { internal static DXMenuItemCollection Invoke(DXPopupMenu menu) { return menu.Items; } }
     internal sealed class InstanceHolder0684 { internal static int Invoke(DXMenuItemCollection items) { return items.Count; } }

@@ -189,10 +189,12 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        // The view's Click is the left button's (the right one shows the row menu).
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            if (mainView != null)
+            MouseEventArgs mouse = e as MouseEventArgs;
+            if (mainView != null && (mouse == null || mouse.Button == MouseButtons.Left))
             {
                 mainView.OnClick(e);
             }
