@@ -1,8 +1,11 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using App;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Xunit;
@@ -75,30 +78,81 @@ namespace SimpleSheets.Tests
             return null;
         }
 
+        private static string NewFile(string name)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, "a");
+            return path;
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                T found = child as T ?? Find<T>(child);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        // The File menu's Open page as the program makes it: its Recent tab lists the files; the search box narrows them.
         [Fact]
-        public void ThePanelListsOpenedFilesAndTheSearchNarrowsThem()
+        public void TheOpenPageListsOpenedFilesAndItsSearchNarrowsThem()
         {
             RowSource source = NewSource();
-            string first = Path.Combine(Path.GetTempPath(), "alpha-" + Guid.NewGuid().ToString("N") + ".xlsx");
-            string second = Path.Combine(Path.GetTempPath(), "beta-" + Guid.NewGuid().ToString("N") + ".csv");
-            File.WriteAllText(first, "a");
-            File.WriteAllText(second, "b");
+            string first = NewFile("alpha.xlsx");
+            string second = NewFile("beta.csv");
             source.RecordFile(first);
             source.RecordFile(second);
-            Form form;
-            BandedGridPanel panel = ShowPanel(source, out form);
-            try
+            using (Form form = new Form())
             {
+                RecentDocumentsControl page = new RecentDocumentsControl(source);
+                form.Controls.Add(page);
+                form.Show();
+                Application.DoEvents();
+                RecentTabItem recent = page.MainPanel.Items.OfType<RecentTabItem>().First();
+                Assert.Same(recent, page.SelectedTab);
+                BandedGridPanel panel = (BandedGridPanel)recent.TabPanel.Items.OfType<RecentControlContainerItem>().Single().ControlContainer.Controls[0];
+                Assert.True(panel.Visible);
                 AdvBandedGridView view = ViewOf(panel);
                 Assert.Equal(2, view.DataRowCount);
-                Assert.Equal(Path.GetFileNameWithoutExtension(first), view.GetRowCellValue(view.GetRowHandle(0), "FileName"));
-                view.ApplyFindFilter("beta");
+                Assert.Equal(new[] { "alpha", "beta" }, new[] { 0, 1 }.Select(row => (string)view.GetRowCellValue(row, "FileName")).OrderBy(name => name));
+
+                Find<SearchControl>(panel).Text = "bet";
                 Assert.Equal(1, view.DataRowCount);
-                Assert.Equal(second, view.GetDataRow(view.GetVisibleRowHandle(0))["Source"]);
+                Assert.Equal(second, view.GetDataRow(0)["Source"]);
+                Find<SearchControl>(panel).Text = string.Empty;
+                Assert.Equal(2, view.DataRowCount);
             }
-            finally
+        }
+
+        // A listed file that was deleted since stays listed by its name; an empty list shows no rows.
+        [Fact]
+        public void ADeletedFileStaysListedAndAnEmptyListShowsNoRows()
+        {
+            RowSource source = NewSource();
+            using (Form form = new Form())
             {
-                form.Dispose();
+                BandedGridPanel empty = new BandedGridPanel(source);
+                form.Controls.Add(empty);
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(0, ViewOf(empty).DataRowCount);
+
+                string path = NewFile("gone.xlsx");
+                source.RecordFile(path);
+                File.Delete(path);
+                BandedGridPanel panel = new BandedGridPanel(source);
+                form.Controls.Add(panel);
+                panel.BringToFront();
+                Application.DoEvents();
+                AdvBandedGridView view = ViewOf(panel);
+                Assert.Equal(1, view.DataRowCount);
+                Assert.Equal("gone", view.GetRowCellValue(0, "FileName"));
             }
         }
     }
