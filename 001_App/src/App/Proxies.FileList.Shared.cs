@@ -31,7 +31,11 @@ namespace App
     internal sealed class ControlTheming { internal static void Run(Control control) { control.CreateControl(); } internal static void Call(Control control) { control.CreateControl(); } }
     internal sealed class Holder128 { internal static ResourceManager Run() { return RowSource.ImageResources; } internal static ResourceManager Call() { return RowSource.ImageResources; } }
     internal sealed class InstanceHolder0642 { internal static Image Invoke(ResourceManager resources, string name) { return (Image)resources.GetObject(name); } }
-    internal sealed class OrderAdapter { internal static UserLookAndFeel Run() { return UserLookAndFeel.Default; } internal static UserLookAndFeel Call() { return UserLookAndFeel.Default; } }
+    internal sealed class OrderAdapter
+    {
+        internal static UserLookAndFeel Run() { return UserLookAndFeel.Default; } internal static UserLookAndFeel Call() { return UserLookAndFeel.Default; }
+        internal static UserLookAndFeel Get() { return UserLookAndFeel.Default; }
+    }
     internal sealed class InstanceHolder004 { internal static void Invoke(UserLookAndFeel lookAndFeel, EventHandler handler) { lookAndFeel.StyleChanged += handler; } }
     internal sealed class InternalHolder82 { internal static BindingSource Run(object dataSource, string dataMember) { return new BindingSource(dataSource, dataMember); } internal static BindingSource Call(object dataSource, string dataMember) { return new BindingSource(dataSource, dataMember); } }
     internal sealed class InstanceHolder0882 { internal static DataTableCollection Invoke(DataSet data) { return data.Tables; } }
@@ -48,6 +52,7 @@ namespace App
     internal sealed class Sentinel124
     {
         internal static void Invoke(RepositoryItemPictureEdit properties, string text) { properties.NullText = text; }
+        internal static void Invoke(RepositoryItemSearchLookUpEdit properties, string text) { properties.NullText = text; }
     }
     internal sealed class BandedViewFactory { internal static AdvBandedGridView Run() { return new AdvBandedGridView(); } internal static AdvBandedGridView Call() { return new AdvBandedGridView(); } }
     internal sealed class ViewAppearanceAccessor { internal static GridViewAppearances Invoke(AdvBandedGridView view) { return view.Appearance; } }

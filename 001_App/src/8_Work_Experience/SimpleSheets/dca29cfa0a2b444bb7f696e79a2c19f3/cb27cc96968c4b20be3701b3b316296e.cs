@@ -49,7 +49,7 @@ namespace App
             }
             set
             {
-                if (value != null && !string.Equals(value.Table.TableName, ResourceStrings.DecodeChunk(62230)))
+                if (value != null && string.Equals(value.Table.TableName, ResourceStrings.DecodeChunk(62230)))
                     currentRow = value;
                 else
                     currentRow = RowHolder.Row;
