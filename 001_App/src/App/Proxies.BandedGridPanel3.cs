@@ -50,15 +50,15 @@ namespace App
     internal sealed class InstanceHolder022 { internal static void Invoke(GridView view) { view.ExpandAllGroups(); } }
     internal sealed class UnboundTypeReader { internal static UnboundColumnType Invoke(GridColumn column) { return column.UnboundType; } }
     internal sealed class SingletonHolder0862 { internal static GridColumn Invoke(ColumnView view) { return view.FocusedColumn; } }
-    internal sealed class SelfHolder108 { internal static BandedGridHitInfo Invoke(BandedGridView view, Point point) { return view.CalcHitInfo(point); } }
+    internal sealed class SelfHolder108 { internal static BandedGridHitInfo Invoke(BandedGridView view, Point point) { return view.CalcHitInfo(point); }  internal static BandedGridHitInfo Invoke(AdvBandedGridView view, Point point) { return view.CalcHitInfo(point); } }
     internal sealed class Holder0982 { internal static int Invoke(GridHitInfo hitInfo) { return hitInfo.RowHandle; } }
     internal sealed class MouseXReader { internal static int Invoke(MouseEventArgs e) { return e.X; } }
     internal sealed class InstanceHolder86 { internal static int Invoke(MouseEventArgs e) { return e.Y; } }
     internal sealed class RowCellRefresher { internal static void Invoke(ColumnView view, int rowHandle) { view.RefreshRow(rowHandle); } }
     internal sealed class InstanceHolder0543 { internal static GridControl Invoke(BaseView view) { return view.GridControl; } }
     internal sealed class InstanceHolder0253 { internal static void Invoke(Control control, Cursor cursor) { control.Cursor = cursor; } }
-    internal sealed class Sentinel049 { internal static Cursor Call() { return Cursors.Hand; } }
-    internal sealed class InstanceHolder1113 { internal static Cursor Call() { return Cursors.Default; } }
+    internal sealed class Sentinel049 { internal static Cursor Call() { return Cursors.Hand; }  internal static Cursor Get() { return Cursors.Hand; } }
+    internal sealed class InstanceHolder1113 { internal static Cursor Call() { return Cursors.Default; }  internal static Cursor Get() { return Cursors.Default; } }
     internal sealed class RequestInvoker { internal static int Invoke(CustomColumnDataEventArgs e) { return e.ListSourceRowIndex; } }
     internal sealed class Holder0492 { internal static int Invoke(ColumnView view, int listSourceRowIndex) { return view.GetRowHandle(listSourceRowIndex); } }
     internal sealed class InstanceHolder272 { internal static bool Invoke(CustomColumnDataEventArgs e) { return e.IsGetData; } }
@@ -112,7 +112,7 @@ namespace App
     internal sealed class SingletonHolder0592 { internal static void Invoke(ToolTipController toolTips, ToolTipControllerGetActiveObjectInfoEventHandler handler) { toolTips.GetActiveObjectInfo += handler; } }
     internal sealed class MenuCaptionSetter { internal static void Invoke(DXMenuItem item, Image image) { item.Image = image; } }
     internal sealed class MenuTagSetter { internal static void Invoke(DXMenuItem item, Image image) { item.ImageOptionsImage = image; } }
-    internal sealed class SingletonHolder0222 { internal static void Invoke(GridView view, ScrollVisibility visibility) { view.VertScrollVisibility = visibility; } }
+    internal sealed class SingletonHolder0222 { internal static void Invoke(GridView view, ScrollVisibility visibility) { view.VertScrollVisibility = visibility; }  internal static void Invoke(AdvBandedGridView view, ScrollVisibility visibility) { view.VertScrollVisibility = visibility; } }
     internal sealed class OptionsBehaviorAccessor { internal static GridOptionsBehavior Invoke(GridView view) { return view.OptionsBehavior; } }
     internal sealed class BehaviorOptionSetterA { internal static void Invoke(GridOptionsBehavior options, DefaultBoolean value) { options.AllowDeleteRows = value; } }
     internal sealed class SingletonHolder1082 { internal static void Invoke(GridOptionsBehavior options, DefaultBoolean value) { options.AllowFixedGroups = value; } }
@@ -128,7 +128,7 @@ namespace App
     internal sealed class HintOptionSetterB { internal static void Invoke(GridOptionsMenu options, bool value) { options.ShowSplitItem = value; } }
     internal sealed class SingletonHolder1112 { internal static void Invoke(GridOptionsCustomization options, bool value) { options.AllowBandResizing = value; } }
     internal sealed class SingletonHolder1102 { internal static void Invoke(GridOptionsCustomization options, bool value) { options.AllowColumnMoving = value; } }
-    internal sealed class SingletonHolder0272 { internal static GridOptionsSelection Invoke(GridView view) { return view.OptionsSelection; } }
+    internal sealed class SingletonHolder0272 { internal static GridOptionsSelection Invoke(GridView view) { return view.OptionsSelection; }  internal static GridOptionsSelection Invoke(AdvBandedGridView view) { return view.OptionsSelection; } }
     internal sealed class SelectionOptionSetter { internal static void Invoke(GridOptionsSelection options, bool value) { options.EnableAppearanceFocusedRow = value; } }
     internal sealed class SingletonHolder0572 { internal static void Invoke(GridOptionsView options, bool value) { options.ColumnAutoWidth = value; } }
     internal sealed class SingletonHolder1192 { internal static void Invoke(GridOptionsView options, GroupDrawMode mode) { options.GroupDrawMode = mode; } }
@@ -138,7 +138,7 @@ namespace App
     internal sealed class ColumnOptionSetterC { internal static void Invoke(OptionsColumn options, DefaultBoolean value) { options.AllowMergeCells = value; } }
     internal sealed class ColumnFilterOptionSetter { internal static void Invoke(OptionsColumnFilter options, bool value) { options.AllowFilter = value; } }
     internal sealed class ColumnIndexSetterA { internal static void Invoke(BandedGridColumn column, int index) { column.ColVIndex = index; } }
-    internal sealed class SingletonHolder0872 { internal static void Invoke(BandedGridColumn column, int index) { column.RowIndex = index; } }
+    internal sealed class SingletonHolder0872 { internal static void Invoke(BandedGridColumn column, int index) { column.RowIndex = index; }  internal static void Invoke(GridColumn column, int width) { column.MaxWidth = width; } }
     internal sealed class ColumnIndexSetterB { internal static void Invoke(GridColumn column, int index) { column.SortIndex = index; } }
     internal sealed class ColumnUnboundTypeSetter { internal static void Invoke(GridColumn column, UnboundColumnType type) { column.UnboundType = type; } }
     internal sealed class RatingEditorFactory { internal static RepositoryItemRatingControl Call() { return new RepositoryItemRatingControl(); } }

@@ -40,7 +40,7 @@ namespace App
     internal sealed class SingletonHolder110 { internal static void Invoke(PopupMenuShowingEventArgs e, bool value) { e.Allow = value; } }
     internal sealed class ChannelInvoker { internal static bool Invoke(GridHitInfo hitInfo) { return hitInfo.InDataRow; } }
     internal sealed class MenuItemCheck { internal static bool Invoke(DXMenuItem item) { return item.Visible; } }
-    internal sealed class Holder004 { internal static void Invoke(DXMenuItem item, bool value) { item.Enabled = value; } }
+    internal sealed class Holder004 { internal static void Invoke(DXMenuItem item, bool value) { item.BeginGroup = value; } }
     internal sealed class MenuArgsAccessor { internal static GridViewMenu Invoke(PopupMenuShowingEventArgs e) { return e.Menu; } }
     internal sealed class ClockProvider { internal static DXMenuItemCollection Invoke(DXPopupMenu menu) { return menu.Items; } }
     internal sealed class InstanceHolder0684 { internal static int Invoke(DXMenuItemCollection items) { return items.Count; } }
@@ -78,15 +78,31 @@ namespace App
     internal sealed class InstanceHolder1232 { internal static void Invoke(BaseView view, UserLookAndFeel lookAndFeel) { view.Invalidate(); } }
 
     internal sealed class InstanceHolder027 { internal static ActiveLookAndFeelStyle Invoke(UserLookAndFeel lookAndFeel) { return lookAndFeel.ActiveStyle; } }
-    internal sealed class InstanceHolder1235 { internal static Skin Call(UserLookAndFeel lookAndFeel) { return RibbonSkins.GetSkin(lookAndFeel); } }
-    internal sealed class Holder030 { internal static Skin Call(UserLookAndFeel lookAndFeel) { return CommonSkins.GetSkin(lookAndFeel); } }
+    internal sealed class InstanceHolder1235
+    {
+        internal static Skin Call(UserLookAndFeel lookAndFeel) { return RibbonSkins.GetSkin(lookAndFeel); }
+        internal static Skin Get(UserLookAndFeel lookAndFeel) { return RibbonSkins.GetSkin(lookAndFeel); }
+    }
+    internal sealed class Holder030
+    {
+        internal static Skin Call(UserLookAndFeel lookAndFeel) { return CommonSkins.GetSkin(lookAndFeel); }
+        internal static Skin Get(UserLookAndFeel lookAndFeel) { return CommonSkins.GetSkin(lookAndFeel); }
+    }
     internal sealed class Holder054 { internal static SkinElement Invoke(Skin skin, string name) { return skin[name]; } }
     internal sealed class ElementColorAccessor { internal static SkinColor Invoke(SkinElement element) { return element.Color; } }
     internal sealed class XenonHolder { internal static Color Invoke(SkinColor color) { return color.BackColor; } }
     internal sealed class ColorCheck { internal static bool Call(ref Color color) { return color.IsSystemColor; } }
     internal sealed class InstanceHolder1112 { internal static Color Invoke(Skin skin, Color color) { return skin.GetSystemColor(color); } }
-    internal sealed class Holder0042 { internal static int Call(ref Color color) { return color.A; } }
-    internal sealed class SingletonHolder047 { internal static AppearanceDefault Call() { return new AppearanceDefault(); } }
+    internal sealed class Holder0042
+    {
+        internal static int Call(ref Color color) { return color.A; }
+        internal static int Get(ref Color color) { return color.A; }
+    }
+    internal sealed class SingletonHolder047
+    {
+        internal static AppearanceDefault Call() { return new AppearanceDefault(); }
+        internal static AppearanceDefault Get() { return new AppearanceDefault(); }
+    }
     internal sealed class IrisHolder { internal static AppearanceDefault Invoke(SkinElement element, AppearanceDefault appearance, UserLookAndFeel lookAndFeel) { element.Apply(appearance, lookAndFeel); return appearance; } }
     internal sealed class Holder088 { internal static AppearanceDefault Call(UserLookAndFeel lookAndFeel, AppearanceDefault appearance, Form form) { return appearance; } }
     internal sealed class Holder041 { internal static Color Invoke(AppearanceDefault appearance) { return appearance.BackColor; } }
@@ -130,7 +146,11 @@ namespace App
     internal sealed class SingletonHolder096 { internal static void Invoke(GridControl grid, ToolTipController toolTips) { grid.ToolTipController = toolTips; } }
     internal sealed class GulchVault { internal static void Invoke(BaseView view, GridControl grid) { view.GridControl = grid; } }
     internal sealed class AppearanceGetter { internal static GridViewAppearances Invoke(GridView view) { return view.Appearance; } }
-    internal sealed class BehaviorOptionsGetter { internal static GridOptionsBehavior Invoke(GridView view) { return view.OptionsBehavior; } }
+    internal sealed class BehaviorOptionsGetter
+    {
+        internal static GridOptionsBehavior Invoke(GridView view) { return view.OptionsBehavior; }
+        internal static GridOptionsBehavior Invoke(AdvBandedGridView view) { return view.OptionsBehavior; }
+    }
     internal sealed class BehaviorSetter1 { internal static void Invoke(GridOptionsBehavior options, DefaultBoolean value) { options.AllowDeleteRows = value; } }
     internal sealed class BehaviorSetter2 { internal static void Invoke(GridOptionsBehavior options, DefaultBoolean value) { options.AllowFixedGroups = value; } }
     internal sealed class BehaviorSetter3 { internal static void Invoke(GridOptionsBehavior options, bool value) { options.AllowPartialGroups = value; } }
@@ -224,11 +244,11 @@ namespace App
     internal sealed class Holder138 { internal static void Invoke(BaseButton button, Image image) { button.Image = image; } }
     internal sealed class PineHolder { internal static void Invoke(WindowsUIButton button, EventHandler handler) { button.Click += handler; } }
     internal sealed class SingletonHolder028 { internal static WindowsUIButtonCollection Invoke(WindowsUIButtonPanel panel) { return panel.Buttons; } }
-    internal sealed class ItemVisibilityChecker { internal static void Invoke(WindowsUIButtonCollection buttons, BaseButton button) { buttons.Add(button); } }
+    internal sealed class ItemVisibilityChecker { internal static bool Invoke(WindowsUIButtonCollection buttons, BaseButton button) { buttons.Add(button); return true; } }
     internal sealed class ButtonCreator { internal static WindowsUISeparator Call() { return new WindowsUISeparator(); } }
     internal sealed class LayoutVisibilitySetter { internal static void Invoke(LayoutControlItem item, LayoutVisibility visibility) { item.Visibility = visibility; } }
     internal sealed class InternalHolder139 { internal static Delegate Call(Delegate first, Delegate second) { return Delegate.Combine(first, second); } }
-    internal sealed class GridLoadedChecker { internal static bool Invoke(GridControl grid) { return grid.IsHandleCreated; } }
+    internal sealed class GridLoadedChecker { internal static bool Invoke(GridControl grid) { grid.CreateControl(); return grid.Created; } }
     internal sealed class ColumnOptionSetterG { internal static void Invoke(OptionsColumn options, bool value) { options.FixedWidth = value; } }
     internal sealed class ColumnOptionSetterI { internal static void Invoke(OptionsColumn options, DefaultBoolean value) { options.AllowHtmlDraw = value; } }
     internal sealed class ColumnOptionSetterL { internal static void Invoke(OptionsColumn options, DefaultBoolean value) { options.ShowCaptionInHeader = value; } }

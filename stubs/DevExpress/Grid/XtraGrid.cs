@@ -189,10 +189,12 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        // The view's Click is the left button's (the right one shows the row menu).
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            if (mainView != null)
+            MouseEventArgs mouse = e as MouseEventArgs;
+            if (mainView != null && (mouse == null || mouse.Button == MouseButtons.Left))
             {
                 mainView.OnClick(e);
             }
@@ -248,7 +250,7 @@ namespace DevExpress.XtraGrid.Repository
 namespace DevExpress.XtraGrid.Menu
 {
     // The context menu a grid view shows; the PopupMenuShowing handlers fill it.
-    public class GridViewMenu : DevExpress.Utils.Menu.DXPopupMenu
+    public partial class GridViewMenu : DevExpress.Utils.Menu.DXPopupMenu
     {
         public GridViewMenu(GridView view)
         {
