@@ -192,9 +192,10 @@ namespace SimpleSheets.Tests
             Assert.Null(view.GetFault());
             SpreadsheetStatusBar bar = view.Controls.OfType<SpreadsheetStatusBar>().Single();
             Func<string[]> shown = () => bar.ItemLinks.Select(link => link.Item).OfType<BarStaticItem>().Where(item => item.Visibility == BarItemVisibility.Always).Select(item => item.Caption).ToArray();
+            Action<string> waitFor = caption => { for (int i = 0; i < 250 && !shown().Contains(caption); i++) Thread.Sleep(20); };
+            waitFor("Sum: 2");
             view.Spreadsheet.SelectRange(0, 0, 2, 0);
-            for (int i = 0; i < 100 && !shown().Contains("Sum: 6"); i++)
-                Thread.Sleep(20);
+            waitFor("Sum: 6");
             Assert.Subset(new System.Collections.Generic.HashSet<string>(shown()), new System.Collections.Generic.HashSet<string> { "Sum: 6", "Count: 2", "Average: 3" });
 
             bar.ItemLinks.Select(link => link.Item).OfType<BarEditItem>().Single().EditValue = 150;
