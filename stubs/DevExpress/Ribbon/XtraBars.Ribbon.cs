@@ -668,6 +668,22 @@ namespace DevExpress.XtraBars.Ribbon
             this.Ribbon = ribbon;
         }
 
+        // The bar keeps the bottom edge of its container whatever its place in the z-order (in front it would be docked
+        // after the filling control, over its bottom).
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (this.Parent != null)
+                this.Parent.Layout += this.OnParentLayout;
+        }
+
+        private void OnParentLayout(object sender, LayoutEventArgs e)
+        {
+            Control parent = (Control)sender;
+            if (parent == this.Parent && parent.Controls.GetChildIndex(this) != parent.Controls.Count - 1)
+                parent.Controls.SetChildIndex(this, parent.Controls.Count - 1);
+        }
+
         public BarItemLinkCollection ItemLinks
         {
             get { return this.itemLinks; }
