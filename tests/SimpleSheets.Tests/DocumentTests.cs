@@ -67,20 +67,26 @@ namespace SimpleSheets.Tests
             return ((Control)tab.Control).Controls.OfType<DockPanel>().Single(p => p.Name == "fieldListDockPanel").Visible;
         }
 
-        // Runs the action on the application's UI thread; a modal dialog of that thread with the button is answered with it.
-        private static T Answer<T>(RowSource application, string button, Func<T> action)
+        private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        // Runs the action on the application's UI thread; the modal dialogs of that thread are answered with the buttons in turn.
+        private static T Answer<T>(RowSource application, Func<T> action, params string[] buttons)
         {
             return (T)application.MainForm.Invoke(new Func<T>(() =>
             {
+                int next = 0;
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (sender, e) =>
                 {
                     Button answer = Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired)
-                        .SelectMany(f => f.Controls.OfType<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.OfType<Control>())))
-                        .OfType<Button>().FirstOrDefault(b => b.Text == button);
+                        .SelectMany(All).OfType<Button>().FirstOrDefault(b => b.Text == buttons[next]);
                     if (answer == null)
                         return;
-                    timer.Stop();
+                    if (++next == buttons.Length)
+                        timer.Stop();
                     answer.PerformClick();
                 };
                 timer.Start();
@@ -100,15 +106,29 @@ namespace SimpleSheets.Tests
             var tab = application.TabbedView.ActiveDocument;
             application.MainForm.Invoke(new Action(() => Type((SpreadsheetDocumentView)tab.Control, 0, 0, "7")));
 
-            Assert.False(Answer(application, "Cancel", () => application.TabbedView.Controller.Close(tab)));
+            Assert.False(Answer(application, () => application.TabbedView.Controller.Close(tab), "Cancel"));
             Assert.Equal(2, application.TabbedView.Documents.Count);
-            Assert.True(Answer(application, "Yes", () => application.TabbedView.Controller.Close(tab)));
+            Assert.True(Answer(application, () => application.TabbedView.Controller.Close(tab), "Yes"));
             Assert.Equal("7", File.ReadAllText(second).Trim());
 
             application.MainForm.Invoke(new Action(() => Type((SpreadsheetDocumentView)application.TabbedView.ActiveDocument.Control, 0, 0, "8")));
-            Answer(application, "No", () => { application.MainForm.Close(); return 0; });
+            Answer(application, () => { application.MainForm.Close(); return 0; }, "No");
             Assert.True(thread.Join(10000));
             Assert.Equal("1", File.ReadAllText(first).Trim());
+        }
+
+        [Fact]
+        public void ACancelledSaveInTheClosePromptKeepsTheTab()
+        {
+            RowSource application = NewSource();
+            Thread thread = Run(application, 1);
+            var tab = application.TabbedView.ActiveDocument;
+            application.MainForm.Invoke(new Action(() => Type((SpreadsheetDocumentView)tab.Control, 0, 0, "5")));
+
+            Assert.False(Answer(application, () => application.TabbedView.Controller.Close(tab), "Yes", "Cancel"));
+            Assert.Single(application.TabbedView.Documents);
+            Answer(application, () => { application.MainForm.Close(); return 0; }, "No");
+            Assert.True(thread.Join(10000));
         }
 
         [Fact]
