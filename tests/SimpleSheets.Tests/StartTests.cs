@@ -11,6 +11,15 @@ namespace SimpleSheets.Tests
 {
     public class StartTests
     {
+        // The application with a settings and data folder of its own, apart from the user's.
+        private static RowSource NewSource()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(home);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+            return new RowSource();
+        }
+
         private static Thread Start(RowSource application, params string[] args)
         {
             // A background thread: a failed test does not keep the test run (and the single-instance lock) alive.
@@ -43,7 +52,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void StartShowsTheMainWindowAndClosingSavesItsPlacement()
         {
-            RowSource application = new RowSource();
+            RowSource application = NewSource();
             Thread thread = Start(application);
             WaitFor(() => Loaded(application));
             MainForm form = (MainForm)application.MainForm;
@@ -63,7 +72,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void ASecondStartHandsItsArgumentsToTheFirst()
         {
-            RowSource first = new RowSource();
+            RowSource first = NewSource();
             List<string> handedOver = new List<string>();
             // Subscribed after the shell's own OnStartupNextInstance: reached only when that one has run through.
             first.StartupNextInstance += (sender, e) => handedOver.Add(string.Join(" ", e.CommandLine));
