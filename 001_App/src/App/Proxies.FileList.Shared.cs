@@ -28,7 +28,7 @@ using DevExpress.XtraLayout;
 namespace App
 {
     // Proxies the file list shares with the categories panels (same text as theirs).
-    internal sealed class ControlTheming { internal static void Run(Control control) { control.SuspendLayout(); } internal static void Call(Control control) { control.SuspendLayout(); } }
+    internal sealed class ControlTheming { internal static void Run(Control control) { control.CreateControl(); } internal static void Call(Control control) { control.CreateControl(); } }
     internal sealed class Holder128 { internal static ResourceManager Run() { return RowSource.ImageResources; } internal static ResourceManager Call() { return RowSource.ImageResources; } }
     internal sealed class InstanceHolder0642 { internal static Image Invoke(ResourceManager resources, string name) { return (Image)resources.GetObject(name); } }
     internal sealed class OrderAdapter

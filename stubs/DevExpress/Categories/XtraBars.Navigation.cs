@@ -139,7 +139,7 @@ namespace DevExpress.XtraBars.Navigation
         private readonly Button customButton = new Button();
         private NavigationPaneState state = NavigationPaneState.Expanded;
         private NavigationPageBase selectedPage;
-        private int regularWidth = 360;
+        private int regularWidth = 480;
 
         public event StateChangedEventHandler StateChanged;
 

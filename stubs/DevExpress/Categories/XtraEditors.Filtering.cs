@@ -248,16 +248,16 @@ namespace DevExpress.XtraEditors
                 this.AutoSize = true;
                 this.WrapContents = false;
                 this.columnBox.DropDownStyle = ComboBoxStyle.DropDownList;
-                this.columnBox.Width = 150;
+                this.columnBox.Width = 110;
                 foreach (FilterColumn column in owner.AvailableColumns())
                 {
                     this.columnBox.Items.Add(new Choice(column, column.ColumnCaption));
                 }
                 this.operatorBox.DropDownStyle = ComboBoxStyle.DropDownList;
-                this.operatorBox.Width = 80;
+                this.operatorBox.Width = 70;
                 this.operatorBox.Items.AddRange(OperatorTexts);
                 this.operatorBox.SelectedIndex = 0;
-                this.valueBox.Width = 180;
+                this.valueBox.Width = 130;
                 Button remove = new Button();
                 remove.Text = "x";
                 remove.Width = 24;
