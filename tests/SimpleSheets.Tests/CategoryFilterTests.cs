@@ -193,11 +193,18 @@ namespace SimpleSheets.Tests
                 pane.State = NavigationPaneState.Expanded;
                 pane.Width = 420;
                 Assert.Equal(420, ((App.AppContext)source.Context).FileManagementSettings.NavigationPaneWidth);
+                source.Context.Save();
+                App.AppContext reloaded = new App.AppContext();
+                reloaded.FilePath = source.Context.FilePath;
+                reloaded.Load();
+                Assert.Equal(420, reloaded.FileManagementSettings.NavigationPaneWidth);
 
                 FilterControl filter = Field<FilterControl>(page, "filterControl");
                 BandedGridPanel files = Field<BandedGridPanel>(page, "filterEditor");
                 var view = (DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView)All<DevExpress.XtraGrid.GridControl>(files).First().MainView;
                 Assert.Equal(2, view.DataRowCount);
+                view.FocusedRowHandle = view.FocusedRowHandle == 0 ? 1 : 0;
+                Assert.Same(view.GetDataRow(view.FocusedRowHandle), Field<GridEditorControl>(page, "filterState").ActiveFilter);
                 FilterControl.ConditionRow condition = filter.AddCondition();
                 condition.Column = filter.FilterColumns.SelectMany(c => c.Children.OfType<DevExpress.XtraEditors.Filtering.FilterColumn>()).Single();
                 condition.Value = tag["ID"];

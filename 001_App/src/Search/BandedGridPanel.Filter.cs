@@ -16,10 +16,10 @@ namespace App
 			set { QuickCriteria = ResolveTagCriteria(value); }
 		}
 
-		// The file the list has picked.
+		// The file the list's focused row shows.
 		public DataRow ActiveFilter
 		{
-			get { return SelectedRow; }
+			get { return gridView.GetFocusedDataRow(); }
 		}
 
 		private CriteriaOperator ResolveTagCriteria(CriteriaOperator criteria)
