@@ -252,6 +252,12 @@ namespace SimpleSheets.Tests
                 Call(pickList, "OnSummaryClick");
                 Assert.Equal("2 items, 1 selected", pickList.Summary);
 
+                // A click on a tag hands it to the file list, which hides or shows the files linked to it.
+                object tagId = view.GetDataRow(view.FocusedRowHandle)["ID"];
+                Call(pickList, "HandleViewEvent");
+                object hidden = Field<object>(Field<BandedGridPanel>(page, "filterEditor"), "hiddenKeys");
+                Assert.True((bool)hidden.GetType().GetMethod("ContainsKey").Invoke(hidden, new[] { tagId }));
+
                 BandedGridControl list = Field<BandedGridControl>(page, "pageSelector");
                 var listView = Field<DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView>(list, "bandedGridView");
                 listView.SelectRow(listView.GetVisibleRowHandle(0));
