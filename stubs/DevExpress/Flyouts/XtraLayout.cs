@@ -142,6 +142,10 @@ namespace DevExpress.XtraLayout
                 {
                     width += this.MeasureText(font).Width + 4;
                 }
+                else if (this.HasText)
+                {
+                    width = Math.Max(width, this.MeasureText(font).Width);
+                }
             }
             return width + this.Padding.Width + this.Spacing.Width;
         }
