@@ -22,16 +22,17 @@ namespace App
         // The tiles and the quick search, applied to the grid.
         private void ApplyFilter()
         {
-            gridView.ActiveFilterCriteria = CombinedCriteria;
+            gridView.ActiveFilterCriteria = ResolveTagCriteria(CombinedCriteria);
             if (FilterChanged != null)
             {
                 FilterChanged(this, EventArgs.Empty);
             }
         }
 
-        // A tile flag changed: the list follows.
+        // A tile flag changed: the tiles and the list follow.
         private void UpdateItems()
         {
+            RebuildTiles();
             ApplyFilter();
         }
 

@@ -33,9 +33,11 @@ namespace App
             return items.ContainsKey(key);
         }
 
+        // The key is in and flagged (a checked tile).
         public bool Contains(K key)
         {
-            return items.ContainsKey(key);
+            V value;
+            return items.TryGetValue(key, out value) && !EqualityComparer<V>.Default.Equals(value, default(V));
         }
 
         public bool Remove(K key)

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Drawing;
 using System.Windows.Forms;
 using App;
 using DevExpress.XtraBars.Ribbon;
@@ -154,6 +156,45 @@ namespace SimpleSheets.Tests
                 Assert.Equal(1, view.DataRowCount);
                 Assert.Equal("gone", view.GetRowCellValue(0, "FileName"));
             }
+        }
+
+        // Category and tag rows dropped on the tile bar add tiles; a click on a tile includes or excludes its files.
+        [Fact]
+        public void TilesFromDroppedRowsFilterTheList()
+        {
+            RowSource source = NewSource();
+            string first = NewFile("alpha.xlsx"), second = NewFile("beta.xlsx");
+            source.RecordFile(first);
+            source.RecordFile(second);
+            DataSet data = source.Data;
+            DataRow category = data.Tables["Categories"].Rows.Add(Guid.NewGuid(), "Work");
+            DataRow tag = data.Tables["Tags"].Rows.Add(Guid.NewGuid(), "Draft");
+            data.Tables["Files"].Select("Source = '" + first + "'")[0]["Selected"] = category["ID"];
+            data.Tables["Layout"].Rows.Add(second, tag["ID"]);
+            Form form;
+            BandedGridPanel panel = ShowPanel(source, out form);
+            using (form)
+            {
+                AdvBandedGridView view = ViewOf(panel);
+                TileControl tiles = Find<TileControl>(panel);
+                DataObject rows = new DataObject(new[] { category, tag });
+                Invoke(tiles, "OnDragDrop", new DragEventArgs(rows, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Equal(new[] { 1, 1 }, tiles.Groups.Select(group => group.Items.Count));
+                Assert.Equal(1, view.DataRowCount);
+                Assert.Equal(first, view.GetDataRow(0)["Source"]);
+
+                Func<int, Point> tileAt = group => tiles.ViewInfo.Groups[group].Items[0].Bounds.Location + new Size(2, 2);
+                Invoke(tiles, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, tileAt(0).X, tileAt(0).Y, 0));
+                Assert.Equal(2, view.DataRowCount);
+                Invoke(tiles, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, tileAt(1).X, tileAt(1).Y, 0));
+                Assert.Equal(1, view.DataRowCount);
+                Assert.Equal(first, view.GetDataRow(0)["Source"]);
+            }
+        }
+
+        private static void Invoke(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
     }
 }

@@ -217,7 +217,7 @@ namespace App
     internal sealed class ConstantHolder08 { internal static TileGroupCollection Invoke(TileControl tileBar) { return tileBar.Groups; } }
     internal sealed class ColeVault { internal static void Invoke(TileGroupCollection groups, TileGroup group) { groups.Add(group); } }
     internal sealed class TileItemClickBinder { internal static void Invoke(TileControl tileBar, TileItemClickEventHandler handler) { tileBar.ItemClick += handler; } }
-    internal sealed class InstanceHolder1305 { internal static void Invoke(TileControl tileBar, TileItemClickEventHandler handler) { tileBar.ItemCheckedChanged += handler; } }
+    internal sealed class InstanceHolder1305 { internal static void Invoke(TileControl tileBar, TileItemClickEventHandler handler) { tileBar.ItemRightClick += handler; } }
     internal sealed class Holder105 { internal static DXMenuItem Call() { return new DXMenuItem(); } }
     internal sealed class BeaconHolder { internal static void Invoke(DXMenuItem item, string caption) { item.Caption = caption; } }
     internal sealed class MenuImageSetter { internal static void Invoke(DXMenuItem item, Image image) { item.Image = image; } }

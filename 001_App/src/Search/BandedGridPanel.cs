@@ -108,7 +108,7 @@ namespace App
 					while (enumerator.MoveNext())
 					{
 						object current = enumerator.Current;
-						CriteriaOperator right = new BinaryOperator("Date", current, BinaryOperatorType.NotEqual);
+						CriteriaOperator right = new BinaryOperator("Tag", current, BinaryOperatorType.NotEqual);
 						if (!ReferenceEquals(criteriaOperator, null))
 						{
 							criteriaOperator = new GroupOperator(GroupOperatorType.And, new CriteriaOperator[]

@@ -379,6 +379,8 @@ namespace DevExpress.XtraEditors
 
         public event TileItemClickEventHandler ItemCheckedChanged;
 
+        public event TileItemClickEventHandler ItemRightClick;
+
         public TileGroupCollection Groups { get; private set; }
 
         public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
@@ -502,6 +504,11 @@ namespace DevExpress.XtraEditors
             TileItem item = CalcHitItem(e.Location);
             if (item == null)
             {
+                return;
+            }
+            if (e.Button == MouseButtons.Right)
+            {
+                ItemRightClick?.Invoke(this, new TileItemEventArgs(item));
                 return;
             }
             if (ItemCheckMode != TileItemCheckMode.None)

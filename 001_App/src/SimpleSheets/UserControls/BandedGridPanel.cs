@@ -59,11 +59,11 @@ namespace App
 
 								foreach ( DataRow myTarget in myTargets )
 								{
-									if ( !( myChilds.Any ( y => Equals ( y["Target"] , myTarget["Guid"] ) ) ) )
+									if ( !( myChilds.Any ( y => Equals ( y["Tag"] , myTarget["Guid"] ) ) ) )
 									{
 										DataRow myNewLayout = dataSource.DataSet.Tables["Layout"].NewRow ();
 										myNewLayout["Source"] = myRow["Source"];
-										myNewLayout["Target"] = myTarget["Guid"];
+										myNewLayout["Tag"] = myTarget["Guid"];
 										myNewLayout.Table.Rows.Add ( myNewLayout );
 									}
 								}
