@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Linq;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 
@@ -63,8 +65,11 @@ namespace App
             dataSource.SaveFileList();
         }
 
+        // The selected files are the ones "open selected" opens (RowSource.ActivePath).
         private void RefreshSelectedRows()
         {
+            dataSource.SelectedPaths = gridView.GetSelectedRows().Select(gridView.GetDataRow).Where(row => row != null)
+                .Select(row => row[ResourceStrings.DecodeChunk(62241)] as string).Where(File.Exists).ToArray();
             gridView.InvalidateRows();
         }
 

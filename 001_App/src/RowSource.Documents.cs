@@ -76,11 +76,12 @@ namespace App
             }
         }
 
-        // The file of the active tab.
+        // The files selected in the file list, which "open selected" opens.
+        public string[] SelectedPaths { get; set; } = new string[0];
+
         public string[] ActivePath()
         {
-            string path = TabbedView.ActiveDocument == null ? null : TabbedView.ActiveDocument.Tag as string;
-            return string.IsNullOrEmpty(path) || !File.Exists(path) ? new string[0] : new[] { path };
+            return SelectedPaths;
         }
 
         // The tab takes its file's name; the window title follows.
