@@ -60,8 +60,9 @@ namespace SimpleSheets.Tests
                 OnForm(form, () => form.Backstage.Items.Select(item => item.Caption).ToArray()));
             Assert.Same(form.Ribbon, OnForm(form, () => form.Controls.OfType<DevExpress.XtraBars.Ribbon.RibbonControl>().Single()));
             Assert.Matches("^Book [0-9]+$", OnForm(form, () => application.TabbedView.Documents.Single().Caption));
-            // The start's licence client keeps its (unlicensed) record in the user's data folder; About reads its state.
-            WaitFor(() => File.Exists(Path.Combine(application.UserDataFolder, "SimpleSheets.lic")));
+            // The start creates the licence client for the user's data folder; About reads its (unlicensed) state.
+            string licence = Path.Combine(application.UserDataFolder, "SimpleSheets.lic");
+            WaitFor(() => InstanceHolder87.SharedState != null && InstanceHolder87.SharedState.FilePath == licence);
             Assert.Equal("Unlicensed", application.LicenseInfo);
 
             form.Invoke(new Action(() => form.Bounds = new System.Drawing.Rectangle(40, 30, 700, 500)));
