@@ -217,6 +217,7 @@ namespace DevExpress.Utils
         private readonly ToolTip toolTip = new ToolTip();
         private readonly List<Control> controls = new List<Control>();
         private object lastObject;
+        private SuperToolTipWindow window;
 
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 
@@ -279,7 +280,16 @@ namespace DevExpress.Utils
             }
             controls.Add(control);
             control.MouseMove += (sender, e) => ShowFor(control, e.Location);
-            control.MouseLeave += (sender, e) => { toolTip.Hide(control); lastObject = null; };
+            control.MouseLeave += (sender, e) => { HideAll(control); lastObject = null; };
+        }
+
+        private void HideAll(Control control)
+        {
+            toolTip.Hide(control);
+            if (window != null)
+            {
+                window.Hide();
+            }
         }
 
         private void ShowFor(Control control, Point point)
@@ -291,18 +301,138 @@ namespace DevExpress.Utils
                 return;
             }
             lastObject = current;
+            HideAll(control);
             if (info == null)
             {
-                toolTip.Hide(control);
                 return;
             }
-            string text = info.SuperTip != null ? (info.SuperTip.Title + Environment.NewLine + info.SuperTip.Text).Trim() : info.Text;
-            toolTip.Show(text ?? string.Empty, control, point.X + 16, point.Y + 16);
+            if (info.SuperTip == null)
+            {
+                toolTip.Show(info.Text ?? string.Empty, control, point.X + 16, point.Y + 16);
+                return;
+            }
+            if (window == null)
+            {
+                window = new SuperToolTipWindow();
+            }
+            window.ShowTip(info.SuperTip, control.PointToScreen(new Point(point.X + 16, point.Y + 16)));
         }
 
         public void Dispose()
         {
             toolTip.Dispose();
+            if (window != null)
+            {
+                window.Dispose();
+            }
+        }
+    }
+
+    // A borderless window that draws a SuperToolTip: title image and title text, below them the content image and text.
+    internal class SuperToolTipWindow : Form
+    {
+        private const int Pad = 6;
+        private SuperToolTip tip;
+
+        public SuperToolTipWindow()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.Manual;
+            TopMost = true;
+            BackColor = SystemColors.Info;
+            ForeColor = SystemColors.InfoText;
+            DoubleBuffered = true;
+        }
+
+        protected override bool ShowWithoutActivation
+        {
+            get { return true; }
+        }
+
+        public void ShowTip(SuperToolTip superTip, Point location)
+        {
+            tip = superTip;
+            int maxWidth = tip.MaxWidth > 0 ? tip.MaxWidth : 300;
+            Size size;
+            using (Graphics graphics = CreateGraphics())
+            {
+                size = LayoutTip(graphics, maxWidth, null);
+            }
+            Rectangle screen = Screen.FromPoint(location).WorkingArea;
+            location.X = Math.Max(screen.Left, Math.Min(location.X, screen.Right - size.Width));
+            location.Y = Math.Max(screen.Top, Math.Min(location.Y, screen.Bottom - size.Height));
+            Bounds = new Rectangle(location, size);
+            if (!Visible)
+            {
+                Show();
+            }
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (tip == null)
+            {
+                return;
+            }
+            LayoutTip(e.Graphics, Width, e.Graphics);
+            e.Graphics.DrawRectangle(SystemPens.WindowFrame, 0, 0, Width - 1, Height - 1);
+        }
+
+        // Measures the tip's parts within maxWidth; draws them too when draw is given.
+        private Size LayoutTip(Graphics graphics, int maxWidth, Graphics draw)
+        {
+            int width = 0;
+            int y = Pad;
+            using (Font bold = new Font(Font, FontStyle.Bold))
+            {
+                int imageWidth = tip.TitleImage != null ? tip.TitleImage.Width + Pad : 0;
+                int lineHeight = tip.TitleImage != null ? tip.TitleImage.Height : 0;
+                if (!string.IsNullOrEmpty(tip.Title))
+                {
+                    SizeF text = graphics.MeasureString(tip.Title, bold, maxWidth - 2 * Pad - imageWidth);
+                    if (draw != null)
+                    {
+                        draw.DrawString(tip.Title, bold, SystemBrushes.InfoText, new RectangleF(Pad + imageWidth, y, text.Width + 1, text.Height));
+                    }
+                    width = Math.Max(width, imageWidth + (int)Math.Ceiling(text.Width));
+                    lineHeight = Math.Max(lineHeight, (int)Math.Ceiling(text.Height));
+                }
+                if (tip.TitleImage != null)
+                {
+                    if (draw != null)
+                    {
+                        draw.DrawImage(tip.TitleImage, Pad, y, tip.TitleImage.Width, tip.TitleImage.Height);
+                    }
+                    width = Math.Max(width, tip.TitleImage.Width);
+                }
+                if (lineHeight > 0)
+                {
+                    y += lineHeight + Pad;
+                }
+            }
+            if (tip.Image != null)
+            {
+                if (draw != null)
+                {
+                    draw.DrawImage(tip.Image, Pad, y, tip.Image.Width, tip.Image.Height);
+                }
+                width = Math.Max(width, tip.Image.Width);
+                y += tip.Image.Height + Pad;
+            }
+            if (!string.IsNullOrEmpty(tip.Text))
+            {
+                SizeF text = graphics.MeasureString(tip.Text, Font, maxWidth - 2 * Pad);
+                if (draw != null)
+                {
+                    draw.DrawString(tip.Text, Font, SystemBrushes.InfoText, new RectangleF(Pad, y, text.Width + 1, text.Height));
+                }
+                width = Math.Max(width, (int)Math.Ceiling(text.Width));
+                y += (int)Math.Ceiling(text.Height) + Pad;
+            }
+            return new Size(Math.Min(maxWidth, width + 2 * Pad), y);
         }
     }
 }

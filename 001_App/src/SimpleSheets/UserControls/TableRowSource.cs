@@ -2,6 +2,9 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
+using DevExpress.Pdf;
+using DevExpress.Spreadsheet;
 
 namespace App
 {
@@ -44,9 +47,28 @@ namespace App
             }
         }
 
-        // A picture of the file at the size asked for (its icon, scaled); none for a file that is gone.
+        // A picture of the workbook's first sheet, its longer edge the larger of width and height, as the thumbnail
+        // handler renders it; a file whose first sheet has no cells gives its icon, scaled; none for a file that is gone.
         internal static Image GetThumbnail(string path, int width, int height, ColumnSpec spec)
         {
+            if (File.Exists(path))
+            {
+                using (Workbook workbook = new Workbook())
+                {
+                    workbook.LoadDocument(path);
+                    if (workbook.Worksheets[0].GetExistingCells().Any())
+                    {
+                        using (MemoryStream stream = new MemoryStream())
+                        using (PdfDocumentProcessor processor = new PdfDocumentProcessor())
+                        {
+                            workbook.ExportToPdf(stream);
+                            stream.Position = 0;
+                            processor.LoadDocument(stream);
+                            return processor.CreateBitmap(1, Math.Max(width, height));
+                        }
+                    }
+                }
+            }
             Image icon = GetFileIcon(new FileInfo(path), IconSize.Large);
             if (icon == null)
             {
