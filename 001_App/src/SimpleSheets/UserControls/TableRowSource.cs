@@ -51,23 +51,30 @@ namespace App
         // handler renders it; a file whose first sheet has no cells gives its icon, scaled; none for a file that is gone.
         internal static Image GetThumbnail(string path, int width, int height, ColumnSpec spec)
         {
-            if (File.Exists(path))
+            // A file the workbook model can't read gets no thumbnail, as the shell gives none: the icon stands in.
+            try
             {
-                using (Workbook workbook = new Workbook())
+                if (File.Exists(path))
                 {
-                    workbook.LoadDocument(path);
-                    if (workbook.Worksheets[0].GetExistingCells().Any())
+                    using (Workbook workbook = new Workbook())
                     {
-                        using (MemoryStream stream = new MemoryStream())
-                        using (PdfDocumentProcessor processor = new PdfDocumentProcessor())
+                        workbook.LoadDocument(path);
+                        if (workbook.Worksheets[0].GetExistingCells().Any())
                         {
-                            workbook.ExportToPdf(stream);
-                            stream.Position = 0;
-                            processor.LoadDocument(stream);
-                            return processor.CreateBitmap(1, Math.Max(width, height));
+                            using (MemoryStream stream = new MemoryStream())
+                            using (PdfDocumentProcessor processor = new PdfDocumentProcessor())
+                            {
+                                workbook.ExportToPdf(stream);
+                                stream.Position = 0;
+                                processor.LoadDocument(stream);
+                                return processor.CreateBitmap(1, Math.Max(width, height));
+                            }
                         }
                     }
                 }
+            }
+            catch (Exception)
+            {
             }
             Image icon = GetFileIcon(new FileInfo(path), IconSize.Large);
             if (icon == null)
