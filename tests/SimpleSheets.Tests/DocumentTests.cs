@@ -57,7 +57,7 @@ namespace SimpleSheets.Tests
             Thread thread = new Thread(() => application.Run(args)) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            for (int i = 0; i < 200 && !(application.MainForm != null && application.MainForm.IsHandleCreated && application.TabbedView != null && application.TabbedView.Documents.Count == tabs && application.TabbedView.ActiveDocument == application.TabbedView.Documents[tabs - 1] && application.TabbedView.Documents.All(tab => !string.IsNullOrEmpty(tab.Caption))); i++)
+            for (int i = 0; i < 400 && !(application.MainForm != null && application.MainForm.IsHandleCreated && application.TabbedView != null && application.TabbedView.Documents.Count == tabs && application.TabbedView.ActiveDocument == application.TabbedView.Documents[tabs - 1] && application.TabbedView.Documents.All(tab => !string.IsNullOrEmpty(tab.Caption))); i++)
                 Thread.Sleep(50);
             return thread;
         }
