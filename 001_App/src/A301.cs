@@ -33,27 +33,27 @@ namespace App
 		}
 		internal static float GetFloat(int e)
 		{
-			return BitConverter.ToSingle(ConstantTable.data, e);
+			return GetSingle(e);
 		}
 		internal static float GetFloatConstant(int e)
 		{
-			return BitConverter.ToSingle(ConstantTable.data, e);
+			return GetSingle(e);
 		}
 		internal static float GetRealConstant(int e)
 		{
-			return BitConverter.ToSingle(ConstantTable.data, e);
+			return GetSingle(e);
 		}
 		internal static float GetFactor(int e)
 		{
-			return BitConverter.ToSingle(ConstantTable.data, e);
+			return GetSingle(e);
 		}
 		internal static float GetConstantValue(int e)
 		{
-			return BitConverter.ToSingle(ConstantTable.data, e);
+			return GetSingle(e);
 		}
 		internal static long GetObject(int e)
 		{
-			return BitConverter.ToInt64(ConstantTable.data, e);
+			return GetInt64(e);
 		}
 		internal static double GetDouble(int e)
 		{

@@ -273,4 +273,5 @@ namespace App
     internal sealed class MenuImageSetter2 { internal static void Invoke(DXMenuItem item, Image image) { item.ImageOptionsImage = image; } }
     internal sealed class MenuClickAdder { internal static void Invoke(DXMenuItem item, EventHandler handler) { item.Click += handler; } }
     internal sealed class SearchBoxParentSetter { internal static void Invoke(Control control, Control parent) { control.Parent = parent; } }
+    internal sealed class Holder013 { internal static void Invoke(PictureEdit edit, BorderStyles style) { edit.Properties.BorderStyle = style; } internal static void Invoke(DevExpress.XtraBars.Ribbon.RecentItemControl control, BorderStyles style) { control.BorderStyle = style; } }
 }
