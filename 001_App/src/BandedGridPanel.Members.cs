@@ -65,11 +65,12 @@ namespace App
             dataSource.SaveFileList();
         }
 
-        // The selected files are the ones "open selected" opens (RowSource.ActivePath).
+        // The selected files of the list shown are the ones "open selected" opens (RowSource.ActivePath).
         private void RefreshSelectedRows()
         {
-            dataSource.SelectedPaths = gridView.GetSelectedRows().Select(gridView.GetDataRow).Where(row => row != null)
-                .Select(row => row[ResourceStrings.DecodeChunk(62241)] as string).Where(File.Exists).ToArray();
+            if (Visible)
+                dataSource.SelectedPaths = gridView.GetSelectedRows().Select(gridView.GetDataRow).Where(row => row != null)
+                    .Select(row => row[ResourceStrings.DecodeChunk(62241)] as string).Where(File.Exists).ToArray();
             gridView.InvalidateRows();
         }
 

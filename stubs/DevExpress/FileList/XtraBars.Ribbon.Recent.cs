@@ -202,9 +202,19 @@ namespace DevExpress.XtraBars.Ribbon
             }
         }
 
+        // A tab's content stays hidden until its tab is shown.
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control is RecentControlItemControlContainer)
+            {
+                e.Control.Visible = false;
+            }
+        }
+
         internal void ShowSelectedTab()
         {
-            foreach (Control control in base.Controls.OfType<RecentControlItemControlContainer>().ToList())
+            foreach (Control control in base.Controls.OfType<RecentControlItemControlContainer>().Concat(content.Controls.OfType<RecentControlItemControlContainer>()).ToList())
             {
                 control.Visible = false;
             }

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress WinForms suite, written from this project's callers.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -191,7 +192,20 @@ namespace DevExpress.XtraLayout
             {
                 return label.GetTextWidth();
             }
-            return Math.Max(this.control.MinimumSize.Width, this.control.Width);
+            if (this.firstWidth < 0)
+            {
+                this.firstWidth = this.control.Width;
+            }
+            return Math.Max(this.control.MinimumSize.Width, this.firstWidth);
+        }
+
+        // The control's width as first measured: the layout's own sizing of it doesn't raise its minimum.
+        private int firstWidth = -1;
+
+        // A control docked to fill grows into the height the layout has left.
+        internal bool Fills
+        {
+            get { return this.control != null && this.control.Dock == DockStyle.Fill; }
         }
 
         internal virtual int GetControlHeight(int width)
@@ -205,7 +219,7 @@ namespace DevExpress.XtraLayout
             {
                 return label.GetTextHeight(width);
             }
-            return Math.Max(this.control.MinimumSize.Height, this.control.Height);
+            return Math.Max(this.control.MinimumSize.Height, this.Fills ? 0 : this.control.Height);
         }
 
         // Places the control inside the item's bounds.
@@ -230,7 +244,7 @@ namespace DevExpress.XtraLayout
             {
                 return;
             }
-            int height = Math.Min(inner.Height, this.GetControlHeight(inner.Width));
+            int height = this.Fills ? inner.Height : Math.Min(inner.Height, this.GetControlHeight(inner.Width));
             int y = inner.Y;
             switch (this.ControlAlignment)
             {
@@ -588,6 +602,8 @@ namespace DevExpress.XtraLayout
             int x = bounds.X + this.Spacing.Left + this.Padding.Left;
             int y = bounds.Y + this.Spacing.Top + this.Padding.Top;
             int width = Math.Max(this.GetMinWidth(), bounds.Width) - this.Padding.Width - this.Spacing.Width;
+            int extra = bounds.Height - this.GetHeight(width + this.Padding.Width + this.Spacing.Width);
+            List<List<LayoutControlItem>> filling = this.rows.Where(r => r.Any(item => item.Fills)).ToList();
             foreach (List<LayoutControlItem> row in this.rows)
             {
                 int[] widths = this.Distribute(row, width);
@@ -595,6 +611,10 @@ namespace DevExpress.XtraLayout
                 for (int i = 0; i < row.Count; i++)
                 {
                     rowHeight = Math.Max(rowHeight, row[i].GetHeight(widths[i], this.Font));
+                }
+                if (extra > 0 && filling.Contains(row))
+                {
+                    rowHeight += extra / filling.Count;
                 }
                 int itemX = x;
                 for (int i = 0; i < row.Count; i++)

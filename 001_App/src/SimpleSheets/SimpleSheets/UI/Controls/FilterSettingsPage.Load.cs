@@ -94,6 +94,7 @@ namespace App
             UserLookAndFeel.Default.StyleChanged += ApplySkinAppearance;
             ApplySkinAppearance(UserLookAndFeel.Default, EventArgs.Empty);
             OnFilterChanged(filterControl, new FilterChangedEventArgs(null));
+            SyncFilterState(filterEditor, EventArgs.Empty);
         }
     }
 }
