@@ -94,10 +94,8 @@ namespace SimpleSheets.Tests
 
             using (Form form = new Form())
             {
-                GridEditorControl pane = new GridEditorControl(source);
-                form.Controls.Add(pane);
-                form.Show();
-                pane.ActiveFilter = file;
+                // The Settings page's detail pane shows the file list's focused file from its first show.
+                GridEditorControl pane = Field<GridEditorControl>(ShowSettings(source, form), "filterState");
 
                 Assert.Equal(category["ID"], Field<SearchLookUpEdit>(pane, "searchLookUpEdit").EditValue);
                 Assert.Equal(3m, Field<RatingControl>(pane, "ratingControl").EditValue);

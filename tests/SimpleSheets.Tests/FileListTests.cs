@@ -129,6 +129,12 @@ namespace SimpleSheets.Tests
                 Assert.Equal(second, view.GetDataRow(0)["Source"]);
                 Find<SearchControl>(panel).Text = string.Empty;
                 Assert.Equal(2, view.DataRowCount);
+
+                // The rows selected in the list shown are the ones "Open in tabs" opens, whatever the hidden Settings list does.
+                view.SelectRow(0);
+                string selected = (string)view.GetDataRow(0)["Source"];
+                source.RecordFile(selected);
+                Assert.Equal(new[] { selected }, source.ActivePath());
             }
         }
 

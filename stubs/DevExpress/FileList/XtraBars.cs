@@ -84,7 +84,20 @@ namespace DevExpress.XtraBars.Docking2010
 
     public abstract class BaseButton
     {
-        public string Caption { get; set; }
+        private string caption;
+
+        // A new caption shows on the panel at once.
+        internal event EventHandler CaptionChanged;
+
+        public string Caption
+        {
+            get { return caption; }
+            set
+            {
+                caption = value;
+                CaptionChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
 
         public Image Image { get; set; }
 
@@ -147,6 +160,7 @@ namespace DevExpress.XtraBars.Docking2010
         protected override void InsertItem(int index, BaseButton item)
         {
             base.InsertItem(index, item);
+            item.CaptionChanged += (sender, e) => panel.Rebuild();
             panel.Rebuild();
         }
 

@@ -70,45 +70,52 @@ namespace DevExpress.XtraBars.Docking2010.Customization
                     }
                 };
 
-                Font captionFont = new Font(form.Font.FontFamily, form.Font.Size * 1.6f);
-                Label caption = new Label { Text = action.Caption ?? string.Empty, Font = captionFont, AutoSize = true };
-                form.Controls.Add(caption);
-                int width = Math.Max(control == null ? 360 : control.Width, caption.PreferredWidth);
-                int y = margin;
-                caption.Location = new Point(margin, y);
-                y += caption.PreferredHeight + 8;
-
-                if (!string.IsNullOrEmpty(action.Description))
-                {
-                    Size text = TextRenderer.MeasureText(action.Description, form.Font, new Size(width, int.MaxValue), TextFormatFlags.WordBreak);
-                    Label description = new Label { Text = action.Description, Location = new Point(margin, y), Size = new Size(width, text.Height + 4) };
-                    form.Controls.Add(description);
-                    y += description.Height + 8;
-                }
-
+                // Placed once the form's controls have their windows: a control may size itself when it loads.
                 if (control != null)
                 {
-                    control.Location = new Point(margin, y);
                     form.Controls.Add(control);
-                    y += control.Height + 8;
                 }
-
-                int x = margin + width;
-                for (int i = action.Commands.Count - 1; i >= 0; i--)
+                form.Load += (sender, e) =>
                 {
-                    FlyoutCommand command = action.Commands[i];
-                    Button button = new Button { Text = command.Text, DialogResult = command.Result, Size = new Size(90, 28) };
-                    x -= button.Width;
-                    button.Location = new Point(x, y + 4);
-                    x -= 8;
-                    form.Controls.Add(button);
-                    if (i == 0)
+                    Font captionFont = new Font(form.Font.FontFamily, form.Font.Size * 1.6f);
+                    Label caption = new Label { Text = action.Caption ?? string.Empty, Font = captionFont, AutoSize = true };
+                    form.Controls.Add(caption);
+                    int width = Math.Max(control == null ? 360 : control.Width, caption.PreferredWidth);
+                    int y = margin;
+                    caption.Location = new Point(margin, y);
+                    y += caption.PreferredHeight + 8;
+
+                    if (!string.IsNullOrEmpty(action.Description))
                     {
-                        form.AcceptButton = button;
+                        Size text = TextRenderer.MeasureText(action.Description, form.Font, new Size(width, int.MaxValue), TextFormatFlags.WordBreak);
+                        Label description = new Label { Text = action.Description, Location = new Point(margin, y), Size = new Size(width, text.Height + 4) };
+                        form.Controls.Add(description);
+                        y += description.Height + 8;
                     }
-                }
-                y += 4 + 28 + margin;
-                form.ClientSize = new Size(width + 2 * margin, y);
+
+                    if (control != null)
+                    {
+                        control.Location = new Point(margin, y);
+                        y += control.Height + 8;
+                    }
+
+                    int x = margin + width;
+                    for (int i = action.Commands.Count - 1; i >= 0; i--)
+                    {
+                        FlyoutCommand command = action.Commands[i];
+                        Button button = new Button { Text = command.Text, DialogResult = command.Result, Size = new Size(90, 28) };
+                        x -= button.Width;
+                        button.Location = new Point(x, y + 4);
+                        x -= 8;
+                        form.Controls.Add(button);
+                        if (i == 0)
+                        {
+                            form.AcceptButton = button;
+                        }
+                    }
+                    y += 4 + 28 + margin;
+                    form.ClientSize = new Size(width + 2 * margin, y);
+                };
                 DialogResult result = owner == null ? form.ShowDialog() : form.ShowDialog(owner);
                 if (control != null)
                 {

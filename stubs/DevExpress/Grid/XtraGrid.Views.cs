@@ -535,7 +535,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRow(int rowHandle)
         {
-            return IsValidRowHandle(rowHandle) && list != null ? list[rows[rowHandle]] : null;
+            // A row the source no longer holds (removed before the view re-read it) is no row.
+            return IsValidRowHandle(rowHandle) && list != null && rows[rowHandle] < list.Count ? list[rows[rowHandle]] : null;
         }
 
         public DataRow GetDataRow(int rowHandle)
