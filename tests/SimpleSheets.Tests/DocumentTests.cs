@@ -51,13 +51,13 @@ namespace SimpleSheets.Tests
             grid.EndEdit();
         }
 
-        // Runs the application on a thread of its own until its main window shows the number of tabs, named, the last one active.
+        // Runs the application on a thread of its own until its main window is shown with the number of tabs, named, the last one active and showing its cells.
         private static Thread Run(RowSource application, int tabs, params string[] args)
         {
             Thread thread = new Thread(() => application.Run(args)) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            for (int i = 0; i < 400 && !(application.MainForm != null && application.MainForm.IsHandleCreated && application.TabbedView != null && application.TabbedView.Documents.Count == tabs && application.TabbedView.ActiveDocument == application.TabbedView.Documents[tabs - 1] && application.TabbedView.Documents.All(tab => !string.IsNullOrEmpty(tab.Caption))); i++)
+            for (int i = 0; i < 400 && !(application.MainForm != null && application.MainForm.IsHandleCreated && application.MainForm.Visible && application.TabbedView != null && application.TabbedView.Documents.Count == tabs && application.TabbedView.ActiveDocument == application.TabbedView.Documents[tabs - 1] && application.TabbedView.Documents.All(tab => !string.IsNullOrEmpty(tab.Caption)) && application.TabbedView.ActiveDocument.Control is SpreadsheetDocumentView view && Grid(view).Visible); i++)
                 Thread.Sleep(50);
             return thread;
         }
