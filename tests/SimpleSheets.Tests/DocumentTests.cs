@@ -57,7 +57,7 @@ namespace SimpleSheets.Tests
             Thread thread = new Thread(() => application.Run(args)) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            for (int i = 0; i < 400 && !(application.MainForm != null && application.MainForm.IsHandleCreated && application.MainForm.Visible && application.TabbedView != null && application.TabbedView.Documents.Count == tabs && application.TabbedView.ActiveDocument == application.TabbedView.Documents[tabs - 1] && application.TabbedView.Documents.All(tab => !string.IsNullOrEmpty(tab.Caption)) && application.TabbedView.ActiveDocument.Control is SpreadsheetDocumentView view && Grid(view).Visible); i++)
+            for (int i = 0; i < 400 && !(application.MainForm != null && application.MainForm.IsHandleCreated && application.MainForm.Visible && application.TabbedView != null && application.TabbedView.Documents.Count == tabs && application.TabbedView.ActiveDocument == application.TabbedView.Documents[tabs - 1] && application.TabbedView.Documents.All(tab => !string.IsNullOrEmpty(tab.Caption)) && application.TabbedView.ActiveDocument.Control is SpreadsheetDocumentView view && Grid(view).Visible && Grid(view).IsHandleCreated); i++)
                 Thread.Sleep(50);
             return thread;
         }
