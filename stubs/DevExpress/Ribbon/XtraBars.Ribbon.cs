@@ -414,14 +414,17 @@ namespace DevExpress.XtraBars.Ribbon
             return panel;
         }
 
+        // The children going are not laid out again while the others are removed.
         internal static void ClearControls(Control parent)
         {
+            parent.SuspendLayout();
             while (parent.Controls.Count > 0)
             {
                 Control child = parent.Controls[0];
                 parent.Controls.RemoveAt(0);
                 child.Dispose();
             }
+            parent.ResumeLayout(false);
         }
     }
 
