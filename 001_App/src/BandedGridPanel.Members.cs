@@ -55,8 +55,10 @@ namespace App
             e.IsSearchColumn = e.FieldName == ResourceStrings.DecodeChunk(65044) || e.FieldName == ResourceStrings.DecodeChunk(65079);
         }
 
+        // Tiles whose rows are gone were dropped: the list follows, and the state is kept.
         private void SaveTileState()
         {
+            ApplyFilter();
             dataSource.SaveFileList();
         }
 

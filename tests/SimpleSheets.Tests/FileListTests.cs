@@ -195,6 +195,10 @@ namespace SimpleSheets.Tests
                 Invoke(tiles, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, tileAt(1).X, tileAt(1).Y, 0));
                 Assert.Equal(1, view.DataRowCount);
                 Assert.Equal(first, view.GetDataRow(0)["Source"]);
+
+                // A tile whose row is deleted goes, and the list follows.
+                tag.Delete();
+                Assert.Equal(2, view.DataRowCount);
             }
         }
 
