@@ -42,13 +42,11 @@ namespace SimpleSheets.Tests
             return view.Spreadsheet.Controls.OfType<DataGridView>().First();
         }
 
+        // Types into a cell as the formula bar's Enter does (Mono's grid editing control fails now and then under Xvfb).
         private static void Type(SpreadsheetDocumentView view, int row, int column, string text)
         {
-            DataGridView grid = Grid(view);
-            grid.CurrentCell = grid[column, row];
-            grid.BeginEdit(false);
-            grid.EditingControl.Text = text;
-            grid.EndEdit();
+            view.Spreadsheet.GetType().GetMethod("SetCellText", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(view.Spreadsheet, new object[] { row, column, text });
         }
 
         // Runs the application on a thread of its own until its main window is shown with the number of tabs, named, the last one active and showing its cells.
@@ -60,6 +58,13 @@ namespace SimpleSheets.Tests
             for (int i = 0; i < 400 && !(application.MainForm != null && application.MainForm.IsHandleCreated && application.MainForm.Visible && application.TabbedView != null && application.TabbedView.Documents.Count == tabs && application.TabbedView.ActiveDocument == application.TabbedView.Documents[tabs - 1] && application.TabbedView.Documents.All(tab => !string.IsNullOrEmpty(tab.Caption)) && application.TabbedView.ActiveDocument.Control is SpreadsheetDocumentView view && Grid(view).Visible && Grid(view).IsHandleCreated); i++)
                 Thread.Sleep(50);
             return thread;
+        }
+
+        // Waits until the tab's document asks to be saved: modified, and its status bar's work on the new value done.
+        private static void WaitReady(RowSource application, BaseDocument tab)
+        {
+            for (int i = 0; i < 200 && !(bool)application.MainForm.Invoke(new Func<bool>(() => ((SpreadsheetDocumentView)tab.Control).IsReady)); i++)
+                Thread.Sleep(25);
         }
 
         private static bool PanelShown(BaseDocument tab)
@@ -104,10 +109,15 @@ namespace SimpleSheets.Tests
             RowSource application = NewSource();
             Thread thread = Run(application, 2, first, second);
             var tab = application.TabbedView.ActiveDocument;
+            // The file's cells are shown (its load is done) before anything is typed over them.
+            for (int i = 0; i < 200 && (string)application.MainForm.Invoke(new Func<string>(() => Convert.ToString(Grid((SpreadsheetDocumentView)tab.Control)[0, 0].Value))) != "2"; i++)
+                Thread.Sleep(25);
             application.MainForm.Invoke(new Action(() => Type((SpreadsheetDocumentView)tab.Control, 0, 0, "7")));
+            WaitReady(application, tab);
 
             Assert.False(Answer(application, () => application.TabbedView.Controller.Close(tab), "Cancel"));
             Assert.Equal(2, application.TabbedView.Documents.Count);
+            WaitReady(application, tab);
             Assert.True(Answer(application, () => application.TabbedView.Controller.Close(tab), "Yes"));
             Assert.Equal("7", File.ReadAllText(second).Trim());
 
