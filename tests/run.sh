@@ -7,6 +7,8 @@ packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages:
 out=$(mktemp)
 # A temp folder of this run's own: the program's single-instance lock lives there, so runs side by side don't meet.
 export TMPDIR=$(mktemp -d)
+# The tests run several windowed threads in one process: Mono's X input method filter is not safe across them (it crashed now and then).
+export MONO_WINFORMS_XIM_STYLE=disabled
 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
   tests/SimpleSheets.Tests/bin/Debug/net48/SimpleSheets.Tests.dll -noshadow -parallel none 2>&1 | tee "$out"
 status=$?
