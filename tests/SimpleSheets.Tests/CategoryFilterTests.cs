@@ -53,7 +53,7 @@ namespace SimpleSheets.Tests
             timer.Tick += (sender, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !answered.Contains(f));
-                if (dialog == null || queue.Count == 0)
+                if (dialog == null || queue.Count == 0 || !All<Button>(dialog).Any(b => b.CanSelect))
                     return;
                 answered.Add(dialog);
                 string[] answer = queue.Dequeue().Split('|');

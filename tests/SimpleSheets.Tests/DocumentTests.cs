@@ -88,7 +88,8 @@ namespace SimpleSheets.Tests
                 {
                     Button answer = Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired)
                         .SelectMany(All).OfType<Button>().FirstOrDefault(b => b.Text == buttons[next]);
-                    if (answer == null)
+                    // Only a button the shown dialog can take a click on is answered; else the next tick tries again.
+                    if (answer == null || !answer.CanSelect)
                         return;
                     if (++next == buttons.Length)
                         timer.Stop();
