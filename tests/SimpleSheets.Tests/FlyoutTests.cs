@@ -15,7 +15,8 @@ namespace SimpleSheets.Tests
             timer.Tick += (sender, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (dialog == null)
+                Button target = dialog == null ? null : Find<Button>(dialog, c => c.Text == button);
+                if (target == null || !target.CanSelect)
                 {
                     return;
                 }
@@ -25,7 +26,7 @@ namespace SimpleSheets.Tests
                 {
                     box.Text = text;
                 }
-                Find<Button>(dialog, c => c.Text == button).PerformClick();
+                target.PerformClick();
             };
             timer.Start();
             return timer;
