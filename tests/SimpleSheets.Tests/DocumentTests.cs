@@ -77,28 +77,24 @@ namespace SimpleSheets.Tests
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
-        // Runs the action on the application's UI thread; the modal dialogs of that thread are answered with the buttons in turn.
+        // Runs the action on the application's UI thread; the modal dialogs it shows are answered from here with the buttons in
+        // turn (each clicked on the UI thread once the shown dialog can take it).
         private static T Answer<T>(RowSource application, Func<T> action, params string[] buttons)
         {
-            return (T)application.MainForm.Invoke(new Func<T>(() =>
+            IAsyncResult result = application.MainForm.BeginInvoke(action);
+            foreach (string text in buttons)
             {
-                int next = 0;
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (sender, e) =>
+                Button answer = null;
+                for (int i = 0; i < 400 && answer == null && !result.IsCompleted; i++)
                 {
-                    Button answer = Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired)
-                        .SelectMany(All).OfType<Button>().FirstOrDefault(b => b.Text == buttons[next]);
-                    // Only a button the shown dialog can take a click on is answered; else the next tick tries again.
-                    if (answer == null || !answer.CanSelect)
-                        return;
-                    if (++next == buttons.Length)
-                        timer.Stop();
-                    answer.PerformClick();
-                };
-                timer.Start();
-                try { return action(); }
-                finally { timer.Dispose(); }
-            }));
+                    Thread.Sleep(25);
+                    answer = (Button)application.MainForm.Invoke(new Func<Button>(() => Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired)
+                        .SelectMany(All).OfType<Button>().FirstOrDefault(b => b.Text == text && b.CanSelect)));
+                }
+                if (answer != null)
+                    application.MainForm.Invoke(new Action(answer.PerformClick));
+            }
+            return (T)application.MainForm.EndInvoke(result);
         }
 
         [Fact]
