@@ -214,7 +214,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         internal void ShowSelectedTab()
         {
-            foreach (Control control in base.Controls.OfType<RecentControlItemControlContainer>().Concat(content.Controls.OfType<RecentControlItemControlContainer>()).ToList())
+            foreach (Control control in content.Controls.OfType<RecentControlItemControlContainer>().ToList())
             {
                 control.Visible = false;
             }
