@@ -60,10 +60,10 @@ namespace SimpleSheets.Tests
             return thread;
         }
 
-        // Waits until the tab's document asks to be saved: modified, and its status bar's work on the new value done.
-        private static void WaitReady(RowSource application, BaseDocument tab)
+        // Waits (up to 5 s) until the condition, read on the application's UI thread, holds.
+        private static void WaitOnUi(RowSource application, Func<bool> condition)
         {
-            for (int i = 0; i < 200 && !(bool)application.MainForm.Invoke(new Func<bool>(() => ((SpreadsheetDocumentView)tab.Control).IsReady)); i++)
+            for (int i = 0; i < 200 && !(bool)application.MainForm.Invoke(condition); i++)
                 Thread.Sleep(25);
         }
 
@@ -106,15 +106,16 @@ namespace SimpleSheets.Tests
             RowSource application = NewSource();
             Thread thread = Run(application, 2, first, second);
             var tab = application.TabbedView.ActiveDocument;
-            // The file's cells are shown (its load is done) before anything is typed over them.
-            for (int i = 0; i < 200 && (string)application.MainForm.Invoke(new Func<string>(() => Convert.ToString(Grid((SpreadsheetDocumentView)tab.Control)[0, 0].Value))) != "2"; i++)
-                Thread.Sleep(25);
-            application.MainForm.Invoke(new Action(() => Type((SpreadsheetDocumentView)tab.Control, 0, 0, "7")));
-            WaitReady(application, tab);
+            SpreadsheetDocumentView view = (SpreadsheetDocumentView)tab.Control;
+            // The file's cells are shown (its load is done) before anything is typed over them; then the tab asks to be saved
+            // (modified, and its status bar's work on the new value done).
+            WaitOnUi(application, () => Convert.ToString(Grid(view)[0, 0].Value) == "2");
+            application.MainForm.Invoke(new Action(() => Type(view, 0, 0, "7")));
+            WaitOnUi(application, () => view.IsReady);
 
             Assert.False(Answer(application, () => application.TabbedView.Controller.Close(tab), "Cancel"));
             Assert.Equal(2, application.TabbedView.Documents.Count);
-            WaitReady(application, tab);
+            WaitOnUi(application, () => view.IsReady);
             Assert.True(Answer(application, () => application.TabbedView.Controller.Close(tab), "Yes"));
             Assert.Equal("7", File.ReadAllText(second).Trim());
 
