@@ -39,6 +39,7 @@ namespace App
 		}
 		private static void Raise(object sender, Exception e)
 		{
+			CurrentText = null;
 			StringBuilder frames;
 			ExportRequest request = new ExportRequest
 			{

@@ -90,7 +90,7 @@ namespace App
             string path = document.Tag as string;
             document.Caption = File.Exists(path) ? Path.GetFileName(path) : path;
             RecordFile(path);
-            UpdateTitle();
+            ResetProgressState();
         }
 
 

@@ -27,7 +27,7 @@ namespace App
                     return null;
                 return new AppOptions
                 {
-                    HeaderText = ((AuthenticatedWebClient)client).UserName,
+                    HeaderText = ((AuthenticatedWebClient)client).UserName, LabelImmediateCancel = ((AuthenticatedWebClient)client).EntryTypeText,
                     HasReportBar = client.LimitInstances, ReportMaximum = client.InstanceLimit, ReportPosition = client.InstanceCount,
                     HasLineText = client.LimitExecutions, LineMaximum = client.RunLimit, LinePosition = client.ExecutionCount,
                     HasPassText = client.LimitDays, PassMaximum = client.DayLimit, PassPosition = client.DayCount,

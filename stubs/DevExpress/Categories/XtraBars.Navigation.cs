@@ -131,6 +131,7 @@ namespace DevExpress.XtraBars.Navigation
     public class NavigationPaneControl : Control
     {
         private const int StripWidth = 40;
+        private const int SplitterWidth = 20;
         private readonly NavigationPageCollection pages;
         private readonly NavigationPageProperties pageProperties = new NavigationPageProperties();
         private readonly FlowLayoutPanel strip = new FlowLayoutPanel();
@@ -221,11 +222,11 @@ namespace DevExpress.XtraBars.Navigation
             }
         }
 
-        // Where the pane's splitter stands (its expanded width).
+        // Where the pane's splitter stands: its left edge, the splitter's width inside the expanded pane's right edge.
         public int SplitterPosition
         {
-            get { return this.regularWidth; }
-            set { this.RegularSize = value; }
+            get { return this.regularWidth - SplitterWidth; }
+            set { this.RegularSize = value + SplitterWidth; }
         }
 
         public NavigationPaneState State

@@ -245,7 +245,8 @@ namespace DevExpress.XtraGrid.Views.Base
         private readonly GridColumnCollection columns;
         private readonly GridColumnSortInfoCollection sortInfo;
         private readonly List<int> rows = new List<int>();
-        private readonly HashSet<int> selectedRows = new HashSet<int>();
+        // The selected rows' data items (a DataRowView's row), so that the selection stays on them when the rows move.
+        private readonly HashSet<object> selectedRows = new HashSet<object>();
         private IList list;
         private int focusedRowHandle = GridControl.InvalidRowHandle;
         private int topRowIndex;
@@ -450,7 +451,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             int handle = focusedRow == null || list == null ? -1 : rows.IndexOf(list.IndexOf(focusedRow));
             focusedRowHandle = handle >= 0 ? handle : rows.Count > 0 ? 0 : GridControl.InvalidRowHandle;
-            selectedRows.RemoveWhere(row => row >= rows.Count);
+            selectedRows.IntersectWith(Enumerable.Range(0, rows.Count).Select(SelectionItem));
             if (topRowIndex >= rows.Count)
             {
                 topRowIndex = Math.Max(0, rows.Count - 1);
@@ -608,24 +609,31 @@ namespace DevExpress.XtraGrid.Views.Base
             SetRowCellValue(rowHandle, columns.ColumnByFieldName(fieldName), value);
         }
 
+        private object SelectionItem(int rowHandle)
+        {
+            object row = GetRow(rowHandle);
+            return row is DataRowView view ? view.Row : row;
+        }
+
         public int[] GetSelectedRows()
         {
-            return selectedRows.OrderBy(row => row).ToArray();
+            return Enumerable.Range(0, rows.Count).Where(IsRowSelected).ToArray();
         }
 
         public int SelectedRowsCount
         {
-            get { return selectedRows.Count; }
+            get { return GetSelectedRows().Length; }
         }
 
         public bool IsRowSelected(int rowHandle)
         {
-            return selectedRows.Contains(rowHandle);
+            object item = SelectionItem(rowHandle);
+            return item != null && selectedRows.Contains(item);
         }
 
         public void SelectRow(int rowHandle)
         {
-            if (IsValidRowHandle(rowHandle) && selectedRows.Add(rowHandle))
+            if (IsValidRowHandle(rowHandle) && selectedRows.Add(SelectionItem(rowHandle)))
             {
                 SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(SelectionChangedAction.Add, rowHandle));
                 Invalidate();
@@ -634,7 +642,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void UnselectRow(int rowHandle)
         {
-            if (selectedRows.Remove(rowHandle))
+            if (IsRowSelected(rowHandle) && selectedRows.Remove(SelectionItem(rowHandle)))
             {
                 SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(SelectionChangedAction.Remove, rowHandle));
                 Invalidate();

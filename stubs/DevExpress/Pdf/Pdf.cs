@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress WinForms suite, written from this project's callers.
-// The PDF processor: reads a document with PdfPig; CreateBitmap is a plain renderer that draws the page's words at
-// their positions on a white bitmap.
+// The PDF processor: reads a document with PdfPig; CreateBitmap is a plain renderer that draws the page's letters at
+// their positions on a white bitmap (letter by letter, as its font's widths differ from the document's).
 using System;
 using System.Drawing;
 using System.Drawing.Text;
@@ -38,7 +38,10 @@ namespace DevExpress.Pdf
                     using (Font font = new Font(FontFamily.GenericSansSerif, (float)Math.Max(first.PointSize * scale, 1), GraphicsUnit.Pixel))
                     {
                         float ascent = font.Size * font.FontFamily.GetCellAscent(FontStyle.Regular) / font.FontFamily.GetEmHeight(FontStyle.Regular);
-                        graphics.DrawString(word.Text, font, Brushes.Black, (float)(word.BoundingBox.Left * scale), (float)((page.Height - first.StartBaseLine.Y) * scale) - ascent, StringFormat.GenericTypographic);
+                        foreach (Letter letter in word.Letters)
+                        {
+                            graphics.DrawString(letter.Value, font, Brushes.Black, (float)(letter.StartBaseLine.X * scale), (float)((page.Height - letter.StartBaseLine.Y) * scale) - ascent, StringFormat.GenericTypographic);
+                        }
                     }
                 }
             }

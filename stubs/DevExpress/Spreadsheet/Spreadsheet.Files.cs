@@ -11,6 +11,7 @@ using ClosedXML.Excel;
 using ExcelDataReader;
 using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
+using UglyToad.PdfPig.Graphics.Operations.TextShowing;
 using UglyToad.PdfPig.Writer;
 
 namespace DevExpress.Spreadsheet
@@ -123,10 +124,13 @@ namespace DevExpress.Spreadsheet
         }
 
         // One page with the sheet's cells from A1 as far as an A4 page holds them, in Helvetica 10 pt, the page
-        // trimmed to the cells it shows.
+        // trimmed to the cells it shows. The text goes in as WinAnsiEncoding bytes ('?' for what it lacks), and the
+        // font's declared StandardEncoding, which has no 'ë' yet gets it from PdfPig as 0xEB ('º' there), is swapped
+        // for WinAnsiEncoding, padded to the same length.
         internal static void WritePdf(Worksheet sheet, Stream stream)
         {
             const double fontSize = 10, rowHeight = 14, margin = 18, gap = 6, maxWidth = 595, maxHeight = 842;
+            Encoding winAnsi = Encoding.GetEncoding(1252, EncoderFallback.ReplacementFallback, DecoderFallback.ReplacementFallback), latin1 = Encoding.GetEncoding(28591);
             using (PdfDocumentBuilder builder = new PdfDocumentBuilder())
             {
                 PdfDocumentBuilder.AddedFont font = builder.AddStandard14Font(Standard14Font.Helvetica);
@@ -146,10 +150,11 @@ namespace DevExpress.Spreadsheet
                     PdfPageBuilder page = builder.AddPage(pageWidth, pageHeight);
                     foreach (Cell cell in cells.Where(cell => cell.RowIndex < rows && left[cell.ColumnIndex] < pageWidth - margin))
                     {
-                        page.AddText(cell.Value.Text, fontSize, new PdfPoint(left[cell.ColumnIndex], pageHeight - margin - (cell.RowIndex + 1) * rowHeight + 3), font);
+                        page.AddText("", fontSize, new PdfPoint(left[cell.ColumnIndex], pageHeight - margin - (cell.RowIndex + 1) * rowHeight + 3), font);
+                        page.CurrentStream.Operations.Insert(page.CurrentStream.Operations.Count - 1, new ShowText(winAnsi.GetBytes(cell.Value.Text)));
                     }
                 }
-                byte[] pdf = builder.Build();
+                byte[] pdf = latin1.GetBytes(latin1.GetString(builder.Build()).Replace("/Encoding /StandardEncoding", "/Encoding /WinAnsiEncoding "));
                 stream.Write(pdf, 0, pdf.Length);
             }
         }

@@ -56,6 +56,7 @@ namespace App
             {
                 IdleTimer.Interval = TimeSpan.FromMinutes(Math.Max(1.0, Settings.AutosaveInterval)).TotalMilliseconds;
                 IdleTimer.Enabled = IsAutoSaveAvailable && Settings.UseAutosave;
+                IdleTimer.SynchronizingObject = MainForm;
             }
         }
     }

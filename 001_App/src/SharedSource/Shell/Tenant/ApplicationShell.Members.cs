@@ -152,7 +152,7 @@ namespace App
             UpdateTitle();
         }
 
-        private void ResetProgressState()
+        protected void ResetProgressState()
         {
             UpdateActiveDocument(DocumentManager.View.ActiveDocument);
         }

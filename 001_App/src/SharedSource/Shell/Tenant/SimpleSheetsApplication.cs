@@ -142,6 +142,7 @@ namespace App
             this.ShutdownStyle = Microsoft.VisualBasic.ApplicationServices.ShutdownMode.AfterMainFormCloses;
 
             this.appIcon = AppIcon;
+            this.companyName = CompanyName;
             this.appImage = startupArguments.SplashScreenImage;
             if (TopLeftImage == null)
             {
