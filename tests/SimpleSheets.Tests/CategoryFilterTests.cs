@@ -65,7 +65,7 @@ namespace SimpleSheets.Tests
             return timer;
         }
 
-        private static DataRow AddCategory(RowSource source, string answerName, params string[] answers)
+        private static DataRow AddCategory(RowSource source, params string[] answers)
         {
             DataTable categories = source.Data.Tables["Categories"];
             DataRow row = categories.NewRow();
@@ -152,13 +152,19 @@ namespace SimpleSheets.Tests
             DataRow file = source.Data.Tables["Files"].Rows[0];
             file["Selected"] = old["ID"];
 
-            Assert.Null(AddCategory(source, null, "OK|Budget", "Cancel"));
+            Assert.Null(AddCategory(source, "OK|Budget", "Cancel"));
             Assert.Equal(DataRowState.Added, old.RowState);
 
-            DataRow added = AddCategory(source, null, "OK|Budget", "Yes");
+            DataRow added = AddCategory(source, "OK|Budget", "Yes");
             Assert.NotNull(added);
             Assert.Equal(DataRowState.Detached, old.RowState);
             Assert.Equal(added["ID"], file["Selected"]);
+
+            categories.Rows.Add(added);
+            object id = added["ID"];
+            Assert.NotNull(AddCategory(source, "OK|Budget", "No"));
+            Assert.Equal(DataRowState.Detached, added.RowState);
+            Assert.Equal(id, file["Selected"]);
         }
 
         private static FilterSettingsPage ShowSettings(RowSource source, Form form)
@@ -186,10 +192,10 @@ namespace SimpleSheets.Tests
             {
                 FilterSettingsPage page = ShowSettings(source, form);
                 NavigationPaneControl pane = Field<NavigationPaneControl>(page, "navigationFrame");
-                pane.State = NavigationPaneState.Collapsed;
-                Assert.Equal(40, pane.Width);
-                pane.State = NavigationPaneState.Expanded;
                 pane.Width = 420;
+                pane.State = NavigationPaneState.Collapsed;
+                pane.State = NavigationPaneState.Expanded;
+                Assert.Equal(420, pane.Width);
                 Assert.Equal(420, ((App.AppContext)source.Context).FileManagementSettings.NavigationPaneWidth);
                 source.Context.Save();
                 App.AppContext reloaded = new App.AppContext();

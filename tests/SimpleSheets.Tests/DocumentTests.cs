@@ -150,11 +150,8 @@ namespace SimpleSheets.Tests
                 ((BarCheckItem)view.Ribbon.Items[4]).PerformClick();
                 view.Ribbon.Items.OfType<BarWorkspaceMenuItem>().Single().WorkspaceManager.CaptureWorkspace("Merge");
                 Assert.True(PanelShown(application.GetDocument(null, true)));
-                foreach (BaseDocument tab in application.TabbedView.Documents.ToList())
-                    application.TabbedView.Controller.Close(tab);
-                application.MainForm.Close();
             }));
-            Assert.True(thread.Join(10000));
+            CloseAll(application, thread);
 
             RowSource restarted = new RowSource();
             thread = Run(restarted, 1);
@@ -163,13 +160,30 @@ namespace SimpleSheets.Tests
             Assert.True(thread.Join(10000));
         }
 
-        [Fact]
-        public void NewWorkbookTakesTheNextDefaultName()
+        // The main window's tabs, closed, then the window.
+        private static void CloseAll(RowSource application, Thread thread)
         {
-            int before = ApplicationShell.ResourceIdOffset;
-            SpreadsheetDocumentView view = Open(null);
-            Assert.Equal(before + 1, ApplicationShell.ResourceIdOffset);
-            Assert.Equal(ApplicationShell.NewFileName, view.FileName);
+            application.MainForm.Invoke(new Action(() =>
+            {
+                foreach (BaseDocument tab in application.TabbedView.Documents.ToList())
+                    application.TabbedView.Controller.Close(tab);
+                application.MainForm.Close();
+            }));
+            Assert.True(thread.Join(10000));
+        }
+
+        [Fact]
+        public void NewOpensATabWithTheNextDefaultNameInTheMainWindow()
+        {
+            RowSource application = NewSource();
+            Thread thread = Run(application, 1);
+            int number = int.Parse(application.TabbedView.Documents[0].Caption.Substring("Book ".Length));
+            application.MainForm.Invoke(new Action(() => ((SpreadsheetDocumentView)application.TabbedView.ActiveDocument.Control).Ribbon.Items.OfType<BarButtonItem>().First(item => item.Caption == "New").PerformClick()));
+            WaitOnUi(application, () => application.TabbedView.Documents.Count == 2 && application.TabbedView.Documents[1].Caption != string.Empty);
+            Assert.Equal(new[] { "Book " + number, "Book " + (number + 1) }, application.TabbedView.Documents.Select(tab => tab.Caption));
+            Assert.Same(application.TabbedView.Documents[1], application.TabbedView.ActiveDocument);
+            Assert.Equal("SimpleSheets - Book " + (number + 1), (string)application.MainForm.Invoke(new Func<string>(() => application.MainForm.Text)));
+            CloseAll(application, thread);
         }
 
         [Fact]
@@ -191,19 +205,28 @@ namespace SimpleSheets.Tests
             Assert.NotNull(view.GetFault());
         }
 
+        // Saved under a new name, the tab and the window title take the file's name.
         [Fact]
         public void TypedNumbersAreSavedAndReopened()
         {
-            SpreadsheetDocumentView view = Open(null);
-            Type(view, 0, 0, "2");
-            Type(view, 1, 0, "3.5");
-            Assert.True(view.IsReady);
+            RowSource application = NewSource();
+            Thread thread = Run(application, 1);
             string path = Path.ChangeExtension(Path.GetTempFileName(), ".xlsx");
             File.WriteAllText(path, string.Empty);
-            view.Spreadsheet.Options.Save.CurrentFileName = path;
-            view.Start();
-            Assert.False(view.IsReady);
-            Assert.Equal(path, view.FileName);
+            application.MainForm.Invoke(new Action(() =>
+            {
+                SpreadsheetDocumentView view = (SpreadsheetDocumentView)application.TabbedView.ActiveDocument.Control;
+                Type(view, 0, 0, "2");
+                Type(view, 1, 0, "3.5");
+                Assert.True(view.IsReady);
+                view.Spreadsheet.Options.Save.CurrentFileName = path;
+                view.Start();
+                Assert.False(view.IsReady);
+                Assert.Equal(path, view.FileName);
+                Assert.Equal(Path.GetFileName(path), application.TabbedView.ActiveDocument.Caption);
+                Assert.Equal("SimpleSheets - " + Path.GetFileName(path), application.MainForm.Text);
+            }));
+            CloseAll(application, thread);
             DataGridView grid = Grid(Open(path));
             Assert.Equal("2", grid[0, 0].Value);
             Assert.Equal("3.5", grid[0, 1].Value);

@@ -130,10 +130,12 @@ namespace SimpleSheets.Tests
                 Find<SearchControl>(panel).Text = string.Empty;
                 Assert.Equal(2, view.DataRowCount);
 
-                // The rows selected in the list shown are the ones "Open in tabs" opens, whatever the hidden Settings list does.
-                view.SelectRow(0);
-                string selected = (string)view.GetDataRow(0)["Source"];
+                // The rows selected in the list shown are the ones "Open in tabs" opens, whatever the hidden Settings list does,
+                // also when the list re-sorts (the selected file, opened again, moves to the top).
+                view.SelectRow(1);
+                string selected = (string)view.GetDataRow(1)["Source"];
                 source.RecordFile(selected);
+                Assert.Equal(selected, view.GetDataRow(0)["Source"]);
                 Assert.Equal(new[] { selected }, source.ActivePath());
             }
         }

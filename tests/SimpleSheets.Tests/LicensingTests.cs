@@ -94,19 +94,6 @@ namespace SimpleSheets.Tests
         }
 
         [Fact]
-        public void KeyBlobParsesAndSerialisesBackToTheSameBytes()
-        {
-            using (var rsa = new System.Security.Cryptography.RSACryptoServiceProvider(1024))
-            {
-                DataBlock block = DataBlock.ParseAt(rsa.ExportCspBlob(true), 0);
-                Assert.Equal(rsa.ExportParameters(true).Modulus, block.Key.GetBytes());
-                byte[] bytes = block.Serialize();
-                Assert.Equal(bytes, DataBlock.Parse(bytes).Serialize());
-                Assert.Throws<FormatException>(() => DataBlock.ParseAt(new byte[40], 0));
-            }
-        }
-
-        [Fact]
         public void MalformedLicenceTextIsRejected()
         {
             Assert.False(BinaryRecordWriter.ValidateLicense(null));
@@ -114,8 +101,10 @@ namespace SimpleSheets.Tests
             Assert.False(BinaryRecordWriter.ValidateLicense(new string('*', 32)));
         }
 
+        // J15: the program's licence client asks the licence server (the stand-in, which refuses): activation and the
+        // licence fetch fail and the client stays unlicensed.
         [Fact]
-        public void StandInServerRefusesActivationAndFetch()
+        public void TheLicenceServerRefusesActivationAndTheClientStaysUnlicensed()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();

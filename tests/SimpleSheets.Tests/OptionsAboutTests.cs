@@ -22,8 +22,9 @@ namespace SimpleSheets.Tests
         {
             private readonly AppContext context = new AppContext();
 
-            public TestShell()
+            public TestShell() : base(CompanyName: "Example Co")
             {
+                MainForm = new Form();
                 context.FilePath = Path.GetTempFileName();
                 File.Delete(context.FilePath);
                 CopyrightText = "(c) SimpleSheets";
@@ -34,6 +35,7 @@ namespace SimpleSheets.Tests
             public override ApplicationSettings Settings { get { return context; } }
             public override string WebsiteUrl { get { return "http://127.0.0.1/"; } }
             public override string SupportAddress { get { return "support@example.org"; } }
+            public override bool IsAutoSaveAvailable { get { return true; } }
             protected override SpreadsheetControl WorkbookControl { get { return null; } }
             protected override void ProcessCommandLine(IList<string> commandLine) { }
         }
@@ -98,12 +100,16 @@ namespace SimpleSheets.Tests
                 IntPtr handle = panel.Handle;
                 panel.RefreshFromModel();
                 Find<ToggleSwitch>(panel).First().IsOn = true;
+                Find<ToggleSwitch>(panel).Last().IsOn = true;
                 Find<ImageComboBoxEdit>(panel)[1].SelectedIndex = 1;
                 UserLookAndFeel.Default.SetSkinStyle("The Bezier");
                 Assert.Null(shell.ApplyOptions(panel));
             }
             Assert.Equal(TouchUIMode.True, WindowsFormsSettings.TouchUIMode);
             Assert.Equal("The Bezier", UserLookAndFeel.Default.SkinName);
+            // Autosave runs on the main window's thread.
+            Assert.True(shell.IdleTimer.Enabled);
+            Assert.Same(shell.MainForm, shell.IdleTimer.SynchronizingObject);
             AppContext saved = new AppContext { FilePath = shell.Settings.FilePath };
             saved.Load();
             Assert.True(saved.TouchUI);
@@ -139,6 +145,9 @@ namespace SimpleSheets.Tests
                 Assert.Contains(shell.ProductName, texts);
                 Assert.Contains(shell.VersionText, texts);
                 Assert.Contains("(c) SimpleSheets", texts);
+                // The credits line is a label item of the page's layout.
+                var items = (IEnumerable<DevExpress.XtraLayout.LayoutControlItem>)typeof(DevExpress.XtraLayout.LayoutControlGroup).GetProperty("Items", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Find<DevExpress.XtraLayout.LayoutControl>(about).Single().Root);
+                Assert.Equal("Published by Example Co", items.OfType<DevExpress.XtraLayout.SimpleLabelItem>().Single().Text);
                 HyperLinkEdit support = Find<HyperLinkEdit>(about).Single(l => l.Text == shell.SupportAddress);
                 Assert.Equal("mailto:support@example.org", support.LinkTarget);
                 Assert.Single(Find<HyperLinkEdit>(about), l => l.LinkTarget == "http://127.0.0.1/");
@@ -151,10 +160,13 @@ namespace SimpleSheets.Tests
             // Only this test's shell answers: shells other tests started also listen to ErrorReporter.
             System.Reflection.FieldInfo listeners = typeof(ErrorReporter).GetField("ItemChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
             listeners.SetValue(null, Delegate.Combine(((Delegate)listeners.GetValue(null)).GetInvocationList().Where(d => d.Target == shell).ToArray()));
+            // A new report starts without the comment typed into the one before.
+            ErrorReporter.CurrentText = "an earlier report's comment";
             List<string> report = WithDialogs(() => ErrorReporter.HandleThreadException(this, new ThreadExceptionEventArgs(Thrown(new InvalidOperationException("boom")))),
                 form => { Assert.Single(Find<ExportPanel>(form)); form.DialogResult = DialogResult.Cancel; return true; });
             Assert.Single(report);
             Assert.Contains("boom", report[0]);
+            Assert.Null(ErrorReporter.CurrentText);
             List<string> plain = WithDialogs(() => ErrorReporter.HandleThreadException(this, new ThreadExceptionEventArgs(Thrown(new IOException("disk gone")))),
                 form => { Assert.Empty(Find<ExportPanel>(form)); return Close(form); });
             Assert.Single(plain);

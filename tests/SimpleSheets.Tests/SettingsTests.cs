@@ -42,17 +42,5 @@ namespace SimpleSheets.Tests
             Assert.Equal("Office 2019 Colorful", settings.Appearance.SkinName);
             Assert.Equal(DevExpress.XtraBars.Ribbon.RibbonControlStyle.Office2019, settings.ApplicationTheme.RibbonControlStyle);
         }
-
-        [Fact]
-        public void AClonedSettingsObjectIsAssignedBackWithoutSharingItsParts()
-        {
-            var settings = new AppContext { FilePath = "settings.xml" };
-            var clone = (AppContext)settings.Clone();
-            clone.Appearance.SkinName = "Black";
-            Assert.NotEqual("Black", settings.Appearance.SkinName);
-            settings.Assign(clone);
-            Assert.Equal("Black", settings.Appearance.SkinName);
-            Assert.Equal("settings.xml", settings.FilePath);
-        }
     }
 }

@@ -44,6 +44,11 @@ namespace SimpleSheets.Tests
             return form != null && form.IsHandleCreated && OnForm(form, () => application.TabbedView.Documents.Count == 1 && application.TabbedView.Documents[0].Caption != string.Empty);
         }
 
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
         private static T OnForm<T>(Form form, Func<T> read)
         {
             return (T)form.Invoke(read);
@@ -59,11 +64,14 @@ namespace SimpleSheets.Tests
             Assert.Equal(new[] { "New", "Open", "Save", "Save As", "Print", "Close", "Exit", "Options", "About" },
                 OnForm(form, () => form.Backstage.Items.Select(item => item.Caption).ToArray()));
             Assert.Same(form.Ribbon, OnForm(form, () => form.Controls.OfType<DevExpress.XtraBars.Ribbon.RibbonControl>().Single()));
-            Assert.Matches("^Book [0-9]+$", OnForm(form, () => application.TabbedView.Documents.Single().Caption));
-            // The start creates the licence client for the user's data folder; About reads its (unlicensed) state.
+            string caption = OnForm(form, () => application.TabbedView.Documents.Single().Caption);
+            Assert.Matches("^Book [0-9]+$", caption);
+            Assert.Equal("SimpleSheets - " + caption, OnForm(form, () => form.Text));
+            // The start creates the licence client for the user's data folder; About reads its (unlicensed) state, also as its status.
             string licence = Path.Combine(application.UserDataFolder, "SimpleSheets.lic");
             WaitFor(() => InstanceHolder87.SharedState != null && InstanceHolder87.SharedState.FilePath == licence);
             Assert.Equal("Unlicensed", application.LicenseInfo);
+            Assert.Contains("Unlicensed", OnForm(form, () => { using (AboutPanel about = new AboutPanel(application)) return All(about).Select(c => c.Text).ToList(); }));
 
             form.Invoke(new Action(() => form.Bounds = new System.Drawing.Rectangle(40, 30, 700, 500)));
             form.Invoke(new Action(form.Close));
@@ -77,9 +85,6 @@ namespace SimpleSheets.Tests
         public void ASecondStartHandsItsArgumentsToTheFirst()
         {
             RowSource first = NewSource();
-            List<string> handedOver = new List<string>();
-            // Subscribed after the shell's own OnStartupNextInstance: reached only when that one has run through.
-            first.StartupNextInstance += (sender, e) => handedOver.Add(string.Join(" ", e.CommandLine));
             Thread thread = Start(first);
             WaitFor(() => Loaded(first));
 
@@ -93,7 +98,9 @@ namespace SimpleSheets.Tests
                 Assert.True(second.WaitForExit(20000));
                 Assert.Equal(0, second.ExitCode);
             }
-            WaitFor(() => handedOver.Contains(book + " " + other));
+            // The running program opens the handed-over files as tabs.
+            WaitFor(() => OnForm(first.MainForm, () => first.TabbedView.Documents.Select(tab => tab.Caption).ToList()).Contains(Path.GetFileName(other)));
+            Assert.Contains(Path.GetFileName(book), OnForm(first.MainForm, () => first.TabbedView.Documents.Select(tab => tab.Caption).ToList()));
 
             // Closing the window closes the active tab first and stays while others are open: the tabs are closed here.
             first.MainForm.Invoke(new Action(() =>

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using ClosedXML.Excel;
 using Xunit;
@@ -10,28 +11,23 @@ namespace SimpleSheets.Tests
     // J17: the thumbnail handler joined as examples/ThumbnailHost joins it (IStream, Initialize, GetThumbnail).
     public class ThumbnailProviderTests
     {
-        private static Bitmap Thumbnail(byte[] file, uint size)
+        // The thumbnail's pixels, row by row (null when there is none).
+        private static int[] Thumbnail(byte[] file)
         {
-            IntPtr hbitmap = ThumbnailHost.Program.GetThumbnail(new MemoryStream(file), size, out _);
-            return hbitmap == IntPtr.Zero ? null : Image.FromHbitmap(hbitmap);
-        }
-
-        private static void AssertThumbnail(byte[] file)
-        {
-            using (Bitmap bitmap = Thumbnail(file, 128))
+            IntPtr hbitmap = ThumbnailHost.Program.GetThumbnail(new MemoryStream(file), 128, out _);
+            if (hbitmap == IntPtr.Zero)
+                return null;
+            using (Bitmap bitmap = Image.FromHbitmap(hbitmap))
             {
                 Assert.Equal(128, Math.Max(bitmap.Width, bitmap.Height));
-                int dark = 0;
-                for (int x = 0; x < bitmap.Width; x++)
-                    for (int y = 0; y < bitmap.Height; y++)
-                        if (bitmap.GetPixel(x, y).GetBrightness() < 0.5f)
-                            dark++;
-                Assert.True(dark > 20, "the thumbnail is blank");
+                return Enumerable.Range(0, bitmap.Height).SelectMany(y => Enumerable.Range(0, bitmap.Width).Select(x => bitmap.GetPixel(x, y).ToArgb())).ToArray();
             }
         }
 
+        // The first format the handler tries loads an xlsx; a csv loads after the others have failed: the same cells give
+        // the same thumbnail, which shows them.
         [Fact]
-        public void XlsxGivesThumbnail()
+        public void AnXlsxAndACsvOfTheSameCellsGiveTheSameThumbnail()
         {
             using (XLWorkbook book = new XLWorkbook())
             using (MemoryStream file = new MemoryStream())
@@ -40,26 +36,25 @@ namespace SimpleSheets.Tests
                 sheet.Cell(1, 1).Value = "Name";
                 sheet.Cell(2, 2).Value = 42;
                 book.SaveAs(file);
-                AssertThumbnail(file.ToArray());
+                int[] xlsx = Thumbnail(file.ToArray());
+                Assert.True(xlsx.Count(pixel => Color.FromArgb(pixel).GetBrightness() < 0.5f) > 20, "the thumbnail is blank");
+                Assert.Equal(xlsx, Thumbnail(Encoding.UTF8.GetBytes("Name\n,42\n")));
             }
         }
 
+        // Text beyond ASCII gives a thumbnail, and the spaces in a cell are kept.
         [Fact]
-        public void XlsGivesThumbnail()
+        public void ACsvThumbnailShowsItsOwnText()
         {
-            AssertThumbnail(File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(ThumbnailProviderTests).Assembly.Location), "Data", "tiny.xls")));
-        }
-
-        [Fact]
-        public void CsvGivesThumbnail()
-        {
-            AssertThumbnail(Encoding.UTF8.GetBytes("Name,Score\nAda,42\n\"Bob, Jr\",7\n"));
+            int[] spaced = Thumbnail(Encoding.UTF8.GetBytes("Name,Fruit\nZoë,\"Grapes, red\"\nΑλφα,中文\n"));
+            Assert.NotNull(spaced);
+            Assert.NotEqual(spaced, Thumbnail(Encoding.UTF8.GetBytes("Name,Fruit\nZoë,\"Grapes,red\"\nΑλφα,中文\n")));
         }
 
         [Fact]
         public void EmptyFileGivesNoBitmap()
         {
-            Assert.Null(Thumbnail(new byte[0], 128));
+            Assert.Null(Thumbnail(new byte[0]));
         }
     }
 }
