@@ -99,8 +99,9 @@ namespace SimpleSheets.Tests
                 Assert.Equal(0, second.ExitCode);
             }
             // The running program opens the handed-over files as tabs.
-            WaitFor(() => OnForm(first.MainForm, () => first.TabbedView.Documents.Select(tab => tab.Caption).ToList()).Contains(Path.GetFileName(other)));
-            Assert.Contains(Path.GetFileName(book), OnForm(first.MainForm, () => first.TabbedView.Documents.Select(tab => tab.Caption).ToList()));
+            Func<List<string>> captions = () => OnForm(first.MainForm, () => first.TabbedView.Documents.Select(tab => tab.Caption).ToList());
+            WaitFor(() => captions().Contains(Path.GetFileName(other)));
+            Assert.Contains(Path.GetFileName(book), captions());
 
             // Closing the window closes the active tab first and stays while others are open: the tabs are closed here.
             first.MainForm.Invoke(new Action(() =>
