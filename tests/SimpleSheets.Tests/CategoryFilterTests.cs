@@ -177,8 +177,9 @@ namespace SimpleSheets.Tests
             return page;
         }
 
-        // J11: the navigation pane collapses, expands and keeps its width; a filter on the tag column narrows the file
-        // list and the status page says a filter is set; a filter that matches nothing empties the list.
+        // J11: the navigation pane collapses, expands and keeps its width, and a page built after it was left collapsed
+        // expands to a usable width; a filter on the tag column narrows the file list and the status page says a filter
+        // is set; a filter that matches nothing empties the list.
         [Fact]
         public void TheSettingsTabsPaneAndFilterEditorWork()
         {
@@ -202,6 +203,14 @@ namespace SimpleSheets.Tests
                 reloaded.FilePath = source.Context.FilePath;
                 reloaded.Load();
                 Assert.Equal(420, reloaded.FileManagementSettings.NavigationPaneWidth);
+                pane.State = NavigationPaneState.Collapsed;
+                using (Form restarted = new Form())
+                {
+                    NavigationPaneControl restored = Field<NavigationPaneControl>(ShowSettings(source, restarted), "navigationFrame");
+                    restored.State = NavigationPaneState.Collapsed;
+                    restored.State = NavigationPaneState.Expanded;
+                    Assert.Equal(new NavigationPaneControl().RegularSize, restored.Width);
+                }
 
                 FilterControl filter = Field<FilterControl>(page, "filterControl");
                 BandedGridPanel files = Field<BandedGridPanel>(page, "filterEditor");

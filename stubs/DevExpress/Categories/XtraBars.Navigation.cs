@@ -208,13 +208,13 @@ namespace DevExpress.XtraBars.Navigation
             }
         }
 
-        // The width the pane has when expanded.
+        // The width the pane has when expanded; the strip's width or less is the collapsed one and keeps it.
         public int RegularSize
         {
             get { return this.regularWidth; }
             set
             {
-                this.regularWidth = Math.Max(StripWidth, value);
+                this.regularWidth = value > StripWidth ? value : this.regularWidth;
                 if (this.state != NavigationPaneState.Collapsed)
                 {
                     this.Width = this.regularWidth;
