@@ -207,6 +207,8 @@ public sealed class SpreadsheetStatusBar : RibbonStatusBar {
                      this.spreadsheet.GetSelectedRanges().ToList());
                 return;
             }
+            if (e.Error != null)
+                return;
             result = e.Result as Tuple<Int32, Double, Double>;
             this.statItem1.Caption =
               string.Format(ResourceStrings.DecodeChunk(61687),

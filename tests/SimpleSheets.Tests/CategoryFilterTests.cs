@@ -141,7 +141,8 @@ namespace SimpleSheets.Tests
         }
 
         // A name that already exists asks Yes / No / Cancel: Yes moves the old category's files to the new one and
-        // drops the old one, No drops the old one, Cancel changes nothing and adds nothing.
+        // drops the old one, No keeps the old one and its files beside the new one, Cancel changes nothing and adds
+        // nothing. The other category editor reads only the rows still in the table once one was deleted.
         [Fact]
         public void ADuplicateCategoryNameAsksAndDoesWhatTheAnswerSays()
         {
@@ -163,8 +164,22 @@ namespace SimpleSheets.Tests
             categories.Rows.Add(added);
             object id = added["ID"];
             Assert.NotNull(AddCategory(source, "OK|Budget", "No"));
-            Assert.Equal(DataRowState.Detached, added.RowState);
+            Assert.Equal(DataRowState.Added, added.RowState);
             Assert.Equal(id, file["Selected"]);
+
+            DataTable sheets = new DataTable();
+            sheets.Columns.Add("SheetName");
+            sheets.Columns.Add("FieldName");
+            sheets.Columns.Add("Color", typeof(int));
+            DataRow kept = sheets.Rows.Add("Work", "Budget", 0);
+            sheets.Rows.Add("Home", "Travel", 0).AcceptChanges();
+            sheets.Rows[1].Delete();
+            using (Form owner = new Form())
+            using (Answer("Cancel"))
+            {
+                owner.Show();
+                Assert.False(RowEditorControl.ShowRowEditor(owner, kept));
+            }
         }
 
         private static FilterSettingsPage ShowSettings(RowSource source, Form form)
@@ -277,6 +292,10 @@ namespace SimpleSheets.Tests
                 list.CopyRows(list, EventArgs.Empty);
                 list.PasteRows(list, EventArgs.Empty);
                 Assert.Equal(2, categories.Rows.Count);
+                // A data row's menu, which the grid hands without a menu, gets Copy / Paste / Clear.
+                var rowMenu = new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs(DevExpress.XtraGrid.Views.Grid.GridMenuType.Row, null, Enumerable.Range(0, 400).Select(y => listView.CalcHitInfo(40, y)).First(hit => hit.InDataRow), Point.Empty);
+                list.GetType().GetMethod("OnPopupMenuShowing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { listView, rowMenu });
+                Assert.Equal(3, rowMenu.Menu.Items.Count);
                 Assert.Equal(new[] { "Budget", "Budget" }, categories.Rows.Cast<DataRow>().Select(r => r["Name"]));
                 listView.SelectRow(listView.GetVisibleRowHandle(1));
                 list.ClearRows(list, EventArgs.Empty);

@@ -248,6 +248,10 @@ namespace SimpleSheets.Tests
             view.Spreadsheet.SelectRange(0, 0, 2, 0);
             waitFor("Sum: 6");
             Assert.Subset(new System.Collections.Generic.HashSet<string>(shown()), new System.Collections.Generic.HashSet<string> { "Sum: 6", "Count: 2", "Average: 3" });
+            // A statistics run that failed is skipped, not read.
+            bar.GetType().GetMethod("OnWorkerCompleted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(bar, new object[] { bar, new System.ComponentModel.RunWorkerCompletedEventArgs(null, new InvalidOperationException(), false) });
+            Assert.Contains("Sum: 6", shown());
 
             bar.ItemLinks.Select(link => link.Item).OfType<BarEditItem>().Single().EditValue = 150;
             Assert.Equal(1.5f, view.Spreadsheet.ActiveView.ZoomFactor);

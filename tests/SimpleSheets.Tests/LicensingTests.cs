@@ -74,6 +74,18 @@ namespace SimpleSheets.Tests
             Assert.False(client.Remove());
         }
 
+        // The client's settings store reads its record's data block again on Reload, dropping what was not saved.
+        [Fact]
+        public void SettingsStoreReloadReadsTheRecordAgain()
+        {
+            SettingsStore store = new BinaryRecordWriter().Provider;
+            store.Values["UserName"] = "Ann";
+            store.Save();
+            store.Values["UserName"] = "Bob";
+            store.Reload();
+            Assert.Equal("Ann", store.Values["UserName"]);
+        }
+
         [Fact]
         public void ChecksReportExpiryAndRunLimitAndUnsignedRecord()
         {

@@ -76,6 +76,7 @@ namespace App
                     int colorWidth = view.Columns[ResourceStrings.DecodeChunk(65877)].Width;
                     colorBounds = new Rectangle(bounds.X, bounds.Y, colorWidth, bounds.Height);
                     e.Cache.FillRectangle(borderBrush, colorBounds);
+                    borderBrush.Dispose();
                 }
                 e.Handled = ConstantTable.GetConstant(13904) != 0;
             } catch(Exception ex) {

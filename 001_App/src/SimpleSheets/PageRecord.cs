@@ -90,9 +90,9 @@ namespace App {
                         if (flag != null) {
                             flagImages.AddImage(flag, language.Key.Name);
                             languageItem.ImageIndex = imageIndex;
+                            imageIndex += ConstantTable.GetConstant(23504);
                         }
                         languageEdit.Properties.Items.Add(languageItem);
-                        imageIndex += ConstantTable.GetConstant(23504);
                     }
                     languageEdit.SelectedIndexChanged += new EventHandler(OnLanguageChanged);
                     LayoutControlItem languageLayoutItem = group.AddItem();

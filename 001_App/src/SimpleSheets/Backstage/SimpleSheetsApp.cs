@@ -195,6 +195,7 @@ namespace App {
         }
         protected override void Dispose(bool disposing) {
             if (disposing) {
+                UserLookAndFeel.Default.StyleChanged -= new EventHandler(this.OnLookAndFeelStyleChanged);
                 if (this.barController != null) {
                     this.barController.Dispose();
                     this.barController = null;

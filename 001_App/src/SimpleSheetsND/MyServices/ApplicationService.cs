@@ -68,7 +68,7 @@ namespace App {
                     if (e.Exception is IOException
                         || e.Exception is UnauthorizedAccessException
                         || (e.Exception is Win32Exception && (e.Exception as Win32Exception).NativeErrorCode == 0)
-                        || e.Exception.GetBaseException().TargetSite.Name == ResourceStrings.DecodeChunk(63602)
+                        || e.Exception.GetBaseException().TargetSite?.Name == ResourceStrings.DecodeChunk(63602)
                         || (ST.FrameCount > ConstantTable.GetConstant(9280) && ST.GetFrame(ConstantTable.GetConstant(9284)).GetMethod().Name == ResourceStrings.DecodeChunk(63602))
                         || e.Exception is System.Threading.SynchronizationLockException) {
                         Dia = this.ApplicationTitle + ResourceStrings.DecodeChunk(61409);

@@ -173,7 +173,7 @@ namespace App {
                                 x_row.Delete();
                             }
                             else if (promptDialogResult == System.Windows.Forms.DialogResult.No) {
-                                x_row.Delete();
+                                // No keeps the existing category beside this one.
                             }
                             else {
                                 return false;

@@ -147,7 +147,7 @@ namespace SimpleFramework.Classes.Settings {
 			try {
 				XmlSerializer serializer = new XmlSerializer(this.GetType());
 				if(StoreToRegistry) {
-					Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegistryPath);
+					using Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegistryPath);
 					string serializedSettingString =
 						key == null
 						? null
@@ -186,7 +186,7 @@ namespace SimpleFramework.Classes.Settings {
 						var ns = new XmlSerializerNamespaces();
 						ns.Add(string.Empty, string.Empty);
 						serializer.Serialize(ms, this, ns);
-						var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegistryPath);
+						using var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegistryPath);
 						if(key != null) {
 							key.SetValue(
 								String.Empty,
@@ -196,14 +196,15 @@ namespace SimpleFramework.Classes.Settings {
 					}
 				}
 				else {
-					using(var fileStream = new System.IO.FileStream(FilePath, System.IO.FileMode.Create)) {
+					using(var memoryStream = new System.IO.MemoryStream()) {
 						var ns = new XmlSerializerNamespaces();
 						ns.Add(string.Empty, string.Empty);
-						serializer.Serialize(fileStream, this, ns);
+						serializer.Serialize(memoryStream, this, ns);
+						System.IO.File.WriteAllBytes(FilePath, memoryStream.ToArray());
 					}
 				}
 			}
-			catch { }
+			catch { return; }
 			var settingsSaved = SettingsSaved;
 			if(settingsSaved != null) settingsSaved(this, EventArgs.Empty);
 		}

@@ -93,7 +93,7 @@ namespace App
 
         private void OnPopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
         {
-            if (e.MenuType == GridMenuType.User)
+            if (e.MenuType == GridMenuType.User || e.Menu == null)
                 e.Menu = new GridViewMenu(e.HitInfo.View);
 
             if (copyMenuItem.Visible)

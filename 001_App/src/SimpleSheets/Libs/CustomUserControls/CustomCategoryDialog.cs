@@ -139,7 +139,7 @@ namespace App
 			string sheetName = row["SheetName"].ToString();
 			string fieldName = row["FieldName"].ToString();
 			System.Drawing.Color color = System.Drawing.Color.FromArgb(global::System.Convert.ToInt32(row["Color"]));
-			string[] sheetNames = row.Table.Rows.Cast<System.Data.DataRow>().Select(e => e["SheetName"].ToString()).Distinct().ToArray();
+			string[] sheetNames = row.Table.Select().Select(e => e["SheetName"].ToString()).Distinct().ToArray();
 
 			using (var customCategory = new RowEditorControl(sheetName, fieldName, color, sheetNames))
 			{
@@ -151,7 +151,7 @@ namespace App
 				{
 					return false;
 				}
-				var exist = row.Table.Rows.Cast<System.Data.DataRow>().FirstOrDefault(e => !object.Equals(e["SheetName"], row["SheetName"]) && string.Equals(e["FieldName"].ToString(), customCategory.FieldName));
+				var exist = row.Table.Select().FirstOrDefault(e => !object.Equals(e["SheetName"], row["SheetName"]) && string.Equals(e["FieldName"].ToString(), customCategory.FieldName));
 
 				var tip = DialogResult.Yes;
 				if (exist != null)
@@ -176,7 +176,7 @@ namespace App
 							}
 							else if (tip == DialogResult.No)
 							{
-								exist.Delete();
+								// No keeps the existing category beside this one.
 							}
 							else
 							{

@@ -21,7 +21,7 @@ namespace App {
         }
         public void Reload() {
             try {
-                this.Save();
+                this.Load();
             } catch (System.Exception ex) {
                 ErrorReporter.LogWaitError(ex, this);
                 throw;

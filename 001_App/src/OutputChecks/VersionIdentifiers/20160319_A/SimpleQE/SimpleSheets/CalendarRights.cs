@@ -199,6 +199,13 @@ namespace App
                     error = ex;
                     System.Windows.Forms.DialogResult result = FlyoutDialogs.ShowFlyoutDialog(Holder0032.Apply(FirCarrier.Invoke()) > ConstantTable.GetConstant(24412) ? InstanceHolder0964.Apply(FirCarrier.Invoke(), ConstantTable.GetConstant(24416)) : null, Sentinel127.Apply(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(61409)), SingletonHolder138.Apply(error), Holder025.FlyoutCommands);
                 }
+                finally
+                {
+                    if (dialog != null)
+                    {
+                        ComponentDisposer.Invoke(dialog);
+                    }
+                }
             }
             catch (System.Exception ex)
             {
