@@ -1,8 +1,8 @@
 namespace App {
     internal sealed partial class SettingsStore {
-        // Reads the values again from the backend.
+        // Reads the values again from the backend: the caller's name for Reload.
         internal void Synchronize() {
-            this.Load();
+            this.Reload();
         }
     }
 }
