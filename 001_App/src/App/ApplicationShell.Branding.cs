@@ -19,13 +19,13 @@ namespace App
                 {
                     if (fifthBackstageButton == null)
                     {
-                        fifthBackstageButton = SingletonHolder085.Call();
-                        InstanceHolder119.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8868) != 0);
-                        ConstantHolder20.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8872) != 0);
-                        UplandVault.Invoke(fifthBackstageButton, Sentinel127.Invoke(Resources, ResourceStrings.DecodeChunk(63171)));
-                        InstanceHolder94.Invoke(fifthBackstageButton, (ItemHorizontalAlignment)ConstantTable.GetConstant(8876));
-                        LedgerInvoker.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8880) != 0);
-                        InstanceHolder832.Invoke(fifthBackstageButton, OnFifthBackstageButtonClick);
+                        fifthBackstageButton = BackstageViewButtonItemFactory.Call();
+                        BackstageViewItemVisibleSetter.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8868) != 0);
+                        BackstageViewItemEnabledSetter.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8872) != 0);
+                        BackstageViewItemCaptionSetter.Invoke(fifthBackstageButton, GetStringOrConcat.Invoke(Resources, ResourceStrings.DecodeChunk(63171)));
+                        BackstageViewItemCaptionHorizontalAlignmentSetter.Invoke(fifthBackstageButton, (ItemHorizontalAlignment)ConstantTable.GetConstant(8876));
+                        BackstageViewItemBeginGroupSetter.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8880) != 0);
+                        BackstageViewItemItemClickSubscriber.Invoke(fifthBackstageButton, OnFifthBackstageButtonClick);
                     }
                     return fifthBackstageButton;
                 }
@@ -46,12 +46,12 @@ namespace App
                 {
                     if (saveButton == null)
                     {
-                        saveButton = SingletonHolder085.Call();
-                        InstanceHolder119.Invoke(saveButton, ConstantTable.GetConstant(8884) != 0);
-                        ConstantHolder20.Invoke(saveButton, ConstantTable.GetConstant(8888) != 0);
-                        UplandVault.Invoke(saveButton, Sentinel127.Invoke(Resources, ResourceStrings.DecodeChunk(63222)));
-                        InstanceHolder94.Invoke(saveButton, (ItemHorizontalAlignment)ConstantTable.GetConstant(8892));
-                        InstanceHolder832.Invoke(saveButton, OnSaveButtonClick);
+                        saveButton = BackstageViewButtonItemFactory.Call();
+                        BackstageViewItemVisibleSetter.Invoke(saveButton, ConstantTable.GetConstant(8884) != 0);
+                        BackstageViewItemEnabledSetter.Invoke(saveButton, ConstantTable.GetConstant(8888) != 0);
+                        BackstageViewItemCaptionSetter.Invoke(saveButton, GetStringOrConcat.Invoke(Resources, ResourceStrings.DecodeChunk(63222)));
+                        BackstageViewItemCaptionHorizontalAlignmentSetter.Invoke(saveButton, (ItemHorizontalAlignment)ConstantTable.GetConstant(8892));
+                        BackstageViewItemItemClickSubscriber.Invoke(saveButton, OnSaveButtonClick);
                     }
                     return saveButton;
                 }
@@ -72,12 +72,12 @@ namespace App
                 {
                     if (exitButton == null)
                     {
-                        exitButton = SingletonHolder085.Call();
-                        InstanceHolder119.Invoke(exitButton, ConstantTable.GetConstant(8896) != 0);
-                        ConstantHolder20.Invoke(exitButton, ConstantTable.GetConstant(8900) != 0);
-                        UplandVault.Invoke(exitButton, InstanceHolder0172.Invoke(KyaniteCarrier.Call(), (BarString)ConstantTable.GetConstant(8904)));
-                        InstanceHolder94.Invoke(exitButton, (ItemHorizontalAlignment)ConstantTable.GetConstant(8908));
-                        InstanceHolder832.Invoke(exitButton, OnExitButtonClick);
+                        exitButton = BackstageViewButtonItemFactory.Call();
+                        BackstageViewItemVisibleSetter.Invoke(exitButton, ConstantTable.GetConstant(8896) != 0);
+                        BackstageViewItemEnabledSetter.Invoke(exitButton, ConstantTable.GetConstant(8900) != 0);
+                        BackstageViewItemCaptionSetter.Invoke(exitButton, BarLocalizerGetLocalizedString.Invoke(BarLocalizerActiveGetter.Call(), (BarString)ConstantTable.GetConstant(8904)));
+                        BackstageViewItemCaptionHorizontalAlignmentSetter.Invoke(exitButton, (ItemHorizontalAlignment)ConstantTable.GetConstant(8908));
+                        BackstageViewItemItemClickSubscriber.Invoke(exitButton, OnExitButtonClick);
                     }
                     return exitButton;
                 }
@@ -146,7 +146,7 @@ namespace App
             {
                 try
                 {
-                    return DefaultHolder008.Call(ResourceStrings.DecodeChunk(63279), Sentinel127.Invoke(Resources, ResourceStrings.DecodeChunk(63298)), ResourceIdOffset);
+                    return FormatString.Call(ResourceStrings.DecodeChunk(63279), GetStringOrConcat.Invoke(Resources, ResourceStrings.DecodeChunk(63298)), ResourceIdOffset);
                 }
                 catch (Exception ex)
                 {
@@ -463,7 +463,7 @@ namespace App
                 {
                     if (CurrentDocument == null)
                         return string.Empty;
-                    return Holder091.Call(ResourceStrings.DecodeChunk(63353), CurrentDocument.HasPrefix ? CurrentDocument.Prefix : string.Empty, InstanceHolder36.CombinePath(CurrentDocument.HasPrefix ? ResourceStrings.DecodeChunk(63372) : string.Empty, CurrentDocument.Name), CurrentDocument.HasSuffix ? InstanceHolder36.CombinePath(ResourceStrings.DecodeChunk(63372), CurrentDocument.Suffix) : string.Empty);
+                    return FormatString.Call(ResourceStrings.DecodeChunk(63353), CurrentDocument.HasPrefix ? CurrentDocument.Prefix : string.Empty, InstanceHolder36.CombinePath(CurrentDocument.HasPrefix ? ResourceStrings.DecodeChunk(63372) : string.Empty, CurrentDocument.Name), CurrentDocument.HasSuffix ? InstanceHolder36.CombinePath(ResourceStrings.DecodeChunk(63372), CurrentDocument.Suffix) : string.Empty);
                 }
                 catch (Exception ex)
                 {
@@ -481,8 +481,8 @@ namespace App
                 Version version = default(Version);
                 try
                 {
-                    version = WillowHolder.Invoke(InstanceHolder0804.Invoke(InstanceHolder88.Call()));
-                    return Holder091.Call(ResourceStrings.DecodeChunk(63377), MajorVersionReader.Invoke(version), ChannelJournal.Invoke(version), GypsumCarrier.Invoke(version));
+                    version = WillowHolder.Invoke(AssemblyGetName.Invoke(AssemblyGetExecutingAssembly.Call()));
+                    return FormatString.Call(ResourceStrings.DecodeChunk(63377), VersionMajorGetter.Invoke(version), ChannelJournal.Invoke(version), GypsumCarrier.Invoke(version));
                 }
                 catch (Exception ex)
                 {
@@ -502,11 +502,11 @@ namespace App
                     string format = ResourceStrings.DecodeChunk(63400);
                     string currentSubtitle = Subtitle;
                     string profileSuffix;
-                    if (Sentinel060.Call(ProfileName))
+                    if (StringIsNullOrEmpty.Call(ProfileName))
                         profileSuffix = string.Empty;
                     else
                         profileSuffix = InstanceHolder36.CombinePath(ResourceStrings.DecodeChunk(63413), ProfileName);
-                    return DefaultHolder008.Call(format, currentSubtitle, profileSuffix);
+                    return FormatString.Call(format, currentSubtitle, profileSuffix);
                 }
                 catch (Exception ex)
                 {
@@ -526,11 +526,11 @@ namespace App
                     string format = ResourceStrings.DecodeChunk(63353);
                     string currentSubtitle = Subtitle;
                     string profileSuffix;
-                    if (Sentinel060.Call(ProfileName))
+                    if (StringIsNullOrEmpty.Call(ProfileName))
                         profileSuffix = string.Empty;
                     else
                         profileSuffix = InstanceHolder36.CombinePath(ResourceStrings.DecodeChunk(63413), ProfileName);
-                    return Holder091.Call(format, currentSubtitle, profileSuffix, !Sentinel060.Call(DocumentDetails) ? SingletonHolder025.Call(ResourceStrings.DecodeChunk(63416), DocumentDetails) : string.Empty);
+                    return FormatString.Call(format, currentSubtitle, profileSuffix, !StringIsNullOrEmpty.Call(DocumentDetails) ? FormatString.Call(ResourceStrings.DecodeChunk(63416), DocumentDetails) : string.Empty);
                 }
                 catch (Exception ex)
                 {
@@ -545,8 +545,8 @@ namespace App
         {
             try
             {
-                InstanceHolder100.Call(ConstantTable.GetConstant(9228) != 0);
-                ShutdownHook.Call(this);
+                SplashScreenManagerCloseForm.Call(ConstantTable.GetConstant(9228) != 0);
+                IDisposableDispose.Call(this);
                 Settings.Save();
             }
             catch (Exception ex)
@@ -566,37 +566,37 @@ namespace App
             try
             {
                 userLookAndFeel = UserLookAndFeelTryCasts.TryCast(sender);
-                if (Sentinel060.Call(skinName))
+                if (StringIsNullOrEmpty.Call(skinName))
                 {
-                    skinName = InstanceHolder0332.Invoke(userLookAndFeel);
+                    skinName = UserLookAndFeelSkinNameGetter.Invoke(userLookAndFeel);
                 }
 
-                progressState = InstanceHolder028.Invoke(e);
+                progressState = LookAndFeelProgressEventArgsStateGetter.Invoke(e);
                 if (progressState == 0)
                 {
-                    if (InstanceHolder135.Call(InstanceHolder0332.Invoke(userLookAndFeel), ResourceStrings.DecodeChunk(1)) || (InstanceHolder135.Call(InstanceHolder0332.Invoke(userLookAndFeel), ResourceStrings.DecodeChunk(63429)) || InstanceHolder135.Call(InstanceHolder0332.Invoke(userLookAndFeel), ResourceStrings.DecodeChunk(63452))))
+                    if (InstanceHolder135.Call(UserLookAndFeelSkinNameGetter.Invoke(userLookAndFeel), ResourceStrings.DecodeChunk(1)) || (InstanceHolder135.Call(UserLookAndFeelSkinNameGetter.Invoke(userLookAndFeel), ResourceStrings.DecodeChunk(63429)) || InstanceHolder135.Call(UserLookAndFeelSkinNameGetter.Invoke(userLookAndFeel), ResourceStrings.DecodeChunk(63452))))
                     {
                         accentColor = AccentColor;
                         Color resolved;
-                        if (!SingletonHolder081.Call(ref accentColor))
+                        if (!NullableColorHasValueGetter.Call(ref accentColor))
                         {
                             resolved = Color.Empty;
                         }
                         else
                         {
                             accentColor = AccentColor;
-                            resolved = PyriteCarrier.Call(ref accentColor);
+                            resolved = NullableColorValueGetter.Call(ref accentColor);
                         }
                         color = resolved;
-                        if (InstanceHolder712.Call(InstanceHolder472.Invoke(userLookAndFeel), color) || InstanceHolder712.Call(RequestCache.Invoke(userLookAndFeel), Color.Empty))
+                        if (ColorInequality.Call(UserLookAndFeelSkinMaskColorGetter.Invoke(userLookAndFeel), color) || ColorInequality.Call(UserLookAndFeelSkinMaskColor2Getter.Invoke(userLookAndFeel), Color.Empty))
                         {
-                            InstanceHolder1185.Invoke(userLookAndFeel, color, Color.Empty);
+                            UserLookAndFeelSetSkinMaskColors.Invoke(userLookAndFeel, color, Color.Empty);
                         }
                     }
 
-                    else if (SingletonHolder046.Call(skinName, InstanceHolder0332.Invoke(userLookAndFeel)) && (InstanceHolder712.Call(InstanceHolder472.Invoke(userLookAndFeel), Color.Empty) || InstanceHolder712.Call(RequestCache.Invoke(userLookAndFeel), Color.Empty)))
+                    else if (StringEquals.Call(skinName, UserLookAndFeelSkinNameGetter.Invoke(userLookAndFeel)) && (ColorInequality.Call(UserLookAndFeelSkinMaskColorGetter.Invoke(userLookAndFeel), Color.Empty) || ColorInequality.Call(UserLookAndFeelSkinMaskColor2Getter.Invoke(userLookAndFeel), Color.Empty)))
                     {
-                        InstanceHolder0852.Invoke(userLookAndFeel);
+                        UserLookAndFeelResetSkinMaskColors.Invoke(userLookAndFeel);
                     }
                 }
             }

@@ -79,7 +79,7 @@ namespace App {
         public string SharedDataFolder {
             get {
                 try {
-                    return InstanceHolder014.Invoke(ResourceStrings.DecodeChunk(62856), Holder032.Invoke(), ResourceStrings.DecodeChunk(62875), Sentinel099.Invoke());
+                    return StringConcat.Invoke(ResourceStrings.DecodeChunk(62856), ApplicationCompanyNameGetter.Invoke(), ResourceStrings.DecodeChunk(62875), ApplicationProductNameGetter.Invoke());
                 }catch(System.Exception ex){
                     ErrorReporter.LogWaitError(ex, this);
                     throw;
@@ -89,7 +89,7 @@ namespace App {
         public string UserDataFolder {
             get {
                 try {
-                    return FolderPathCombiner.Invoke(System.Environment.GetFolderPath((System.Environment.SpecialFolder)ConstantTable.GetConstant(8788)), Holder032.Invoke(), Sentinel099.Invoke());
+                    return PathCombine.Invoke(System.Environment.GetFolderPath((System.Environment.SpecialFolder)ConstantTable.GetConstant(8788)), ApplicationCompanyNameGetter.Invoke(), ApplicationProductNameGetter.Invoke());
                 }catch(System.Exception ex){
                     ErrorReporter.LogWaitError(ex, this);
                     throw;
@@ -139,7 +139,7 @@ namespace App {
         public App.MainForm ShellMainForm {
             get {
                 try {
-                    return TileHandlerTryCasts.TryCast(SingletonHolder140.Invoke(this));
+                    return TileHandlerTryCasts.TryCast(WindowsFormsApplicationBaseMainFormGetter.Invoke(this));
                 }catch(System.Exception ex){
                     ErrorReporter.LogWaitError(ex, this);
                     throw;
@@ -187,7 +187,7 @@ namespace App {
                 try {
                     this.splashShown = value;
                     if ((object)this.TabbedView != null) {
-                        InstanceHolder1386.Call(InstanceHolder90.Call(this.TabbedView), CountReader.Call(InstanceHolder025.Call(InstanceHolder04.Call(this.DocumentManager))) > ConstantTable.GetConstant(8792));
+                        DocumentGroupPropertiesShowTabHeaderSetter.Call(TabbedViewDocumentGroupPropertiesGetter.Call(this.TabbedView), BaseDocumentCollectionCountGetter.Call(BaseViewDocumentsGetter.Call(DocumentManagerViewGetter.Call(this.DocumentManager))) > ConstantTable.GetConstant(8792));
                     }
                 }catch(System.Exception ex){
                     ErrorReporter.LogSetterError(ex, this, value);
@@ -205,7 +205,7 @@ namespace App {
                         }
                     }
                     if (this.splashManager == null) {
-                        this.splashManager = SplashManagerFactory.Invoke(SingletonHolder140.Invoke(this), SharedHolder142.Invoke(DemoWaitFormTypeHandleProvider.GetTypeHandle()), ConstantTable.GetConstant(8796) != 0, ConstantTable.GetConstant(8800) != 0);
+                        this.splashManager = SplashScreenManagerFactory.Invoke(WindowsFormsApplicationBaseMainFormGetter.Invoke(this), TypeGetTypeFromHandle.Invoke(DemoWaitFormTypeHandleProvider.GetTypeHandle()), ConstantTable.GetConstant(8796) != 0, ConstantTable.GetConstant(8800) != 0);
                     }
                     return this.splashManager;
                 }catch(System.Exception ex){
@@ -239,12 +239,12 @@ namespace App {
                 try {
                     if (this.firstBackstageButton == null) {
                         this.firstBackstageButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
-                        InstanceHolder119.Call(this.firstBackstageButton, ConstantTable.GetConstant(8804) != 0);
-                        ConstantHolder20.Call(this.firstBackstageButton, ConstantTable.GetConstant(8808) != 0);
-                        UplandVault.Call(this.firstBackstageButton, Sentinel127.Call(this.LocalizedStrings, ResourceStrings.DecodeChunk(62961)));
-                        InstanceHolder94.Call(this.firstBackstageButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8812));
-                        LedgerInvoker.Call(this.firstBackstageButton, ConstantTable.GetConstant(8816) != 0);
-                        InstanceHolder832.Call(this.firstBackstageButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(FirstBackstageButton_Down));
+                        BackstageViewItemVisibleSetter.Call(this.firstBackstageButton, ConstantTable.GetConstant(8804) != 0);
+                        BackstageViewItemEnabledSetter.Call(this.firstBackstageButton, ConstantTable.GetConstant(8808) != 0);
+                        BackstageViewItemCaptionSetter.Call(this.firstBackstageButton, GetStringOrConcat.Call(this.LocalizedStrings, ResourceStrings.DecodeChunk(62961)));
+                        BackstageViewItemCaptionHorizontalAlignmentSetter.Call(this.firstBackstageButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8812));
+                        BackstageViewItemBeginGroupSetter.Call(this.firstBackstageButton, ConstantTable.GetConstant(8816) != 0);
+                        BackstageViewItemItemClickSubscriber.Call(this.firstBackstageButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(FirstBackstageButton_Down));
                     }
                     return this.firstBackstageButton;
                 }catch(System.Exception ex){
@@ -258,12 +258,12 @@ namespace App {
                 try {
                     if (this.saveAsButton == null) {
                         this.saveAsButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
-                        InstanceHolder119.Call(this.saveAsButton, ConstantTable.GetConstant(8820) != 0);
-                        ConstantHolder20.Call(this.saveAsButton, ConstantTable.GetConstant(8824) != 0);
-                        UplandVault.Call(this.saveAsButton, Sentinel127.Call(this.LocalizedStrings, ResourceStrings.DecodeChunk(63010)));
-                        InstanceHolder94.Call(this.saveAsButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8828));
-                        LedgerInvoker.Call(this.saveAsButton, ConstantTable.GetConstant(8832) != 0);
-                        InstanceHolder832.Call(this.saveAsButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(SaveAsButton_Down));
+                        BackstageViewItemVisibleSetter.Call(this.saveAsButton, ConstantTable.GetConstant(8820) != 0);
+                        BackstageViewItemEnabledSetter.Call(this.saveAsButton, ConstantTable.GetConstant(8824) != 0);
+                        BackstageViewItemCaptionSetter.Call(this.saveAsButton, GetStringOrConcat.Call(this.LocalizedStrings, ResourceStrings.DecodeChunk(63010)));
+                        BackstageViewItemCaptionHorizontalAlignmentSetter.Call(this.saveAsButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8828));
+                        BackstageViewItemBeginGroupSetter.Call(this.saveAsButton, ConstantTable.GetConstant(8832) != 0);
+                        BackstageViewItemItemClickSubscriber.Call(this.saveAsButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(SaveAsButton_Down));
                     }
                     return this.saveAsButton;
                 }catch(System.Exception ex){
@@ -277,12 +277,12 @@ namespace App {
                 try {
                     if (this.printButton == null) {
                         this.printButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
-                        InstanceHolder119.Call(this.printButton, ConstantTable.GetConstant(8836) != 0);
-                        ConstantHolder20.Call(this.printButton, ConstantTable.GetConstant(8840) != 0);
-                        UplandVault.Call(this.printButton, Sentinel127.Call(this.LocalizedStrings, ResourceStrings.DecodeChunk(63061)));
-                        InstanceHolder94.Call(this.printButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8844));
-                        LedgerInvoker.Call(this.printButton, ConstantTable.GetConstant(8848) != 0);
-                        InstanceHolder832.Call(this.printButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(PrintButton_Down));
+                        BackstageViewItemVisibleSetter.Call(this.printButton, ConstantTable.GetConstant(8836) != 0);
+                        BackstageViewItemEnabledSetter.Call(this.printButton, ConstantTable.GetConstant(8840) != 0);
+                        BackstageViewItemCaptionSetter.Call(this.printButton, GetStringOrConcat.Call(this.LocalizedStrings, ResourceStrings.DecodeChunk(63061)));
+                        BackstageViewItemCaptionHorizontalAlignmentSetter.Call(this.printButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8844));
+                        BackstageViewItemBeginGroupSetter.Call(this.printButton, ConstantTable.GetConstant(8848) != 0);
+                        BackstageViewItemItemClickSubscriber.Call(this.printButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(PrintButton_Down));
                     }
                     return this.printButton;
                 }catch(System.Exception ex){
@@ -296,12 +296,12 @@ namespace App {
                 try {
                     if (this.closeButton == null) {
                         this.closeButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
-                        InstanceHolder119.Call(this.closeButton, ConstantTable.GetConstant(8852) != 0);
-                        ConstantHolder20.Call(this.closeButton, ConstantTable.GetConstant(8856) != 0);
-                        UplandVault.Call(this.closeButton, Sentinel127.Call(this.LocalizedStrings, ResourceStrings.DecodeChunk(63124)));
-                        InstanceHolder94.Call(this.closeButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8860));
-                        LedgerInvoker.Call(this.closeButton, ConstantTable.GetConstant(8864) != 0);
-                        InstanceHolder832.Call(this.closeButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(CloseButton_Down));
+                        BackstageViewItemVisibleSetter.Call(this.closeButton, ConstantTable.GetConstant(8852) != 0);
+                        BackstageViewItemEnabledSetter.Call(this.closeButton, ConstantTable.GetConstant(8856) != 0);
+                        BackstageViewItemCaptionSetter.Call(this.closeButton, GetStringOrConcat.Call(this.LocalizedStrings, ResourceStrings.DecodeChunk(63124)));
+                        BackstageViewItemCaptionHorizontalAlignmentSetter.Call(this.closeButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8860));
+                        BackstageViewItemBeginGroupSetter.Call(this.closeButton, ConstantTable.GetConstant(8864) != 0);
+                        BackstageViewItemItemClickSubscriber.Call(this.closeButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(CloseButton_Down));
                     }
                     return this.closeButton;
                 }catch(System.Exception ex){

@@ -18,39 +18,39 @@ namespace App
 			IRibbonHost control_1 = null;
 			try
 			{
-				if (ShellForm is null || DocumentManager is null || InstanceHolder04.Invoke(DocumentManager) is null)
+				if (ShellForm is null || DocumentManager is null || DocumentManagerViewGetter.Invoke(DocumentManager) is null)
 				{
 					return;
 				}
 
-				InstanceHolder0773.Invoke(InstanceHolder089.Invoke(ShellForm));
-				document_enumerator = SingletonHolder097.Invoke(
-					InstanceHolder025.Invoke(
-						InstanceHolder04.Invoke(DocumentManager)));
+				RibbonControlUnMergeRibbon.Invoke(FormRibbonGetter.Invoke(ShellForm));
+				document_enumerator = BaseDocumentCollectionGetEnumerator.Invoke(
+					BaseViewDocumentsGetter.Invoke(
+						DocumentManagerViewGetter.Invoke(DocumentManager)));
 				
 				try
 				{
 					while (InstanceHolder0313.Invoke(document_enumerator))
 					{	
-						document = BronzeCarrier.Invoke(document_enumerator);
-						if (!InstanceHolder0262.Invoke(document))
+						document = BaseDocumentIEnumeratorCurrentGetter.Invoke(document_enumerator);
+						if (!BaseDocumentIsFloatingGetter.Invoke(document))
 						{
-							if (DocumentTryCasts.TryCast(document) is null || HarborHolder.Invoke(document))
+							if (DocumentTryCasts.TryCast(document) is null || BaseDocumentIsVisibleGetter.Invoke(document))
 							{
 								if (ActionItemTryCasts.TryCast(document) is not null
-									|| ActionItemTryCasts.TryCast(DocumentRootAccess.Invoke(document)) is not null)
+									|| ActionItemTryCasts.TryCast(BaseDocumentControlGetter.Invoke(document)) is not null)
 								{
 									control_0 = ActionItemTryCasts.TryCast(document) is not null
 										? ActionItemTryCasts.TryCast(document)
-										: ActionItemTryCasts.TryCast(DocumentRootAccess.Invoke(document));
+										: ActionItemTryCasts.TryCast(BaseDocumentControlGetter.Invoke(document));
 								
 									if (control_0.Ribbon is not null)
 									{
-										ControlVisibilitySetter.Invoke(control_0.Ribbon, ConstantTable.GetConstant(9776) != 0);
+										ControlVisibleSetter.Invoke(control_0.Ribbon, ConstantTable.GetConstant(9776) != 0);
 									}
-									if (control_0.Ribbon is not null && InstanceHolder42.Invoke(control_0.Ribbon) is not null)
+									if (control_0.Ribbon is not null && RibbonControlStatusBarGetter.Invoke(control_0.Ribbon) is not null)
 									{
-										ControlVisibilitySetter.Invoke(InstanceHolder42.Invoke(control_0.Ribbon), ConstantTable.GetConstant(9780) != 0);
+										ControlVisibleSetter.Invoke(RibbonControlStatusBarGetter.Invoke(control_0.Ribbon), ConstantTable.GetConstant(9780) != 0);
 									}
 								}
 							}
@@ -64,19 +64,19 @@ namespace App
 						ComponentDisposer.Invoke(document_enumerator);
 					}
 				}
-				if (Holder066.Invoke(InstanceHolder04.Invoke(DocumentManager)) is not null
-					&& (DocumentTryCasts.TryCast(Holder066.Invoke(InstanceHolder04.Invoke(DocumentManager))) is null
-						|| HarborHolder.Invoke(Holder066.Invoke(InstanceHolder04.Invoke(DocumentManager)))))
+				if (BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)) is not null
+					&& (DocumentTryCasts.TryCast(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager))) is null
+						|| BaseDocumentIsVisibleGetter.Invoke(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)))))
 				{
-					if (ActionItemTryCasts.TryCast(Holder066.Invoke(InstanceHolder04.Invoke(DocumentManager))) is not null
-						|| ActionItemTryCasts.TryCast(DocumentRootAccess.Invoke(Holder066.Invoke(InstanceHolder04.Invoke(DocumentManager)))) is not null)
+					if (ActionItemTryCasts.TryCast(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager))) is not null
+						|| ActionItemTryCasts.TryCast(BaseDocumentControlGetter.Invoke(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)))) is not null)
 					{
-						control_1 = ActionItemTryCasts.TryCast(Holder066.Invoke(InstanceHolder04.Invoke(DocumentManager))) is not null
-							? ActionItemTryCasts.TryCast(Holder066.Invoke(InstanceHolder04.Invoke(DocumentManager)))
-							: ActionItemTryCasts.TryCast(DocumentRootAccess.Invoke(Holder066.Invoke(InstanceHolder04.Invoke(DocumentManager))));
+						control_1 = ActionItemTryCasts.TryCast(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager))) is not null
+							? ActionItemTryCasts.TryCast(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)))
+							: ActionItemTryCasts.TryCast(BaseDocumentControlGetter.Invoke(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager))));
 						if (control_1.Ribbon is not null)
 						{
-							InstanceHolder0903.Invoke(InstanceHolder089.Invoke(ShellForm), control_1.Ribbon);
+							RibbonControlMergeRibbon.Invoke(FormRibbonGetter.Invoke(ShellForm), control_1.Ribbon);
 						}
 					}
 				}

@@ -19,14 +19,14 @@ namespace App
 			EventHandler<FormClosedEventArgs> l = null;
 			try
 			{
-				if (SelfHolder104.Invoke(SingletonHolder140.Get(this)) == 0)
+				if (FormWindowStateGetter.Invoke(WindowsFormsApplicationBaseMainFormGetter.Get(this)) == 0)
 				{
-					InstanceHolder090.Invoke(FellVault.Invoke(Settings), InstanceHolder0943.Invoke(SingletonHolder140.Get(this)));
-					InstanceHolder792.Invoke(FellVault.Invoke(Settings), InstanceHolder1382.Invoke(SingletonHolder140.Get(this)));
-					InstanceHolder0382.Invoke(FellVault.Invoke(Settings), Holder1282.Invoke(SingletonHolder140.Get(this)));
-					Holder0922.Invoke(FellVault.Invoke(Settings), InstanceHolder7.Invoke(SingletonHolder140.Get(this)));
+					ApplicationFormSettingsLeftSetter.Invoke(ApplicationSettingsApplicationFormGetter.Invoke(Settings), ControlLeftGetter.Invoke(WindowsFormsApplicationBaseMainFormGetter.Get(this)));
+					ApplicationFormSettingsTopSetter.Invoke(ApplicationSettingsApplicationFormGetter.Invoke(Settings), ControlTopGetter.Invoke(WindowsFormsApplicationBaseMainFormGetter.Get(this)));
+					ApplicationFormSettingsWidthSetter.Invoke(ApplicationSettingsApplicationFormGetter.Invoke(Settings), ControlWidthGetter.Invoke(WindowsFormsApplicationBaseMainFormGetter.Get(this)));
+					ApplicationFormSettingsHeightSetter.Invoke(ApplicationSettingsApplicationFormGetter.Invoke(Settings), ControlHeightGetter.Invoke(WindowsFormsApplicationBaseMainFormGetter.Get(this)));
 				}
-				SelfHolder113.Invoke(FellVault.Invoke(Settings), SelfHolder104.Invoke(SingletonHolder140.Get(this)));
+				ApplicationFormSettingsWindowStateSetter.Invoke(ApplicationSettingsApplicationFormGetter.Invoke(Settings), FormWindowStateGetter.Invoke(WindowsFormsApplicationBaseMainFormGetter.Get(this)));
 				l = formClosedHandler;
 				if (l != null)
 				{
@@ -226,14 +226,14 @@ namespace App
 			{
 				if (IsAutoLayoutEnabled)
 				{
-					InstanceHolder1386.Invoke(InstanceHolder90.Invoke(LayoutHost), Enumerable.Count((IEnumerable<BaseDocument>)InstanceHolder025.Invoke(InstanceHolder04.Invoke(DocumentManager)), DocumentFilters.DocumentFilters2.CanClose) > ConstantTable.GetConstant(9336));
+					DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(LayoutHost), Enumerable.Count((IEnumerable<BaseDocument>)BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)), DocumentFilters.DocumentFilters2.CanClose) > ConstantTable.GetConstant(9336));
 				}
-				InstanceHolder95.Invoke(SingletonHolder115.Invoke(k), new Size(Holder1282.Invoke(SingletonHolder140.Get(this)) / ConstantTable.GetConstant(9340), InstanceHolder7.Invoke(SingletonHolder140.Get(this)) / ConstantTable.GetConstant(9344)));
-				InstanceHolder0622.Invoke(InstanceHolder044.Invoke(SingletonHolder115.Invoke(k)), (DefaultBoolean)ConstantTable.GetConstant(9348));
-				DocumentOptionSetter2.Invoke(InstanceHolder044.Invoke(SingletonHolder115.Invoke(k)), (DefaultBoolean)ConstantTable.GetConstant(9352));
-				DocumentOptionSetter3.Invoke(InstanceHolder044.Invoke(SingletonHolder115.Invoke(k)), (DefaultBoolean)ConstantTable.GetConstant(9356));
-				ConstantHolder40.Invoke(InstanceHolder044.Invoke(SingletonHolder115.Invoke(k)), (DefaultBoolean)ConstantTable.GetConstant(9360));
-				ElmHolder.Invoke(InstanceHolder044.Invoke(SingletonHolder115.Invoke(k)), (DefaultBoolean)ConstantTable.GetConstant(9364));
+				BaseDocumentFloatSizeSetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(k), new Size(ControlWidthGetter.Invoke(WindowsFormsApplicationBaseMainFormGetter.Get(this)) / ConstantTable.GetConstant(9340), ControlHeightGetter.Invoke(WindowsFormsApplicationBaseMainFormGetter.Get(this)) / ConstantTable.GetConstant(9344)));
+				DocumentPropertiesAllowCloseSetter.Invoke(BaseDocumentPropertiesGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(k)), (DefaultBoolean)ConstantTable.GetConstant(9348));
+				DocumentPropertiesAllowFloatSetter.Invoke(BaseDocumentPropertiesGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(k)), (DefaultBoolean)ConstantTable.GetConstant(9352));
+				DocumentPropertiesAllowActivateSetter.Invoke(BaseDocumentPropertiesGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(k)), (DefaultBoolean)ConstantTable.GetConstant(9356));
+				DocumentPropertiesAllowPinSetter.Invoke(BaseDocumentPropertiesGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(k)), (DefaultBoolean)ConstantTable.GetConstant(9360));
+				DocumentPropertiesAllowDockSetter.Invoke(BaseDocumentPropertiesGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(k)), (DefaultBoolean)ConstantTable.GetConstant(9364));
 			}
 			catch (Exception aj)
 			{
@@ -248,7 +248,7 @@ namespace App
 			{
 				if (IsAutoLayoutEnabled)
 				{
-					InstanceHolder1386.Invoke(InstanceHolder90.Invoke(LayoutHost), Enumerable.Count((IEnumerable<BaseDocument>)InstanceHolder025.Invoke(InstanceHolder04.Invoke(DocumentManager)), DocumentFilters.DocumentFilters2.CanFloat) > ConstantTable.GetConstant(9368));
+					DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(LayoutHost), Enumerable.Count((IEnumerable<BaseDocument>)BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)), DocumentFilters.DocumentFilters2.CanFloat) > ConstantTable.GetConstant(9368));
 				}
 			}
 			catch (Exception ak)
@@ -268,13 +268,13 @@ namespace App
 				{
 					l(this, k);
 				}
-				if (SingletonHolder004.Invoke(k) != null)
+				if (QueryControlEventArgsControlGetter.Invoke(k) != null)
 				{
 					return;
 				}
-				ControlAssigner.Invoke(k, Holder1222.Get());
-				Holder110.Invoke(SingletonHolder004.Invoke(k), (DockStyle)ConstantTable.GetConstant(9372));
-				ControlVisibilitySetter.Invoke(SingletonHolder004.Invoke(k), ConstantTable.GetConstant(9376) != 0);
+				QueryControlEventArgsControlSetter.Invoke(k, PanelFactory.Get());
+				ControlDockSetter.Invoke(QueryControlEventArgsControlGetter.Invoke(k), (DockStyle)ConstantTable.GetConstant(9372));
+				ControlVisibleSetter.Invoke(QueryControlEventArgsControlGetter.Invoke(k), ConstantTable.GetConstant(9376) != 0);
 			}
 			catch (Exception ch)
 			{

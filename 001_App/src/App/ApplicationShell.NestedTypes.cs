@@ -11,8 +11,8 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
   internal sealed partial class DocumentFilters {
     internal bool CanClose(BaseDocument e) {
       try {
-        if (DocumentRootAccess.Invoke(e) != null) {
-          return InstanceHolder1145.Invoke(DocumentRootAccess.Invoke(e));
+        if (BaseDocumentControlGetter.Invoke(e) != null) {
+          return EnabledOrVisibleReader.Invoke(BaseDocumentControlGetter.Invoke(e));
         }
         return ConstantTable.GetConstant(26344) != 0;
       } catch (Exception ex) {
@@ -23,8 +23,8 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
 
     internal bool CanFloat(BaseDocument e) {
       try {
-        if (DocumentRootAccess.Invoke(e) != null) {
-          return InstanceHolder1145.Invoke(DocumentRootAccess.Invoke(e));
+        if (BaseDocumentControlGetter.Invoke(e) != null) {
+          return EnabledOrVisibleReader.Invoke(BaseDocumentControlGetter.Invoke(e));
         }
         return ConstantTable.GetConstant(26348) != 0;
       } catch (Exception ex) {
@@ -35,8 +35,8 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
 
     internal bool CanAutoHide(BaseDocument e) {
       try {
-        if (DocumentRootAccess.Invoke(e) != null) {
-          return InstanceHolder1145.Invoke(DocumentRootAccess.Invoke(e));
+        if (BaseDocumentControlGetter.Invoke(e) != null) {
+          return EnabledOrVisibleReader.Invoke(BaseDocumentControlGetter.Invoke(e));
         }
         return ConstantTable.GetConstant(26352) != 0;
       } catch (Exception ex) {
@@ -47,7 +47,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
 
     internal bool IsDocumentHidden(BaseDocument e) {
       try {
-        return ChannelHandler.Invoke(InstanceHolder044.Invoke(e));
+        return DocumentPropertiesHideTabGetter.Invoke(BaseDocumentPropertiesGetter.Invoke(e));
       } catch (Exception ex) {
         ErrorReporter.LogError(ex, this, e);
         throw;
@@ -62,7 +62,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
 
     internal void OnViewClosed(object e, EventArgs k) {
       try {
-        Holder0512.Invoke(viewHost.Ribbon, InstanceHolder652.Invoke(ShellFormAccess.Invoke(shell.MainView)));
+        RibbonControlControllerSetter.Invoke(viewHost.Ribbon, RibbonControlControllerGetter.Invoke(TabbedViewRibbonGetter.Invoke(shell.MainView)));
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
         throw;
@@ -75,7 +75,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
 
     internal bool MatchesWorkspaceName(IWorkspace e) {
       try {
-        return InstanceHolder135.Call(InstanceHolder098.Invoke(e), workspaceName);
+        return InstanceHolder135.Call(IWorkspaceNameGetter.Invoke(e), workspaceName);
       } catch (Exception ex) {
         ErrorReporter.LogError(ex, this, e);
         throw;
@@ -88,7 +88,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
 
     internal bool MatchesDocumentKind(BaseDocument e) {
       try {
-        return Holder109.Invoke(filterValue, InstanceHolder44.Invoke(e));
+        return ObjectEquals.Invoke(filterValue, BaseDocumentTagGetter.Invoke(e));
       } catch (Exception ex) {
         ErrorReporter.LogError(ex, this, e);
         throw;
@@ -110,7 +110,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
         workspaceArgs = WorkspaceEventArgsCast.AsWorkspaceEventArgs(k);
         if (workspaceArgs == null)
           return;
-        InstanceHolder902.Invoke(shell.MainView).SetWorkspace(InstanceHolder0822.Invoke(documentType), InstanceHolder098.Invoke(InstanceHolder0913.Invoke(workspaceArgs)));
+        WorkspaceManagementSettingsReader.Invoke(shell.MainView).SetWorkspace(TypeFullNameGetter.Invoke(documentType), IWorkspaceNameGetter.Invoke(WorkspaceEventArgsWorkspaceGetter.Invoke(workspaceArgs)));
       } catch (Exception ex) {
         ErrorReporter.LogErrorWithLocal(ex, this, e, k, workspaceArgs);
         throw;
@@ -120,8 +120,8 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
     internal void OnWorkspaceChanged(object e, WorkspaceEventArgs k) {
       try {
         shell.RestoreDocumentLayout();
-        if (Sentinel060.Call(InstanceHolder61.Invoke(InstanceHolder0913.Invoke(k))))
-          InstanceHolder902.Invoke(shell.MainView).SetWorkspace(InstanceHolder0822.Invoke(documentType), InstanceHolder098.Invoke(InstanceHolder0913.Invoke(k)));
+        if (StringIsNullOrEmpty.Call(IWorkspacePathGetter.Invoke(WorkspaceEventArgsWorkspaceGetter.Invoke(k))))
+          WorkspaceManagementSettingsReader.Invoke(shell.MainView).SetWorkspace(TypeFullNameGetter.Invoke(documentType), IWorkspaceNameGetter.Invoke(WorkspaceEventArgsWorkspaceGetter.Invoke(k)));
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
         throw;
@@ -130,7 +130,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
 
     internal void OnWorkspaceClosed(object e, EventArgs k) {
       try {
-        InstanceHolder902.Invoke(shell.MainView).ClearWorkspace(InstanceHolder0822.Invoke(documentType), InstanceHolder0272.Invoke(workspaceManager));
+        WorkspaceManagementSettingsReader.Invoke(shell.MainView).ClearWorkspace(TypeFullNameGetter.Invoke(documentType), WorkspaceManagerWorkspacesGetter.Invoke(workspaceManager));
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
         throw;
@@ -145,11 +145,11 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
       try {
         CustomDisplayTextEventArgs customDisplayTextEventArgs = k;
         string text;
-        if (Sentinel034.Call(formatPattern))
+        if (StringIsNullOrWhiteSpace.Call(formatPattern))
           text = string.Empty;
         else
-          text = Holder091.Call(ResourceStrings.DecodeChunk(63353), Sentinel127.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, Sentinel127.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
-        DisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
+          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
+        CustomDisplayTextEventArgsDisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
         throw;
@@ -164,11 +164,11 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
       try {
         CustomDisplayTextEventArgs customDisplayTextEventArgs = k;
         string text;
-        if (Sentinel034.Call(formatPattern))
+        if (StringIsNullOrWhiteSpace.Call(formatPattern))
           text = string.Empty;
         else
-          text = Holder091.Call(ResourceStrings.DecodeChunk(63353), Sentinel127.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, Sentinel127.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
-        DisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
+          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
+        CustomDisplayTextEventArgsDisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
         throw;
@@ -183,11 +183,11 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
       try {
         CustomDisplayTextEventArgs customDisplayTextEventArgs = k;
         string text;
-        if (Sentinel034.Call(formatPattern))
+        if (StringIsNullOrWhiteSpace.Call(formatPattern))
           text = string.Empty;
         else
-          text = Holder091.Call(ResourceStrings.DecodeChunk(63353), Sentinel127.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, Sentinel127.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
-        DisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
+          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
+        CustomDisplayTextEventArgsDisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
         throw;
@@ -202,11 +202,11 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
       try {
         CustomDisplayTextEventArgs customDisplayTextEventArgs = k;
         string text;
-        if (Sentinel034.Call(formatPattern))
+        if (StringIsNullOrWhiteSpace.Call(formatPattern))
           text = string.Empty;
         else
-          text = Holder091.Call(ResourceStrings.DecodeChunk(63353), Sentinel127.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, Sentinel127.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
-        DisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
+          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
+        CustomDisplayTextEventArgsDisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
         throw;
@@ -221,11 +221,11 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
       try {
         CustomDisplayTextEventArgs customDisplayTextEventArgs = k;
         string text;
-        if (Sentinel034.Call(formatPattern))
+        if (StringIsNullOrWhiteSpace.Call(formatPattern))
           text = string.Empty;
         else
-          text = Holder091.Call(ResourceStrings.DecodeChunk(63353), Sentinel127.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, Sentinel127.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
-        DisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
+          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
+        CustomDisplayTextEventArgsDisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
         throw;

@@ -133,7 +133,7 @@ namespace App
             // single instance; that is only one instance can be running at a time.
             //
             this.IsSingleInstance = ConstantTable.GetConstant(10416) != 0;
-            InstanceHolder129.Invoke(this, ConstantTable.GetConstant(10420) != 0);
+            WindowsFormsApplicationBaseEnableVisualStylesSetter.Invoke(this, ConstantTable.GetConstant(10420) != 0);
 
             //
             // The shutdown property determines under 
@@ -172,7 +172,7 @@ namespace App
 
             Task.Factory.StartNew(new Action(RunStartupTasks));
 
-            Sentinel093.Invoke();
+            SkinManagerEnableFormSkins.Invoke();
 
             DevExpress.XtraEditors.WindowsFormsSettings.DefaultFont = new Font(
                     "Tahoma", 8.0F, FontStyle.Regular,
@@ -180,7 +180,7 @@ namespace App
             DevExpress.Utils.AppearanceObject.DefaultFont = new Font(
                     "Tahoma", 8.0F, FontStyle.Regular,
                     GraphicsUnit.Point, ((byte)(0)));
-            Holder0132.Invoke(new ShellComponent());
+            ApplicationAddMessageFilter.Invoke(new ShellComponent());
             this.StartupNextInstance += OnStartupNextInstance;
             this.idleHandler += OnAppFormClosed;
         }

@@ -15,55 +15,55 @@ namespace App {
             System.Drawing.Color checkColor = default(System.Drawing.Color);
             try {
                 lookAndFeel = UserLookAndFeelTryCasts.TryCast(sender);
-                if ((int)InstanceHolder027.Invoke(lookAndFeel) == ConstantTable.GetConstant(13664)) {
-                    backColor = XenonHolder.Invoke(ElementColorAccessor.Invoke(Holder054.Invoke(InstanceHolder1235.Call(lookAndFeel), DevExpress.Skins.RibbonSkins.SkinApplicationButtonContainerControl)));
-                    if (ColorCheck.Call(ref backColor)) {
-                        backColor = InstanceHolder1112.Invoke(InstanceHolder1235.Call(lookAndFeel), backColor);
+                if ((int)UserLookAndFeelActiveStyleGetter.Invoke(lookAndFeel) == ConstantTable.GetConstant(13664)) {
+                    backColor = SkinColorBackColorGetter.Invoke(SkinElementColorGetter.Invoke(SkinItemGetter.Invoke(RibbonSkinsGetSkin.Call(lookAndFeel), DevExpress.Skins.RibbonSkins.SkinApplicationButtonContainerControl)));
+                    if (ColorIsSystemColorGetter.Call(ref backColor)) {
+                        backColor = SkinGetSystemColor.Invoke(RibbonSkinsGetSkin.Call(lookAndFeel), backColor);
                     }
-                    if ((Holder0042.Call(ref backColor) == 0)) {
-                        panelAppearance = SingletonHolder047.Call();
-                        panelElement = Holder054.Invoke(Holder030.Call(lookAndFeel), DevExpress.Skins.CommonSkins.SkinGroupPanelNoBorder);
+                    if ((ColorAGetter.Call(ref backColor) == 0)) {
+                        panelAppearance = AppearanceDefaultFactory.Call();
+                        panelElement = SkinItemGetter.Invoke(CommonSkinsGetSkin.Call(lookAndFeel), DevExpress.Skins.CommonSkins.SkinGroupPanelNoBorder);
                         if ((panelElement != null)) {
-                            DevExpress.Utils.AppearanceDefault panelDefault = IrisHolder.Invoke(panelElement, panelAppearance, lookAndFeel);
+                            DevExpress.Utils.AppearanceDefault panelDefault = SkinElementApply.Invoke(panelElement, panelAppearance, lookAndFeel);
                         }
-                        DevExpress.Utils.AppearanceDefault mergedAppearance = Holder088.Call(lookAndFeel, panelAppearance, InstanceSharedHolder137.Call(this));
-                        backColor = Holder041.Invoke(panelAppearance);
+                        DevExpress.Utils.AppearanceDefault mergedAppearance = AppearanceDefaultUnchanged.Call(lookAndFeel, panelAppearance, ControlFindForm.Call(this));
+                        backColor = AppearanceDefaultBackColorGetter.Invoke(panelAppearance);
                     }
-                    InstanceHolder1246.Invoke(SelfHolder69.Invoke(ViewAppearanceAccessor.Invoke(gridView)), backColor);
-                    InstanceHolder1246.Invoke(SelfHolder124.Invoke(ViewAppearanceAccessor.Invoke(gridView)), backColor);
-                    InstanceHolder1246.Invoke(InstanceHolder0133.Invoke(ViewAppearanceAccessor.Invoke(gridView)), backColor);
-                    ProfileRegistry.Invoke(tileBar, backColor);
-                    InstanceHolder1246.Invoke(InstanceHolder1416.Invoke(TileBarAppearanceAccessor.Invoke(tileBar)), backColor);
-                    itemAppearance = SingletonHolder047.Call();
-                    itemElement = Holder054.Invoke(InstanceHolder1235.Call(lookAndFeel), DevExpress.Skins.RibbonSkins.SkinRecentItem);
+                    AppearanceObjectBackColorSetter.Invoke(GridViewAppearancesRowGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView)), backColor);
+                    AppearanceObjectBackColorSetter.Invoke(GridViewAppearancesEmptyGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView)), backColor);
+                    AppearanceObjectBackColorSetter.Invoke(GridViewAppearancesGroupRowGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView)), backColor);
+                    ControlBackColorSetter.Invoke(tileBar, backColor);
+                    AppearanceObjectBackColorSetter.Invoke(TileItemAppearancesNormalGetter.Invoke(TileControlAppearanceItemGetter.Invoke(tileBar)), backColor);
+                    itemAppearance = AppearanceDefaultFactory.Call();
+                    itemElement = SkinItemGetter.Invoke(RibbonSkinsGetSkin.Call(lookAndFeel), DevExpress.Skins.RibbonSkins.SkinRecentItem);
                     if ((itemElement == null)) {
-                        itemElement = Holder054.Invoke(InstanceHolder1235.Call(lookAndFeel), DevExpress.Skins.RibbonSkins.SkinPopupGalleryItemCaption);
+                        itemElement = SkinItemGetter.Invoke(RibbonSkinsGetSkin.Call(lookAndFeel), DevExpress.Skins.RibbonSkins.SkinPopupGalleryItemCaption);
                     }
                     if ((itemElement != null)) {
-                        DevExpress.Utils.AppearanceDefault itemDefault = IrisHolder.Invoke(itemElement, itemAppearance, lookAndFeel);
+                        DevExpress.Utils.AppearanceDefault itemDefault = SkinElementApply.Invoke(itemElement, itemAppearance, lookAndFeel);
                     }
-                    itemForeColor = InstanceHolder1325.Invoke(itemAppearance);
-                    Holder0692.Invoke(SelfHolder124.Invoke(ViewAppearanceAccessor.Invoke(gridView)), itemForeColor);
-                    Holder0692.Invoke(InstanceHolder1416.Invoke(TileBarAppearanceAccessor.Invoke(tileBar)), itemForeColor);
-                    skin = Holder030.Call(lookAndFeel);
-                    InstanceHolder1246.Invoke(InstanceHolder0232.Invoke(ViewAppearanceAccessor.Invoke(gridView)), Sentinel033.Invoke(SkinColorAccessor.Invoke(skin), ResourceStrings.DecodeChunk(65129)));
-                    InstanceHolder1246.Invoke(InstanceHolder1293.Invoke(ViewAppearanceAccessor.Invoke(gridView)), Sentinel033.Invoke(SkinColorAccessor.Invoke(skin), ResourceStrings.DecodeChunk(65129)));
-                    Holder0692.Invoke(InstanceHolder1293.Invoke(ViewAppearanceAccessor.Invoke(gridView)), ColorTools.Adjust(Holder1202.Invoke(InstanceHolder1293.Invoke(ViewAppearanceAccessor.Invoke(gridView)))));
-                    Holder0692.Invoke(InstanceHolder0232.Invoke(ViewAppearanceAccessor.Invoke(gridView)), ColorTools.Adjust(Holder1202.Invoke(InstanceHolder0232.Invoke(ViewAppearanceAccessor.Invoke(gridView)))));
-                    Holder0692.Invoke(InstanceHolder0232.Invoke(ViewAppearanceAccessor.Invoke(gridView)), ColorTools.Mix(SelfHolder71.Invoke(InstanceHolder0232.Invoke(ViewAppearanceAccessor.Invoke(gridView))), ColorTools.Check(SelfHolder71.Invoke(InstanceHolder0232.Invoke(ViewAppearanceAccessor.Invoke(gridView)))) ? ConstantTable.GetConstantValue(13672) : ConstantTable.GetConstantValue(13668)));
-                    captionAppearance = SingletonHolder047.Call();
-                    MetricReader.Invoke(captionAppearance, InstanceHolder80.Invoke(SkinColorAccessor.Invoke(InstanceHolder1235.Call(lookAndFeel)), DevExpress.Skins.RibbonSkins.SkinRecentContentCaptionForeColor, System.Drawing.Color.Empty));
-                    checkColor = InstanceHolder1325.Invoke(captionAppearance);
-                    if ((Holder0042.Call(ref checkColor) == 0)) {
-                        MetricReader.Invoke(captionAppearance, Holder0342.Invoke(Holder054.Invoke(InstanceHolder1235.Call(lookAndFeel), DevExpress.Skins.RibbonSkins.SkinTabHeaderPage), (DevExpress.Utils.Drawing.ObjectState)ConstantTable.GetConstant(13676)));
+                    itemForeColor = AppearanceDefaultForeColorGetter.Invoke(itemAppearance);
+                    AppearanceObjectForeColorSetter.Invoke(GridViewAppearancesEmptyGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView)), itemForeColor);
+                    AppearanceObjectForeColorSetter.Invoke(TileItemAppearancesNormalGetter.Invoke(TileControlAppearanceItemGetter.Invoke(tileBar)), itemForeColor);
+                    skin = CommonSkinsGetSkin.Call(lookAndFeel);
+                    AppearanceObjectBackColorSetter.Invoke(GridViewAppearancesFocusedRowGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView)), SkinColorsGetColor.Invoke(SkinColorsGetter.Invoke(skin), ResourceStrings.DecodeChunk(65129)));
+                    AppearanceObjectBackColorSetter.Invoke(GridViewAppearancesSelectedRowGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView)), SkinColorsGetColor.Invoke(SkinColorsGetter.Invoke(skin), ResourceStrings.DecodeChunk(65129)));
+                    AppearanceObjectForeColorSetter.Invoke(GridViewAppearancesSelectedRowGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView)), ColorTools.Adjust(AppearanceObjectBackColorGetter.Invoke(GridViewAppearancesSelectedRowGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView)))));
+                    AppearanceObjectForeColorSetter.Invoke(GridViewAppearancesFocusedRowGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView)), ColorTools.Adjust(AppearanceObjectBackColorGetter.Invoke(GridViewAppearancesFocusedRowGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView)))));
+                    AppearanceObjectForeColorSetter.Invoke(GridViewAppearancesFocusedRowGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView)), ColorTools.Mix(AppearanceObjectBackColorGetter.Invoke(GridViewAppearancesFocusedRowGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView))), ColorTools.Check(AppearanceObjectBackColorGetter.Invoke(GridViewAppearancesFocusedRowGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView)))) ? ConstantTable.GetConstantValue(13672) : ConstantTable.GetConstantValue(13668)));
+                    captionAppearance = AppearanceDefaultFactory.Call();
+                    AppearanceDefaultForeColorSetter.Invoke(captionAppearance, SkinColorsGetColor.Invoke(SkinColorsGetter.Invoke(RibbonSkinsGetSkin.Call(lookAndFeel)), DevExpress.Skins.RibbonSkins.SkinRecentContentCaptionForeColor, System.Drawing.Color.Empty));
+                    checkColor = AppearanceDefaultForeColorGetter.Invoke(captionAppearance);
+                    if ((ColorAGetter.Call(ref checkColor) == 0)) {
+                        AppearanceDefaultForeColorSetter.Invoke(captionAppearance, SkinElementGetForeColor.Invoke(SkinItemGetter.Invoke(RibbonSkinsGetSkin.Call(lookAndFeel), DevExpress.Skins.RibbonSkins.SkinTabHeaderPage), (DevExpress.Utils.Drawing.ObjectState)ConstantTable.GetConstant(13676)));
                     }
-                    checkColor = InstanceHolder1325.Invoke(captionAppearance);
-                    if ((Holder0042.Call(ref checkColor) == 0)) {
-                        MetricReader.Invoke(captionAppearance, ColorShift.Call(ConstantTable.GetConstant(13680), InstanceHolder1325.Invoke(captionAppearance)));
+                    checkColor = AppearanceDefaultForeColorGetter.Invoke(captionAppearance);
+                    if ((ColorAGetter.Call(ref checkColor) == 0)) {
+                        AppearanceDefaultForeColorSetter.Invoke(captionAppearance, ColorFromArgb.Call(ConstantTable.GetConstant(13680), AppearanceDefaultForeColorGetter.Invoke(captionAppearance)));
                     }
-                    captionForeColor = InstanceHolder1325.Invoke(captionAppearance);
-                    Holder0692.Invoke(SelfHolder69.Invoke(ViewAppearanceAccessor.Invoke(gridView)), captionForeColor);
-                    Holder0692.Invoke(SingletonHolder044.Invoke(tileBar), captionForeColor);
+                    captionForeColor = AppearanceDefaultForeColorGetter.Invoke(captionAppearance);
+                    AppearanceObjectForeColorSetter.Invoke(GridViewAppearancesRowGetter.Invoke(AdvBandedGridViewAppearanceGetter.Invoke(gridView)), captionForeColor);
+                    AppearanceObjectForeColorSetter.Invoke(TileControlAppearanceGroupTextGetter.Invoke(tileBar), captionForeColor);
                 }
                 RebuildTiles();
             }
@@ -90,7 +90,7 @@ namespace App {
 
         private void InitializeView(object sender, System.EventArgs args) {
             try {
-                Holder120.Invoke(gridView);
+                BaseViewRefreshData.Invoke(gridView);
                 RebuildTiles();
             }
             catch (System.Exception ex) {
@@ -101,7 +101,7 @@ namespace App {
 
         private void RefreshView(object sender, System.EventArgs args) {
             try {
-                Holder120.Invoke(gridView);
+                BaseViewRefreshData.Invoke(gridView);
                 RebuildTiles();
             }
             catch (System.Exception ex) {
@@ -123,7 +123,7 @@ namespace App {
         private void HandleLookAndFeelChanged(object sender, System.EventArgs args) {
             try {
                 RebuildTiles();
-                InstanceHolder1232.Invoke(gridView, ActiveLookAndFeel);
+                BaseViewInvalidate.Invoke(gridView, ActiveLookAndFeel);
             }
             catch (System.Exception ex) {
                 ErrorReporter.LogWaitHandleError(ex, this, sender, args);

@@ -20,15 +20,15 @@ namespace App
       {
         try
         {
-          if (ButtonChecker.Invoke(e))
+          if (BaseButtonVisibleGetter.Invoke(e))
           {
 	          {
-	            if (InstanceHolder1103.Invoke(SingletonHolder028.Invoke(this.Owner.buttonPanel), e) < this.MaxIndex)
+	            if (WindowsUIButtonCollectionIndexOf.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(this.Owner.buttonPanel), e) < this.MaxIndex)
 	            {
 	              if (this.FirstSeparator != null)
 	              {
-	                return (InstanceHolder1103.Invoke(SingletonHolder028.Invoke(this.Owner.buttonPanel), e) 
-	                        > InstanceHolder1103.Invoke(SingletonHolder028.Invoke(this.Owner.buttonPanel), this.FirstSeparator));
+	                return (WindowsUIButtonCollectionIndexOf.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(this.Owner.buttonPanel), e) 
+	                        > WindowsUIButtonCollectionIndexOf.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(this.Owner.buttonPanel), this.FirstSeparator));
 	              }
 	              return ConstantTable.GetConstant(26392) != 0;
 	            }
@@ -48,15 +48,15 @@ namespace App
       {
         try
         {
-          if (ButtonChecker.Invoke(e))
+          if (BaseButtonVisibleGetter.Invoke(e))
           {
 	          {
-	            if (InstanceHolder1103.Invoke(SingletonHolder028.Invoke(this.Owner.buttonPanel), e) > this.MaxIndex)
+	            if (WindowsUIButtonCollectionIndexOf.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(this.Owner.buttonPanel), e) > this.MaxIndex)
 	            {
 	              if (this.SecondSeparator != null)
 	              {
-	                return (InstanceHolder1103.Invoke(SingletonHolder028.Invoke(this.Owner.buttonPanel), e) 
-	                        < InstanceHolder1103.Invoke(SingletonHolder028.Invoke(this.Owner.buttonPanel), this.SecondSeparator));
+	                return (WindowsUIButtonCollectionIndexOf.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(this.Owner.buttonPanel), e) 
+	                        < WindowsUIButtonCollectionIndexOf.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(this.Owner.buttonPanel), this.SecondSeparator));
 	              }
 	              return ConstantTable.GetConstant(26400) != 0;
 	            }
@@ -85,10 +85,10 @@ namespace App
       {
         try
         {
-          if ((InstanceHolder0052.Invoke(e) != null))
+          if ((ITileItemTagGetter.Invoke(e) != null))
           {
 	          {
-	            return Holder109.Invoke(InstanceHolder0052.Invoke(e), ConstantHolder69.Invoke(this.row, ResourceStrings.DecodeChunk(62473)));
+	            return ObjectEquals.Invoke(ITileItemTagGetter.Invoke(e), DataRowItemGetter.Invoke(this.row, ResourceStrings.DecodeChunk(62473)));
 	          }
 	        }
 	        
@@ -115,7 +115,7 @@ namespace App
       {
         try
         {
-          return InstanceHolder1035.Invoke(e) == targetTile;
+          return TileItemViewInfoItemGetter.Invoke(e) == targetTile;
         }
         catch (System.Exception m)
         {

@@ -27,15 +27,15 @@ namespace App
 			DataRow row = null;
 			try
 			{
-				selectedRows = InstanceHolder742.Invoke(gridView).Where(IsRowChecked).ToArray();
+				selectedRows = ColumnViewGetSelectedRows.Invoke(gridView).Where(IsRowChecked).ToArray();
 				if (!selectedRows.Any())
 				{
-					if (InstanceHolder1344.Invoke(gridView, Sentinel100.Invoke(gridView)))
+					if (ColumnViewIsDataRow.Invoke(gridView, ColumnViewFocusedRowHandleGetter.Invoke(gridView)))
 					{
-						if (!selectedRows.Contains(Sentinel100.Invoke(gridView)))
+						if (!selectedRows.Contains(ColumnViewFocusedRowHandleGetter.Invoke(gridView)))
 						{
 							int[] focused = IntArrays.Create(ConstantTable.GetConstant(14396));
-							focused[ConstantTable.GetConstant(14400)] = Sentinel100.Invoke(gridView);
+							focused[ConstantTable.GetConstant(14400)] = ColumnViewFocusedRowHandleGetter.Invoke(gridView);
 							selectedRows = focused;
 						}
 					}
@@ -44,8 +44,8 @@ namespace App
 				{
 					return;
 				}
-				Form owner = InstanceSharedHolder137.Call(this);
-				string caption = Sentinel127.Invoke(DocumentHost.ResourceManager, ResourceStrings.DecodeChunk(67197));
+				Form owner = ControlFindForm.Call(this);
+				string caption = GetStringOrConcat.Invoke(DocumentHost.ResourceManager, ResourceStrings.DecodeChunk(67197));
 				string description = string.Empty;
 				DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[] commands = FlyoutCommandArrays.Create(ConstantTable.GetConstant(14404));
 				commands[ConstantTable.GetConstant(14408)] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Yes;
@@ -54,32 +54,32 @@ namespace App
 				{
 					return;
 				}
-				splashManager = DefaultHolder110.Call(this, SharedHolder142.Call(DemoWaitFormTypeHandleProvider.GetTypeHandle()), ConstantTable.GetConstant(14420) != 0, ConstantTable.GetConstant(14424) != 0, (DevExpress.XtraSplashScreen.ParentType)ConstantTable.GetConstant(14428));
+				splashManager = SplashScreenManagerFactory.Call(this, TypeGetTypeFromHandle.Call(DemoWaitFormTypeHandleProvider.GetTypeHandle()), ConstantTable.GetConstant(14420) != 0, ConstantTable.GetConstant(14424) != 0, (DevExpress.XtraSplashScreen.ParentType)ConstantTable.GetConstant(14428));
 				try
 				{
-					Holder0422.Invoke(splashManager);
+					SplashScreenManagerShowWaitForm.Invoke(splashManager);
 					try
 					{
-						rows = DataTableFactory.Call();
+						rows = DataRowListFactory.Call();
 						handles = selectedRows;
 						index = ConstantTable.GetConstant(14432);
 						while (index < (int)IntArrayLengthReader.GetLength(handles))
 						{
 							rowHandle = handles[index];
-							RowCollector.Invoke(rows, ProfileInvoker.Invoke(gridView, rowHandle));
+							DataRowListAdd.Invoke(rows, ColumnViewGetDataRow.Invoke(gridView, rowHandle));
 							index += ConstantTable.GetConstant(14436);
 						}
-						enumerator = InstanceHolder11.Invoke(rows);
+						enumerator = DataRowListGetEnumerator.Invoke(rows);
 						try
 						{
-							while (InstanceHolder0393.Call(ref enumerator))
+							while (DataRowListEnumeratorMoveNext.Call(ref enumerator))
 							{
-								row = InstanceHolder0874.Call(ref enumerator);
-								if ((int)Holder1272.Invoke(row) != ConstantTable.GetConstant(14440))
+								row = DataRowListEnumeratorCurrentGetter.Call(ref enumerator);
+								if ((int)DataRowRowStateGetter.Invoke(row) != ConstantTable.GetConstant(14440))
 								{
-									if ((int)Holder1272.Invoke(row) != ConstantTable.GetConstant(14444))
+									if ((int)DataRowRowStateGetter.Invoke(row) != ConstantTable.GetConstant(14444))
 									{
-										InstanceHolder1052.Invoke(row);
+										DataRowDelete.Invoke(row);
 									}
 								}
 							}
@@ -88,11 +88,11 @@ namespace App
 						{
 							enumerator.Dispose();
 						}
-						Holder0102.Invoke(dataSource.Table);
+						DataSetAcceptChanges.Invoke(dataSource.Table);
 					}
 					finally
 					{
-						InstanceHolder0813.Invoke(splashManager);
+						SplashScreenManagerCloseWaitForm.Invoke(splashManager);
 					}
 				}
 				finally

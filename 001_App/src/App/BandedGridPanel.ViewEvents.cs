@@ -17,57 +17,57 @@ namespace App
 
             try
             {
-                if (ChannelMapper.Invoke(args) == DevExpress.XtraGrid.Views.Grid.GridMenuType.Column)
+                if (PopupMenuShowingEventArgsMenuTypeGetter.Invoke(args) == DevExpress.XtraGrid.Views.Grid.GridMenuType.Column)
                 {
-                    SingletonHolder110.Invoke(args, SingletonHolder037.Call(InstanceHolder702.Invoke(InstanceHolder045.Invoke(args))));
+                    PopupMenuShowingEventArgsAllowSetter.Invoke(args, GridColumnIsNull.Call(GridHitInfoColumnGetter.Invoke(PopupMenuShowingEventArgsHitInfoGetter.Invoke(args))));
                 }
 
-                if (MenuItemCheck.Invoke(copyMenuItem))
+                if (DXMenuItemVisibleGetter.Invoke(copyMenuItem))
                 {
-                    Holder004.Invoke(copyMenuItem, (InstanceHolder0684.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args))) > ConstantTable.GetConstant(13744)));
-                    index = InstanceHolder0072.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args)), copyMenuItem);
+                    DXMenuItemBeginGroupSetter.Invoke(copyMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13744)));
+                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), copyMenuItem);
                 }
 
-                if (ChannelInvoker.Invoke(InstanceHolder045.Invoke(args)))
+                if (GridHitInfoInDataRowGetter.Invoke(PopupMenuShowingEventArgsHitInfoGetter.Invoke(args)))
                 {
-                    if (MenuItemCheck.Invoke(pasteMenuItem))
+                    if (DXMenuItemVisibleGetter.Invoke(pasteMenuItem))
                     {
-                        Holder004.Invoke(pasteMenuItem, (InstanceHolder0684.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args))) > ConstantTable.GetConstant(13748)));
-                        index = InstanceHolder0072.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args)), pasteMenuItem);
+                        DXMenuItemBeginGroupSetter.Invoke(pasteMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13748)));
+                        index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), pasteMenuItem);
                     }
                 }
 
-                if (MenuItemCheck.Invoke(deleteMenuItem))
+                if (DXMenuItemVisibleGetter.Invoke(deleteMenuItem))
                 {
-                    Holder004.Invoke(deleteMenuItem, (InstanceHolder0684.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args))) > ConstantTable.GetConstant(13752)));
-                    index = InstanceHolder0072.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args)), deleteMenuItem);
+                    DXMenuItemBeginGroupSetter.Invoke(deleteMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13752)));
+                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), deleteMenuItem);
                 }
 
-                if (MenuItemCheck.Invoke(clearSortItem))
+                if (DXMenuItemVisibleGetter.Invoke(clearSortItem))
                 {
-                    Holder004.Invoke(clearSortItem, (MenuItemCheck.Invoke(deleteMenuItem) ? ConstantTable.GetConstant(13760) : (InstanceHolder0684.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args))) > ConstantTable.GetConstant(13756) ? 1 : 0)) != 0);
-                    index = InstanceHolder0072.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args)), clearSortItem);
+                    DXMenuItemBeginGroupSetter.Invoke(clearSortItem, (DXMenuItemVisibleGetter.Invoke(deleteMenuItem) ? ConstantTable.GetConstant(13760) : (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13756) ? 1 : 0)) != 0);
+                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), clearSortItem);
                 }
 
-                if (MenuItemCheck.Invoke(exportMenuItem))
+                if (DXMenuItemVisibleGetter.Invoke(exportMenuItem))
                 {
-                    Holder004.Invoke(exportMenuItem, (InstanceHolder0684.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args))) > ConstantTable.GetConstant(13764)));
-                    index = InstanceHolder0072.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args)), exportMenuItem);
+                    DXMenuItemBeginGroupSetter.Invoke(exportMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13764)));
+                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), exportMenuItem);
                 }
 
-                if (ChannelInvoker.Invoke(InstanceHolder045.Invoke(args)))
+                if (GridHitInfoInDataRowGetter.Invoke(PopupMenuShowingEventArgsHitInfoGetter.Invoke(args)))
                 {
-                    if (MenuItemCheck.Invoke(refreshMenuItem))
+                    if (DXMenuItemVisibleGetter.Invoke(refreshMenuItem))
                     {
-                        Holder004.Invoke(refreshMenuItem, (MenuItemCheck.Invoke(exportMenuItem) ? ConstantTable.GetConstant(13772) : (InstanceHolder0684.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args))) > ConstantTable.GetConstant(13768) ? 1 : 0)) != 0);
-                        index = InstanceHolder0072.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args)), refreshMenuItem);
+                        DXMenuItemBeginGroupSetter.Invoke(refreshMenuItem, (DXMenuItemVisibleGetter.Invoke(exportMenuItem) ? ConstantTable.GetConstant(13772) : (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13768) ? 1 : 0)) != 0);
+                        index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), refreshMenuItem);
                     }
                 }
 
-                if (MenuItemCheck.Invoke(bestFitItem))
+                if (DXMenuItemVisibleGetter.Invoke(bestFitItem))
                 {
-                    Holder004.Invoke(bestFitItem, (InstanceHolder0684.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args))) > ConstantTable.GetConstant(13776)));
-                    index = InstanceHolder0072.Invoke(ClockProvider.Invoke(MenuArgsAccessor.Invoke(args)), bestFitItem);
+                    DXMenuItemBeginGroupSetter.Invoke(bestFitItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13776)));
+                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), bestFitItem);
                 }
             }
             catch (Exception ex)
@@ -85,12 +85,12 @@ namespace App
             {
                 view = AdvBandedGridViewTryCasts.TryCast(sender);
 
-                if (UnboundTypeAccessor.Invoke(Holder042.Invoke(view)) == DevExpress.Data.UnboundColumnType.Bound)
+                if (GridColumnUnboundTypeGetter.Invoke(ColumnViewFocusedColumnGetter.Invoke(view)) == DevExpress.Data.UnboundColumnType.Bound)
                 {
                     return;
                 }
 
-                InstanceHolder1010.Invoke(InstanceHolder162.Invoke(ViewColumnAccessor.Invoke(view)), ConstantTable.GetConstant(13780) != 0);
+                ReadOnlySetter.Invoke(GridColumnOptionsColumnGetter.Invoke(ColumnViewFocusedColumnGetter.Invoke(view)), ConstantTable.GetConstant(13780) != 0);
             }
             catch (Exception ex)
             {
@@ -116,38 +116,38 @@ namespace App
             {
                 view = AdvBandedGridViewTryCasts.TryCast(sender);
 
-                if (!InstanceHolder1344.Invoke(view, RequestGateway.Invoke(args)))
+                if (!ColumnViewIsDataRow.Invoke(view, RowHeightEventArgsRowHandleGetter.Invoke(args)))
                 {
-                    ConstantHolder02.Invoke(args, ConstantTable.GetConstant(13784));
+                    RowHeightEventArgsRowHeightSetter.Invoke(args, ConstantTable.GetConstant(13784));
                     return;
                 }
 
-                row = ProfileInvoker.Invoke(view, RequestGateway.Invoke(args));
+                row = ColumnViewGetDataRow.Invoke(view, RowHeightEventArgsRowHandleGetter.Invoke(args));
 
                 caption = BuildRowCaption((row), (ConstantTable.GetConstant(13788) != 0), (ConstantTable.GetConstant(13792) != 0), (ConstantTable.GetConstant(13796) != 0));
                 groupText = BuildGroupText((row), (ConstantTable.GetConstant(13800) != 0), (ConstantTable.GetConstant(13804) != 0), (ConstantTable.GetConstant(13808) != 0));
 
-                if (Sentinel060.Call(caption))
+                if (StringIsNullOrEmpty.Call(caption))
                 {
-                    if (Sentinel060.Call(groupText))
+                    if (StringIsNullOrEmpty.Call(groupText))
                     {
-                        ConstantHolder02.Invoke(args, ConstantTable.GetConstant(13812));
+                        RowHeightEventArgsRowHeightSetter.Invoke(args, ConstantTable.GetConstant(13812));
                         return;
                     }
                 }
 
-                separator = Sentinel060.Call(caption) || Sentinel060.Call(groupText) ? string.Empty : ResourceStrings.DecodeChunk(63372);
+                separator = StringIsNullOrEmpty.Call(caption) || StringIsNullOrEmpty.Call(groupText) ? string.Empty : ResourceStrings.DecodeChunk(63372);
 
                 text = ConstantHolder70.Call(caption, separator, groupText);
 
-                viewInfo = GridViewInfoTryCasts.TryCast(InstanceHolder1005.Invoke(view));
-                graphics = InstanceHolder1332.Invoke(gridControl);
+                viewInfo = GridViewInfoTryCasts.TryCast(GridViewGetViewInfo.Invoke(view));
+                graphics = ControlCreateGraphics.Invoke(gridControl);
                 try
                 {
-                    stringInfo = InstanceHolder1182.Invoke(TextCalculatorProvider.Call(), graphics, InstanceHolder083.Invoke(PreviewAppearanceAccessor.Invoke(view)), text, (Holder1282.Invoke(gridControl)) - ((LedgerRegistry.Invoke(viewInfo))));
+                    stringInfo = StringPainterCalculate.Invoke(StringPainterDefaultGetter.Call(), graphics, PreviewAppearanceGetter.Invoke(GridViewAppearancePreviewGetter.Invoke(view)), text, (ControlWidthGetter.Invoke(gridControl)) - ((GridViewInfoPreviewIndentGetter.Invoke(viewInfo))));
                     DevExpress.XtraGrid.Views.Grid.RowHeightEventArgs heightArgs = args;
-                    bounds = (BoundsAccessor.Invoke(stringInfo));
-                    ConstantHolder02.Invoke(heightArgs, DefaultHolder109.Call(ref bounds));
+                    bounds = (StringInfoBoundsGetter.Invoke(stringInfo));
+                    RowHeightEventArgsRowHeightSetter.Invoke(heightArgs, RectangleHeightGetter.Call(ref bounds));
                 }
                 finally
                 {
@@ -181,7 +181,7 @@ namespace App
         {
             try
             {
-                PreviewTextSetter.Invoke(args, ResourceStrings.DecodeChunk(63413));
+                CalcPreviewTextEventArgsPreviewTextSetter.Invoke(args, ResourceStrings.DecodeChunk(63413));
             }
             catch (Exception ex)
             {

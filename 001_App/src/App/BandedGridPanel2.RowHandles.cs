@@ -14,12 +14,12 @@ namespace App
     {
         private bool IsRowHandleValid(int handle)
         {
-            return InstanceHolder1344.Invoke(this.bandedView, handle);
+            return ColumnViewIsDataRow.Invoke(this.bandedView, handle);
         }
 
         private bool IsRowHandleSelectable(int handle)
         {
-            return InstanceHolder1344.Invoke(this.bandedView, handle);
+            return ColumnViewIsDataRow.Invoke(this.bandedView, handle);
         }
     }
 }

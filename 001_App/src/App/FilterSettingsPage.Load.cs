@@ -20,7 +20,7 @@ namespace App
         protected override void OnFirstLoad()
         {
             DataSet data = host.DataSet;
-            string caption(string key) => Sentinel127.Invoke(RowSource.ResourceManager, key);
+            string caption(string key) => GetStringOrConcat.Invoke(RowSource.ResourceManager, key);
 
             filterEditor = new BandedGridPanel(host);
             filterState = new GridEditorControl(host);

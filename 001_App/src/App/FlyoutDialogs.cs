@@ -11,17 +11,17 @@ namespace App {
             if (owner != null)
             {
                 DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutAction action = FlyoutActionFactory.Call();
-                CaptionSetter.Invoke(action, caption);
-                Holder100.Invoke(action, description);
+                FlyoutActionCaptionSetter.Invoke(action, caption);
+                FlyoutActionDescriptionSetter.Invoke(action, description);
                 for (int index = ConstantTable.GetConstant(25352); index < (int)FlyoutCommandArrayLengthReader.GetLength(commands); index += ConstantTable.GetConstant(25356))
                 {
-                    Holder0912.Invoke(InstanceHolder0533.Invoke(action), commands[index]);
+                    FlyoutCommandListAdd.Invoke(FlyoutActionCommandsGetter.Invoke(action), commands[index]);
                 }
 
-                return DualHolder131.Call(UserSession.Call(owner, action));
+                return ShowDialogResult.Call(FlyoutDialogShow.Call(owner, action));
             }
 
-            return MessageBoxProxy.Call(description, caption);
+            return XtraMessageBoxShow.Call(description, caption);
         }
 
         public static void ShowControlFlyout(System.Windows.Forms.Form owner, System.Windows.Forms.Control content, string caption, string description) {
@@ -30,17 +30,17 @@ namespace App {
             if (owner != null)
             {
                 DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutAction action = FlyoutActionFactory.Call();
-                CaptionSetter.Invoke(action, caption);
-                Holder100.Invoke(action, description);
-                Holder0912.Invoke(InstanceHolder0533.Invoke(action), commands[ConstantTable.GetConstant(25368)]);
-                DualHolder131.Call(Holder074.Call(owner, action, content, ConstantTable.GetConstant(25372) != 0));
+                FlyoutActionCaptionSetter.Invoke(action, caption);
+                FlyoutActionDescriptionSetter.Invoke(action, description);
+                FlyoutCommandListAdd.Invoke(FlyoutActionCommandsGetter.Invoke(action), commands[ConstantTable.GetConstant(25368)]);
+                ShowDialogResult.Call(FlyoutDialogShow.Call(owner, action, content, ConstantTable.GetConstant(25372) != 0));
                 return;
             }
 
             System.Windows.Forms.Form flyoutForm = CreateFlyoutForm(content, caption, description, commands, IconHolder039.AppIcon);
             try
             {
-                DualHolder131.Invoke(flyoutForm);
+                ShowDialogResult.Invoke(flyoutForm);
             }
             finally
             {
@@ -58,18 +58,18 @@ namespace App {
             if (owner != null)
             {
                 DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutAction action = FlyoutActionFactory.Call();
-                CaptionSetter.Invoke(action, caption);
-                Holder100.Invoke(action, description);
-                Holder0912.Invoke(InstanceHolder0533.Invoke(action), commands[ConstantTable.GetConstant(25388)]);
-                Holder0912.Invoke(InstanceHolder0533.Invoke(action), commands[ConstantTable.GetConstant(25392)]);
-                return DualHolder131.Call(Holder074.Call(owner, action, content, ConstantTable.GetConstant(25396) != 0));
+                FlyoutActionCaptionSetter.Invoke(action, caption);
+                FlyoutActionDescriptionSetter.Invoke(action, description);
+                FlyoutCommandListAdd.Invoke(FlyoutActionCommandsGetter.Invoke(action), commands[ConstantTable.GetConstant(25388)]);
+                FlyoutCommandListAdd.Invoke(FlyoutActionCommandsGetter.Invoke(action), commands[ConstantTable.GetConstant(25392)]);
+                return ShowDialogResult.Call(FlyoutDialogShow.Call(owner, action, content, ConstantTable.GetConstant(25396) != 0));
             }
 
             System.Windows.Forms.DialogResult result;
             System.Windows.Forms.Form flyoutForm = CreateFlyoutForm(content, caption, description, commands, IconHolder039.AppIcon);
             try
             {
-                result = DualHolder131.Invoke(flyoutForm);
+                result = ShowDialogResult.Invoke(flyoutForm);
             }
             finally
             {
@@ -86,14 +86,14 @@ namespace App {
             string result;
             if (items == null)
             {
-                DevExpress.XtraEditors.TextEdit textEdit = Holder031.Call();
+                DevExpress.XtraEditors.TextEdit textEdit = TextEditFactory.Call();
                 try
                 {
                     int width = ConstantTable.GetConstant(25400);
-                    System.Drawing.Size size = ControlValueGetter.Invoke(textEdit);
-                    ProgressSizeOptions.Invoke(textEdit, new System.Drawing.Size(width, HeightReader.Call(ref size)));
-                    ProgressFontOptions.Invoke(textEdit, FontFactory.Call(ResourceStrings.DecodeChunk(63497), ConstantTable.GetFloatConstant(25404), (System.Drawing.FontStyle)ConstantTable.GetConstant(25408), (System.Drawing.GraphicsUnit)ConstantTable.GetConstant(25412), (byte)ConstantTable.GetConstant(25416)));
-                    result = OrderFilter.Call(ShowFlyoutEditValue(owner, textEdit, caption, description, defaultValue, ConstantTable.GetConstant(25420) != 0));
+                    System.Drawing.Size size = ControlSizeGetter.Invoke(textEdit);
+                    ControlMinimumSizeSetter.Invoke(textEdit, new System.Drawing.Size(width, SizeHeightGetter.Call(ref size)));
+                    ControlFontSetter.Invoke(textEdit, FontFactory.Call(ResourceStrings.DecodeChunk(63497), ConstantTable.GetFloatConstant(25404), (System.Drawing.FontStyle)ConstantTable.GetConstant(25408), (System.Drawing.GraphicsUnit)ConstantTable.GetConstant(25412), (byte)ConstantTable.GetConstant(25416)));
+                    result = ConvertToString.Call(ShowFlyoutEditValue(owner, textEdit, caption, description, defaultValue, ConstantTable.GetConstant(25420) != 0));
                 }
                 finally
                 {
@@ -109,15 +109,15 @@ namespace App {
             DevExpress.XtraEditors.ComboBoxEdit comboBox = ComboBoxEditFactory.Call();
             try
             {
-                ProgressFontOptions.Invoke(comboBox, FontFactory.Call(ResourceStrings.DecodeChunk(63497), ConstantTable.GetFloatConstant(25424), (System.Drawing.FontStyle)ConstantTable.GetConstant(25428), (System.Drawing.GraphicsUnit)ConstantTable.GetConstant(25432), (byte)ConstantTable.GetConstant(25436)));
-                UplandHolder.Invoke(DropDownAppearanceReader.Invoke(ComboPropertiesReader.Invoke(comboBox)), FontFactory.Call(ResourceStrings.DecodeChunk(63497), ConstantTable.GetFloatConstant(25440), (System.Drawing.FontStyle)ConstantTable.GetConstant(25444), (System.Drawing.GraphicsUnit)ConstantTable.GetConstant(25448), (byte)ConstantTable.GetConstant(25452)));
-                System.Collections.Generic.IEnumerator<string> enumerator = Holder063.Invoke(items);
+                ControlFontSetter.Invoke(comboBox, FontFactory.Call(ResourceStrings.DecodeChunk(63497), ConstantTable.GetFloatConstant(25424), (System.Drawing.FontStyle)ConstantTable.GetConstant(25428), (System.Drawing.GraphicsUnit)ConstantTable.GetConstant(25432), (byte)ConstantTable.GetConstant(25436)));
+                AppearanceObjectFontSetter.Invoke(RepositoryItemComboBoxAppearanceDropDownGetter.Invoke(ComboBoxEditPropertiesGetter.Invoke(comboBox)), FontFactory.Call(ResourceStrings.DecodeChunk(63497), ConstantTable.GetFloatConstant(25440), (System.Drawing.FontStyle)ConstantTable.GetConstant(25444), (System.Drawing.GraphicsUnit)ConstantTable.GetConstant(25448), (byte)ConstantTable.GetConstant(25452)));
+                System.Collections.Generic.IEnumerator<string> enumerator = StringIEnumerableGetEnumerator.Invoke(items);
                 try
                 {
                     while (InstanceHolder0313.Invoke(enumerator))
                     {
-                        string item = EnumeratorCurrentReader.Invoke(enumerator);
-                        Holder097.Invoke(InstanceHolder1272.Invoke(ComboPropertiesReader.Invoke(comboBox)), item);
+                        string item = StringIEnumeratorCurrentGetter.Invoke(enumerator);
+                        ComboBoxItemCollectionAdd.Invoke(RepositoryItemComboBoxItemsGetter.Invoke(ComboBoxEditPropertiesGetter.Invoke(comboBox)), item);
                     }
                 }
                 finally
@@ -128,8 +128,8 @@ namespace App {
                     }
                 }
 
-                ProgressSizeOptions.Invoke(comboBox, new System.Drawing.Size(ConstantTable.GetConstant(25456), ConstantTable.GetConstant(25460)));
-                result = OrderFilter.Call(ShowFlyoutEditValue(owner, comboBox, caption, description, defaultValue, ConstantTable.GetConstant(25464) != 0));
+                ControlMinimumSizeSetter.Invoke(comboBox, new System.Drawing.Size(ConstantTable.GetConstant(25456), ConstantTable.GetConstant(25460)));
+                result = ConvertToString.Call(ShowFlyoutEditValue(owner, comboBox, caption, description, defaultValue, ConstantTable.GetConstant(25464) != 0));
             }
             finally
             {
@@ -143,10 +143,10 @@ namespace App {
         }
 
         public static object ShowFlyoutEditValue(System.Windows.Forms.Form owner, DevExpress.XtraEditors.BaseEdit editor, string caption, string description, object value = null, bool closeOnEnter = true) {
-            Sentinel105.Invoke(editor, value);
+            BaseEditEditValueSetter.Invoke(editor, value);
             if (closeOnEnter)
             {
-                InstanceHolder16.Invoke(editor, new System.Windows.Forms.KeyEventHandler(CloseOnEnterKeyDown));
+                ControlKeyDownSubscriber.Invoke(editor, new System.Windows.Forms.KeyEventHandler(CloseOnEnterKeyDown));
             }
 
             DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[] commands = FlyoutCommandArrays.Create(ConstantTable.GetConstant(25516));
@@ -155,24 +155,24 @@ namespace App {
             if (owner != null)
             {
                 DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutAction action = FlyoutActionFactory.Call();
-                CaptionSetter.Invoke(action, description);
-                Holder100.Invoke(action, string.Empty);
-                Holder0912.Invoke(InstanceHolder0533.Invoke(action), commands[ConstantTable.GetConstant(25528)]);
-                Holder0912.Invoke(InstanceHolder0533.Invoke(action), commands[ConstantTable.GetConstant(25532)]);
-                Holder1132.Invoke(editor, Holder1282.Invoke(owner) / ConstantTable.GetConstant(25536));
-                if ((int)DualHolder131.Call(Holder074.Call(owner, action, editor, ConstantTable.GetConstant(25540) != 0)) != ConstantTable.GetConstant(25544))
+                FlyoutActionCaptionSetter.Invoke(action, description);
+                FlyoutActionDescriptionSetter.Invoke(action, string.Empty);
+                FlyoutCommandListAdd.Invoke(FlyoutActionCommandsGetter.Invoke(action), commands[ConstantTable.GetConstant(25528)]);
+                FlyoutCommandListAdd.Invoke(FlyoutActionCommandsGetter.Invoke(action), commands[ConstantTable.GetConstant(25532)]);
+                ControlWidthSetter.Invoke(editor, ControlWidthGetter.Invoke(owner) / ConstantTable.GetConstant(25536));
+                if ((int)ShowDialogResult.Call(FlyoutDialogShow.Call(owner, action, editor, ConstantTable.GetConstant(25540) != 0)) != ConstantTable.GetConstant(25544))
                 {
                     return InstanceHolder21.SharedObject;
                 }
 
-                return DialogResultOk.Invoke(editor);
+                return BaseEditEditValueGetter.Invoke(editor);
             }
 
             object result;
             System.Windows.Forms.Form flyoutForm = CreateFlyoutForm(editor, caption, description, commands, IconHolder039.AppIcon);
             try
             {
-                result = (int)DualHolder131.Invoke(flyoutForm) == ConstantTable.GetConstant(25548) ? DialogResultOk.Invoke(editor) : InstanceHolder21.SharedObject;
+                result = (int)ShowDialogResult.Invoke(flyoutForm) == ConstantTable.GetConstant(25548) ? BaseEditEditValueGetter.Invoke(editor) : InstanceHolder21.SharedObject;
             }
             finally
             {
@@ -186,14 +186,14 @@ namespace App {
         }
 
         private static void CloseOnEnterKeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
-            if ((int)KeyCodeReader.Invoke(e) == ConstantTable.GetConstant(25552))
+            if ((int)KeyEventArgsKeyCodeGetter.Invoke(e) == ConstantTable.GetConstant(25552))
             {
-                Holder052.Invoke(e, ConstantTable.GetConstant(25556) != 0);
+                KeyEventArgsHandledSetter.Invoke(e, ConstantTable.GetConstant(25556) != 0);
                 try
                 {
-                    System.Windows.Forms.Form form = InstanceSharedHolder137.Invoke(TextEditTryCasts.TryCast(sender));
-                    ProfileWriter.Invoke(form, (System.Windows.Forms.DialogResult)ConstantTable.GetConstant(25560));
-                    Holder005.Invoke(form);
+                    System.Windows.Forms.Form form = ControlFindForm.Invoke(TextEditTryCasts.TryCast(sender));
+                    FormDialogResultSetter.Invoke(form, (System.Windows.Forms.DialogResult)ConstantTable.GetConstant(25560));
+                    FormClose.Invoke(form);
                 }
                 catch
                 {
@@ -203,65 +203,65 @@ namespace App {
 
         public static System.Windows.Forms.Form CreateFlyoutForm(System.Windows.Forms.Control content, string caption, string description, DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[] commands, System.Drawing.Icon icon = null) {
             FlyoutDialogs.FlyoutLayoutState state = new FlyoutDialogs.FlyoutLayoutState();
-            state.FlyoutForm = InstanceHolder1086.Call();
-            ColorSetter.Invoke(state.FlyoutForm, InstanceHolder36.CombinePath(SelfHolder135.Invoke(content), ResourceStrings.DecodeChunk(73029)));
-            SingletonHolder033.Invoke(state.FlyoutForm, caption);
-            IconSetter.Invoke(state.FlyoutForm, icon);
-            SingletonHolder127.Invoke(state.FlyoutForm, (DevExpress.XtraEditors.FormBorderEffect)ConstantTable.GetConstant(25564));
-            InstanceHolder0984.Invoke(state.FlyoutForm, (System.Windows.Forms.FormBorderStyle)ConstantTable.GetConstant(25568));
-            SelfHolder142.Invoke(state.FlyoutForm, ConstantTable.GetConstant(25572) != 0);
-            InstanceHolder0713.Invoke(state.FlyoutForm, (System.Windows.Forms.FormWindowState)ConstantTable.GetConstant(25576));
-            StartPositionSetter.Invoke(state.FlyoutForm, (System.Windows.Forms.FormStartPosition)ConstantTable.GetConstant(25580));
-            state.FlyoutLayout = Holder1242.Call();
-            SelfHolder143.Invoke(state.FlyoutLayout, ConstantTable.GetConstant(25584) != 0);
-            InstanceHolder0063.Invoke(state.FlyoutLayout, new System.Windows.Forms.Padding(ConstantTable.GetConstant(25588)));
-            Holder110.Invoke(state.FlyoutLayout, (System.Windows.Forms.DockStyle)ConstantTable.GetConstant(25592));
-            InstanceHolder762.Invoke(InstanceHolder662.Invoke(state.FlyoutForm), state.FlyoutLayout);
-            InstanceHolder0203.Invoke(state.FlyoutLayout, new System.EventHandler(state.ResizeFlyoutForm));
-            InstanceHolder1374.Invoke(state.FlyoutLayout);
+            state.FlyoutForm = XtraFormFactory.Call();
+            ControlNameSetter.Invoke(state.FlyoutForm, InstanceHolder36.CombinePath(ControlNameGetter.Invoke(content), ResourceStrings.DecodeChunk(73029)));
+            ControlTextSetter.Invoke(state.FlyoutForm, caption);
+            FormIconSetter.Invoke(state.FlyoutForm, icon);
+            XtraFormFormBorderEffectSetter.Invoke(state.FlyoutForm, (DevExpress.XtraEditors.FormBorderEffect)ConstantTable.GetConstant(25564));
+            FormFormBorderStyleSetter.Invoke(state.FlyoutForm, (System.Windows.Forms.FormBorderStyle)ConstantTable.GetConstant(25568));
+            FormShowInTaskbarSetter.Invoke(state.FlyoutForm, ConstantTable.GetConstant(25572) != 0);
+            FormWindowStateSetter.Invoke(state.FlyoutForm, (System.Windows.Forms.FormWindowState)ConstantTable.GetConstant(25576));
+            FormStartPositionSetter.Invoke(state.FlyoutForm, (System.Windows.Forms.FormStartPosition)ConstantTable.GetConstant(25580));
+            state.FlyoutLayout = LayoutControlFactory.Call();
+            LayoutControlAllowCustomizationMenuSetter.Invoke(state.FlyoutLayout, ConstantTable.GetConstant(25584) != 0);
+            ControlPaddingSetter.Invoke(state.FlyoutLayout, new System.Windows.Forms.Padding(ConstantTable.GetConstant(25588)));
+            ControlDockSetter.Invoke(state.FlyoutLayout, (System.Windows.Forms.DockStyle)ConstantTable.GetConstant(25592));
+            ControlCollectionAdd.Invoke(ControlControlsGetter.Invoke(state.FlyoutForm), state.FlyoutLayout);
+            LayoutControlLayoutUpdateSubscriber.Invoke(state.FlyoutLayout, new System.EventHandler(state.ResizeFlyoutForm));
+            ControlSuspendLayout.Invoke(state.FlyoutLayout);
             try
             {
-                DevExpress.XtraLayout.LayoutControlItem contentItem = LayoutItemFactory.Invoke(state.FlyoutLayout);
-                SelfHolder87.Invoke(contentItem, content);
-                InstanceHolder0473.Invoke(contentItem, description);
-                ItemLocationSetter.Invoke(contentItem, (DevExpress.Utils.Locations)ConstantTable.GetConstant(25596));
-                ConstantHolder16.Invoke(contentItem, (Sentinel060.Call(description) ? 1 : 0) == ConstantTable.GetConstant(25600));
-                DevExpress.XtraLayout.LayoutControlGroup root = Sentinel043.Invoke(state.FlyoutLayout);
-                ConstantHolder16.Invoke(root, ConstantTable.GetConstant(25604) != 0);
-                Holder0202.Invoke(root, ConstantTable.GetConstant(25608) != 0);
-                SingletonHolder003.Invoke(root, new DevExpress.XtraLayout.Utils.Padding(ConstantTable.GetConstant(25612)));
-                DevExpress.XtraLayout.SimpleSeparator separator = DefaultHolder014.Call();
-                PaddingSetter.Invoke(separator, new DevExpress.XtraLayout.Utils.Padding(ConstantTable.GetConstant(25616), ConstantTable.GetConstant(25620), ConstantTable.GetConstant(25624), ConstantTable.GetConstant(25628)));
-                InstanceHolder1310.Invoke(root, separator);
-                DevExpress.XtraLayout.LayoutControlItem previousItem = InstanceHolder1174.Invoke(root);
-                SingletonHolder036.Invoke(previousItem, (DevExpress.XtraLayout.SizeConstraintsType)ConstantTable.GetConstant(25632));
-                ZephyrHolder.Invoke(previousItem, System.Drawing.Size.Empty);
-                MaxSizeSetter.Invoke(previousItem, System.Drawing.Size.Empty);
-                ConstantHolder16.Invoke(previousItem, ConstantTable.GetConstant(25636) != 0);
+                DevExpress.XtraLayout.LayoutControlItem contentItem = LayoutControlAddItem.Invoke(state.FlyoutLayout);
+                LayoutControlItemControlSetter.Invoke(contentItem, content);
+                BaseLayoutItemTextSetter.Invoke(contentItem, description);
+                LayoutControlItemTextLocationSetter.Invoke(contentItem, (DevExpress.Utils.Locations)ConstantTable.GetConstant(25596));
+                BaseLayoutItemTextVisibleSetter.Invoke(contentItem, (StringIsNullOrEmpty.Call(description) ? 1 : 0) == ConstantTable.GetConstant(25600));
+                DevExpress.XtraLayout.LayoutControlGroup root = LayoutControlRootGetter.Invoke(state.FlyoutLayout);
+                BaseLayoutItemTextVisibleSetter.Invoke(root, ConstantTable.GetConstant(25604) != 0);
+                LayoutControlGroupGroupBordersVisibleSetter.Invoke(root, ConstantTable.GetConstant(25608) != 0);
+                BaseLayoutItemPaddingSetter.Invoke(root, new DevExpress.XtraLayout.Utils.Padding(ConstantTable.GetConstant(25612)));
+                DevExpress.XtraLayout.SimpleSeparator separator = SimpleSeparatorFactory.Call();
+                BaseLayoutItemSpacingSetter.Invoke(separator, new DevExpress.XtraLayout.Utils.Padding(ConstantTable.GetConstant(25616), ConstantTable.GetConstant(25620), ConstantTable.GetConstant(25624), ConstantTable.GetConstant(25628)));
+                LayoutControlGroupAddItem.Invoke(root, separator);
+                DevExpress.XtraLayout.LayoutControlItem previousItem = LayoutControlGroupAddItem.Invoke(root);
+                LayoutControlItemSizeConstraintsTypeSetter.Invoke(previousItem, (DevExpress.XtraLayout.SizeConstraintsType)ConstantTable.GetConstant(25632));
+                LayoutControlItemMinSizeSetter.Invoke(previousItem, System.Drawing.Size.Empty);
+                LayoutControlItemMaxSizeSetter.Invoke(previousItem, System.Drawing.Size.Empty);
+                BaseLayoutItemTextVisibleSetter.Invoke(previousItem, ConstantTable.GetConstant(25636) != 0);
                 for (int index = ConstantTable.GetConstant(25640); index < (int)FlyoutCommandArrayLengthReader.GetLength(commands); index += ConstantTable.GetConstant(25664))
                 {
                     DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand command = commands[index];
-                    DevExpress.XtraEditors.SimpleButton button = Holder0962.Call();
-                    SingletonHolder033.Invoke(button, InstanceHolder0912.Invoke(command));
-                    Holder077.Invoke(button, InstanceHolder63.Invoke(command));
-                    DevExpress.XtraLayout.LayoutControlItem buttonItem = InstanceHolder1024.Invoke(root, previousItem, (DevExpress.XtraLayout.Utils.InsertType)ConstantTable.GetConstant(25644));
-                    SelfHolder87.Invoke(buttonItem, button);
-                    ConstantHolder16.Invoke(buttonItem, ConstantTable.GetConstant(25648) != 0);
-                    SingletonHolder036.Invoke(buttonItem, (DevExpress.XtraLayout.SizeConstraintsType)ConstantTable.GetConstant(25652));
-                    System.Drawing.Size buttonSize = ControlValueGetter.Invoke(button);
-                    if (Holder132.Call(ref buttonSize) < ConstantTable.GetConstant(25656))
+                    DevExpress.XtraEditors.SimpleButton button = SimpleButtonFactory.Call();
+                    ControlTextSetter.Invoke(button, FlyoutCommandTextGetter.Invoke(command));
+                    ButtonDialogResultSetter.Invoke(button, FlyoutCommandResultGetter.Invoke(command));
+                    DevExpress.XtraLayout.LayoutControlItem buttonItem = LayoutControlGroupAddItem.Invoke(root, previousItem, (DevExpress.XtraLayout.Utils.InsertType)ConstantTable.GetConstant(25644));
+                    LayoutControlItemControlSetter.Invoke(buttonItem, button);
+                    BaseLayoutItemTextVisibleSetter.Invoke(buttonItem, ConstantTable.GetConstant(25648) != 0);
+                    LayoutControlItemSizeConstraintsTypeSetter.Invoke(buttonItem, (DevExpress.XtraLayout.SizeConstraintsType)ConstantTable.GetConstant(25652));
+                    System.Drawing.Size buttonSize = ControlSizeGetter.Invoke(button);
+                    if (SizeWidthGetter.Call(ref buttonSize) < ConstantTable.GetConstant(25656))
                     {
-                        InstanceHolder84.Call(ref buttonSize, ConstantTable.GetConstant(25660), HeightReader.Call(ref buttonSize));
+                        SizeInitializer.Call(ref buttonSize, ConstantTable.GetConstant(25660), SizeHeightGetter.Call(ref buttonSize));
                     }
 
-                    SingletonHolder005.Invoke(buttonItem, buttonSize);
-                    InstanceHolder0542.Invoke(buttonItem, ItemSizeReader.Invoke(buttonItem));
+                    LayoutControlItemMinSizeSetter.Invoke(buttonItem, buttonSize);
+                    LayoutControlItemMaxSizeSetter.Invoke(buttonItem, LayoutControlItemMinSizeGetter.Invoke(buttonItem));
                     previousItem = buttonItem;
                 }
             }
             finally
             {
-                Sentinel056.Invoke(state.FlyoutLayout);
+                ControlResumeLayout.Invoke(state.FlyoutLayout);
             }
 
             return state.FlyoutForm;
@@ -272,43 +272,43 @@ namespace App {
             public DevExpress.XtraLayout.LayoutControl FlyoutLayout;
 
             internal void ResizeFlyoutForm(object sender, System.EventArgs e) {
-                ProgressSizeOptions.Invoke(FlyoutForm, System.Drawing.Size.Empty);
-                InstanceHolder0893.Invoke(FlyoutForm, new System.Drawing.Size(ConstantTable.GetConstant(26436), ConstantTable.GetConstant(26440)));
+                ControlMinimumSizeSetter.Invoke(FlyoutForm, System.Drawing.Size.Empty);
+                ControlMaximumSizeSetter.Invoke(FlyoutForm, new System.Drawing.Size(ConstantTable.GetConstant(26436), ConstantTable.GetConstant(26440)));
 
-                System.Drawing.Size size = InstanceHolder036.Invoke(InstanceHolder0714.Invoke(FlyoutLayout));
-                int clientWidth = Holder132.Call(ref size);
-                System.Windows.Forms.Padding padding = Holder1332.Invoke(FlyoutForm);
-                size = InstanceHolder1162.Call(ref padding);
-                clientWidth += Holder132.Call(ref size);
+                System.Drawing.Size size = LayoutControlGroupMinSizeGetter.Invoke(LayoutControlRootGetter.Invoke(FlyoutLayout));
+                int clientWidth = SizeWidthGetter.Call(ref size);
+                System.Windows.Forms.Padding padding = ControlPaddingGetter.Invoke(FlyoutForm);
+                size = PaddingSizeGetter.Call(ref padding);
+                clientWidth += SizeWidthGetter.Call(ref size);
 
-                size = InstanceHolder036.Invoke(InstanceHolder0714.Invoke(FlyoutLayout));
-                int clientHeight = HeightReader.Call(ref size);
-                padding = Holder1332.Invoke(FlyoutForm);
-                size = InstanceHolder1162.Call(ref padding);
-                clientHeight += HeightReader.Call(ref size);
-                OrderBuilder.Invoke(FlyoutForm, new System.Drawing.Size(clientWidth, clientHeight));
+                size = LayoutControlGroupMinSizeGetter.Invoke(LayoutControlRootGetter.Invoke(FlyoutLayout));
+                int clientHeight = SizeHeightGetter.Call(ref size);
+                padding = ControlPaddingGetter.Invoke(FlyoutForm);
+                size = PaddingSizeGetter.Call(ref padding);
+                clientHeight += SizeHeightGetter.Call(ref size);
+                ControlClientSizeSetter.Invoke(FlyoutForm, new System.Drawing.Size(clientWidth, clientHeight));
 
-                ProgressSizeOptions.Invoke(FlyoutForm, FormSizeReader.Invoke(FlyoutForm));
-                size = FormSizeReader.Invoke(FlyoutForm);
-                int frameWidth = Holder132.Call(ref size);
-                size = InstanceHolder043.Invoke(FlyoutForm);
-                frameWidth -= Holder132.Call(ref size);
-                size = FormSizeReader.Invoke(FlyoutForm);
-                int frameHeight = HeightReader.Call(ref size);
-                size = InstanceHolder043.Invoke(FlyoutForm);
-                frameHeight -= HeightReader.Call(ref size);
+                ControlMinimumSizeSetter.Invoke(FlyoutForm, FormSizeGetter.Invoke(FlyoutForm));
+                size = FormSizeGetter.Invoke(FlyoutForm);
+                int frameWidth = SizeWidthGetter.Call(ref size);
+                size = ControlClientSizeGetter.Invoke(FlyoutForm);
+                frameWidth -= SizeWidthGetter.Call(ref size);
+                size = FormSizeGetter.Invoke(FlyoutForm);
+                int frameHeight = SizeHeightGetter.Call(ref size);
+                size = ControlClientSizeGetter.Invoke(FlyoutForm);
+                frameHeight -= SizeHeightGetter.Call(ref size);
 
-                size = InstanceHolder72.Invoke(InstanceHolder0714.Invoke(FlyoutLayout));
-                if (!Sentinel013.Call(ref size))
+                size = LayoutControlGroupMaxSizeGetter.Invoke(LayoutControlRootGetter.Invoke(FlyoutLayout));
+                if (!SizeIsEmptyGetter.Call(ref size))
                 {
                     int targetWidth;
-                    size = InstanceHolder72.Invoke(InstanceHolder0714.Invoke(FlyoutLayout));
-                    if (Holder132.Call(ref size) > ConstantTable.GetConstant(26444) && Holder132.Call(ref size) < ConstantTable.GetConstant(26448))
+                    size = LayoutControlGroupMaxSizeGetter.Invoke(LayoutControlRootGetter.Invoke(FlyoutLayout));
+                    if (SizeWidthGetter.Call(ref size) > ConstantTable.GetConstant(26444) && SizeWidthGetter.Call(ref size) < ConstantTable.GetConstant(26448))
                     {
-                        int layoutWidth = Holder132.Call(ref size);
-                        padding = Holder1332.Invoke(FlyoutForm);
-                        size = InstanceHolder1162.Call(ref padding);
-                        targetWidth = layoutWidth + Holder132.Call(ref size) + frameWidth;
+                        int layoutWidth = SizeWidthGetter.Call(ref size);
+                        padding = ControlPaddingGetter.Invoke(FlyoutForm);
+                        size = PaddingSizeGetter.Call(ref padding);
+                        targetWidth = layoutWidth + SizeWidthGetter.Call(ref size) + frameWidth;
                     }
                     else
                     {
@@ -316,20 +316,20 @@ namespace App {
                     }
 
                     int targetHeight;
-                    size = InstanceHolder72.Invoke(InstanceHolder0714.Invoke(FlyoutLayout));
-                    if (HeightReader.Call(ref size) > ConstantTable.GetConstant(26456) && HeightReader.Call(ref size) < ConstantTable.GetConstant(26460))
+                    size = LayoutControlGroupMaxSizeGetter.Invoke(LayoutControlRootGetter.Invoke(FlyoutLayout));
+                    if (SizeHeightGetter.Call(ref size) > ConstantTable.GetConstant(26456) && SizeHeightGetter.Call(ref size) < ConstantTable.GetConstant(26460))
                     {
-                        int layoutHeight = HeightReader.Call(ref size);
-                        padding = Holder1332.Invoke(FlyoutForm);
-                        size = InstanceHolder1162.Call(ref padding);
-                        targetHeight = layoutHeight + HeightReader.Call(ref size) + frameHeight;
+                        int layoutHeight = SizeHeightGetter.Call(ref size);
+                        padding = ControlPaddingGetter.Invoke(FlyoutForm);
+                        size = PaddingSizeGetter.Call(ref padding);
+                        targetHeight = layoutHeight + SizeHeightGetter.Call(ref size) + frameHeight;
                     }
                     else
                     {
                         targetHeight = ConstantTable.GetConstant(26464);
                     }
 
-                    InstanceHolder0893.Invoke(FlyoutForm, new System.Drawing.Size(targetWidth, targetHeight));
+                    ControlMaximumSizeSetter.Invoke(FlyoutForm, new System.Drawing.Size(targetWidth, targetHeight));
                 }
             }
         }

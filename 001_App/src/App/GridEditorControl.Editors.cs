@@ -22,14 +22,14 @@ namespace App {
 
             try
             {
-                UmbelCarrier.Invoke(
+                DataRowItemSetter.Invoke(
                     this.CurrentRow,
                     ResourceStrings.DecodeChunk(62498),
-                    EditValueReader.Invoke(this.colorPickEdit));
+                    EditValueGetter.Invoke(this.colorPickEdit));
 
-                if (SingletonHolder050.Invoke(this.CurrentRow) != null)
+                if (DataRowTableGetter.Invoke(this.CurrentRow) != null)
                 {
-                    TableNotifier.Invoke(SingletonHolder050.Invoke(this.CurrentRow));
+                    DataTableAcceptChanges.Invoke(DataRowTableGetter.Invoke(this.CurrentRow));
                 }
             }
             finally
@@ -53,14 +53,14 @@ namespace App {
 
             try
             {
-                UmbelCarrier.Invoke(
+                DataRowItemSetter.Invoke(
                     this.CurrentRow,
                     ResourceStrings.DecodeChunk(62509),
-                    EditValueReader.Invoke(this.ratingControl));
+                    EditValueGetter.Invoke(this.ratingControl));
 
-                if (SingletonHolder050.Invoke(this.CurrentRow) != null)
+                if (DataRowTableGetter.Invoke(this.CurrentRow) != null)
                 {
-                    TableNotifier.Invoke(SingletonHolder050.Invoke(this.CurrentRow));
+                    DataTableAcceptChanges.Invoke(DataRowTableGetter.Invoke(this.CurrentRow));
                 }
             }
             finally
@@ -80,10 +80,10 @@ namespace App {
                 return;
             }
 
-            var text = OrderFilter.Call(EditValueReader.Invoke(this.tokenEdit));
-            var tags = DefaultHolder082.Call();
+            var text = ConvertToString.Call(EditValueGetter.Invoke(this.tokenEdit));
+            var tags = GuidListFactory.Call();
 
-            var ieCurrentTokens = SingletonHolder073.Invoke(PatternMatches.Call(text, ResourceStrings.DecodeChunk(69164)));
+            var ieCurrentTokens = MatchCollectionGetEnumerator.Invoke(RegexMatches.Call(text, ResourceStrings.DecodeChunk(69164)));
 
             try
             {
@@ -92,13 +92,13 @@ namespace App {
                     var regexMatch = MatchCasts.Cast(InstanceHolder063.Invoke(ieCurrentTokens));
                     var idTable = System.Guid.Empty;
 
-                    if (Holder0822.Call(InstanceHolder0212.Invoke(regexMatch), ref idTable))
+                    if (GuidTryParse.Call(MatchValueGetter.Invoke(regexMatch), ref idTable))
                     {
-                        if (InstanceHolder1354.Invoke(SingletonHolder143.Invoke(ConstantHolder68.Invoke(InstanceHolder0882.Invoke(this.dataContext.Source), ResourceStrings.DecodeChunk(62404))), idTable) != null)
+                        if (DataRowCollectionFind.Invoke(DataTableRowsGetter.Invoke(DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(this.dataContext.Source), ResourceStrings.DecodeChunk(62404))), idTable) != null)
                         {
-                            if (!ListContains.Invoke(tags, idTable))
+                            if (!GuidListContains.Invoke(tags, idTable))
                             {
-                                Sentinel082.Invoke(tags, idTable);
+                                GuidListAdd.Invoke(tags, idTable);
                             }
                         }
                     }
@@ -113,40 +113,40 @@ namespace App {
                 }
             }
             
-            var drsCS = LanternHolder.Invoke(this.CurrentRow, ResourceStrings.DecodeChunk(62522));
+            var drsCS = DataRowGetChildRows.Invoke(this.CurrentRow, ResourceStrings.DecodeChunk(62522));
             
             for (var i = ConstantTable.GetConstant(19688); i < drsCS.Length; i += ConstantTable.GetConstant(19700))
             {
                 var drw = drsCS[i];
                 
-                if ((int)Holder1272.Invoke(drw) != ConstantTable.GetConstant(19692) &&
-                    (int)Holder1272.Invoke(drw) != ConstantTable.GetConstant(19696))
+                if ((int)DataRowRowStateGetter.Invoke(drw) != ConstantTable.GetConstant(19692) &&
+                    (int)DataRowRowStateGetter.Invoke(drw) != ConstantTable.GetConstant(19696))
                 {
-                    if (!ListContains.Invoke(tags, ConstantHolder69.Invoke(drw, ResourceStrings.DecodeChunk(62539))))
+                    if (!GuidListContains.Invoke(tags, DataRowItemGetter.Invoke(drw, ResourceStrings.DecodeChunk(62539))))
                     {
-                        InstanceHolder1052.Invoke(drw);
+                        DataRowDelete.Invoke(drw);
                     }
                 }
             }
 
-            var ieCache = Sentinel008.Invoke(tags);
+            var ieCache = GuidListGetEnumerator.Invoke(tags);
             try
             {
-                while (InstanceHolder06.Call(ref ieCache))
+                while (GuidListEnumeratorMoveNext.Call(ref ieCache))
                 {
                     var item = new TagItem();
-                    item.Tag = ListEnumeratorCurrent.Call(ref ieCache);
+                    item.Tag = GuidListEnumeratorCurrentGetter.Call(ref ieCache);
 
                     if (!System.Linq.Enumerable.Any<System.Data.DataRow>(
                             drsCS,
                             new System.Func<System.Data.DataRow, bool>(item.Matches)))
                     {
-                        var drNew = DiamondCarrier.Invoke(ConstantHolder68.Invoke(InstanceHolder0882.Invoke(this.dataContext.Source), ResourceStrings.DecodeChunk(62522)));
+                        var drNew = DataTableNewRow.Invoke(DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(this.dataContext.Source), ResourceStrings.DecodeChunk(62522)));
 
-                        UmbelCarrier.Invoke(drNew, ResourceStrings.DecodeChunk(62241), ConstantHolder69.Invoke(this.CurrentRow, ResourceStrings.DecodeChunk(62241)));
-                        UmbelCarrier.Invoke(drNew, ResourceStrings.DecodeChunk(62539), item.Tag);
+                        DataRowItemSetter.Invoke(drNew, ResourceStrings.DecodeChunk(62241), DataRowItemGetter.Invoke(this.CurrentRow, ResourceStrings.DecodeChunk(62241)));
+                        DataRowItemSetter.Invoke(drNew, ResourceStrings.DecodeChunk(62539), item.Tag);
 
-                        RowAdder.Invoke(SingletonHolder143.Invoke(SingletonHolder050.Invoke(drNew)), drNew);
+                        DataRowCollectionAdd.Invoke(DataTableRowsGetter.Invoke(DataRowTableGetter.Invoke(drNew)), drNew);
                     }
                 }
             }
@@ -155,23 +155,23 @@ namespace App {
                 ieCache.Dispose();
             }
 
-            if (InstanceHolder1345.Invoke(this.dataContext.Source))
+            if (DataSetHasChanges.Invoke(this.dataContext.Source))
             {
-                Holder0102.Invoke(this.dataContext.Source);
+                DataSetAcceptChanges.Invoke(this.dataContext.Source);
             }
         }
         
         private void RebuildTokenItems()
         {
-            InstanceHolder0502.Invoke(InstanceHolder0702.Invoke(InstanceHolder55.Invoke(this.tokenEdit)));
+            TokenEditTokenCollectionBeginUpdate.Invoke(RepositoryItemTokenEditTokensGetter.Invoke(TokenEditPropertiesGetter.Invoke(this.tokenEdit)));
             try
             {
-                InstanceHolder71.Invoke(InstanceHolder0702.Invoke(InstanceHolder55.Invoke(this.tokenEdit)));
+                TokenEditTokenCollectionClear.Invoke(RepositoryItemTokenEditTokensGetter.Invoke(TokenEditPropertiesGetter.Invoke(this.tokenEdit)));
 
-                var ieCache = ConstantHolder31.Invoke(
-                    SingletonHolder143.Invoke(
-                        ConstantHolder68.Invoke(
-                            InstanceHolder0882.Invoke(this.dataContext.Source),
+                var ieCache = DataRowCollectionGetEnumerator.Invoke(
+                    DataTableRowsGetter.Invoke(
+                        DataTableCollectionItemGetter.Invoke(
+                            DataSetTablesGetter.Invoke(this.dataContext.Source),
                             ResourceStrings.DecodeChunk(62404))));
                 try
                 {
@@ -179,23 +179,23 @@ namespace App {
                     {
                         var dr = DataRowCasts.Cast(InstanceHolder063.Invoke(ieCache));
 
-                        var caption = InstanceHolder97.Call();
-                        SingletonHolder093.Invoke(caption, OrderFilter.Call(ConstantHolder69.Invoke(dr, ResourceStrings.DecodeChunk(62489))));
+                        var caption = TokenEditTokenFactory.Call();
+                        TokenEditTokenDescriptionSetter.Invoke(caption, ConvertToString.Call(DataRowItemGetter.Invoke(dr, ResourceStrings.DecodeChunk(62489))));
 
-                        EmeraldCarrier.Invoke(caption, ConstantHolder69.Invoke(dr, ResourceStrings.DecodeChunk(62473)));
+                        TokenEditTokenValueSetter.Invoke(caption, DataRowItemGetter.Invoke(dr, ResourceStrings.DecodeChunk(62473)));
 
-                        InstanceHolder0794.Invoke(InstanceHolder0702.Invoke(InstanceHolder55.Invoke(this.tokenEdit)), caption);
+                        TokenEditTokenCollectionAdd.Invoke(RepositoryItemTokenEditTokensGetter.Invoke(TokenEditPropertiesGetter.Invoke(this.tokenEdit)), caption);
 
-                        var ieSelected = ConstantHolder06.Invoke(MetricRouter.Invoke(this.tokenEdit));
+                        var ieSelected = TokenEditTokenListGetEnumerator.Invoke(TokenEditSelectedItemsGetter.Invoke(this.tokenEdit));
                         try
                         {
                             while (InstanceHolder0313.Invoke(ieSelected))
                             {
                                 var token = TokenEditTokenCasts.Cast(InstanceHolder063.Invoke(ieSelected));
 
-                                if (Holder109.Invoke(InstanceHolder17.Invoke(token), InstanceHolder17.Invoke(caption)))
+                                if (ObjectEquals.Invoke(TokenEditTokenValueGetter.Invoke(token), TokenEditTokenValueGetter.Invoke(caption)))
                                 {
-                                    SingletonHolder093.Invoke(token, Holder0792.Invoke(caption));
+                                    TokenEditTokenDescriptionSetter.Invoke(token, TokenEditTokenDescriptionGetter.Invoke(caption));
                                 }
                             }
                         }
@@ -220,8 +220,8 @@ namespace App {
             }
             finally
             {
-                TokenUpdateEnder.Invoke(InstanceHolder0702.Invoke(InstanceHolder55.Invoke(this.tokenEdit)));
-                InstanceHolder0413.Invoke(this.tokenEdit);
+                TokenEditTokenCollectionEndUpdate.Invoke(RepositoryItemTokenEditTokensGetter.Invoke(TokenEditPropertiesGetter.Invoke(this.tokenEdit)));
+                ControlRefresh.Invoke(this.tokenEdit);
             }
         }
     }

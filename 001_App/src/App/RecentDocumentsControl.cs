@@ -21,58 +21,58 @@ namespace App
 		private readonly RecentBrowseItem browseItem;
 		public RecentDocumentsControl(RowSource e)
 		{
-			InstanceHolder1423.Call(e, ResourceStrings.DecodeChunk(61492));
+			GuardArgumentNotNull.Call(e, ResourceStrings.DecodeChunk(61492));
 			this.source = e;
-			Holder110.Invoke(this, (DockStyle)ConstantTable.GetConstant(10696));
-			Holder013.Invoke(this, (BorderStyles)ConstantTable.GetConstant(10700));
-			SingletonHolder107.Call(this, ConstantTable.GetConstant(10704) != 0);
-			InstanceHolder0772.Call(this, ConstantTable.GetConstant(10708) != 0);
-			FrostVault.Invoke(Holder1262.Call(this), Holder1002.Invoke(ProfileBuilder.Call(), (PreviewStringId)ConstantTable.GetConstant(10712)));
-			InstanceHolder1374.Call(this);
+			ControlDockSetter.Invoke(this, (DockStyle)ConstantTable.GetConstant(10696));
+			BorderStyleSetter.Invoke(this, (BorderStyles)ConstantTable.GetConstant(10700));
+			RecentItemControlShowTitleSetter.Call(this, ConstantTable.GetConstant(10704) != 0);
+			RecentItemControlShowSplitterSetter.Call(this, ConstantTable.GetConstant(10708) != 0);
+			RecentPanelCaptionSetter.Invoke(RecentItemControlMainPanelGetter.Call(this), PreviewLocalizerGetLocalizedString.Invoke(PreviewLocalizerActiveGetter.Call(), (PreviewStringId)ConstantTable.GetConstant(10712)));
+			ControlSuspendLayout.Call(this);
 			try
 			{
 				this.recentPanel = new RecentDocumentsPanel(e);
-				Holder110.Invoke(this.recentPanel, (DockStyle)ConstantTable.GetConstant(10716));
-				ProgressSizeOptions.Invoke(this.recentPanel, new Size(ConstantTable.GetConstant(10720), ConstantTable.GetConstant(10724)));
-				InstanceHolder0893.Invoke(this.recentPanel, new Size(ConstantTable.GetConstant(10728), ConstantTable.GetConstant(10732)));
-				InstanceHolder762.Invoke(InstanceHolder662.Call(this), this.recentPanel);
+				ControlDockSetter.Invoke(this.recentPanel, (DockStyle)ConstantTable.GetConstant(10716));
+				ControlMinimumSizeSetter.Invoke(this.recentPanel, new Size(ConstantTable.GetConstant(10720), ConstantTable.GetConstant(10724)));
+				ControlMaximumSizeSetter.Invoke(this.recentPanel, new Size(ConstantTable.GetConstant(10728), ConstantTable.GetConstant(10732)));
+				ControlCollectionAdd.Invoke(ControlControlsGetter.Call(this), this.recentPanel);
 				this.settingsPage = new FilterSettingsPage(e);
 				this.recentTab = new RecentTabItem();
-				ItemListHolder.Invoke(InstanceHolder192.Invoke(Holder1262.Call(this)), this.recentTab);
-				InstanceHolder1366.Call(this, this.recentTab);
-				InstanceHolder1075.Invoke(this.recentTab, Sentinel127.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(64627)));
-				ItemImageHolder.Invoke(this.recentTab, InstanceHolder0642.Invoke(Holder128.Call(), ResourceStrings.DecodeChunk(64678)));
+				RecentItemCollectionAdd.Invoke(RecentPanelItemsGetter.Invoke(RecentItemControlMainPanelGetter.Call(this)), this.recentTab);
+				RecentItemControlSelectedTabSetter.Call(this, this.recentTab);
+				RecentItemBaseCaptionSetter.Invoke(this.recentTab, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(64627)));
+				RecentItemBaseGlyphSetter.Invoke(this.recentTab, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(64678)));
 				RecentControlContainerItem recentControlContainerItem = new RecentControlContainerItem();
-				InstanceHolder412.Invoke(recentControlContainerItem, ConstantTable.GetConstant(10736) != 0);
+				RecentControlContainerItemFillSpaceSetter.Invoke(recentControlContainerItem, ConstantTable.GetConstant(10736) != 0);
 				RecentControlItemControlContainer recentControlItemControlContainer = new RecentControlItemControlContainer();
-				InstanceHolder762.Invoke(InstanceHolder662.Call(this), recentControlItemControlContainer);
-				SelfHolder130.Invoke(recentControlContainerItem, recentControlItemControlContainer);
-				InstanceHolder762.Invoke(InstanceHolder662.Invoke(Sentinel101.Invoke(recentControlContainerItem)), this.recentPanel);
-				ItemListHolder.Invoke(InstanceHolder192.Invoke(TabPanelHolder.Invoke(this.recentTab)), recentControlContainerItem);
+				ControlCollectionAdd.Invoke(ControlControlsGetter.Call(this), recentControlItemControlContainer);
+				RecentControlContainerItemControlContainerSetter.Invoke(recentControlContainerItem, recentControlItemControlContainer);
+				ControlCollectionAdd.Invoke(ControlControlsGetter.Invoke(RecentControlContainerItemControlContainerGetter.Invoke(recentControlContainerItem)), this.recentPanel);
+				RecentItemCollectionAdd.Invoke(RecentPanelItemsGetter.Invoke(RecentTabItemTabPanelGetter.Invoke(this.recentTab)), recentControlContainerItem);
 				this.settingsTab = new RecentTabItem();
-				ItemListHolder.Invoke(InstanceHolder192.Invoke(Holder1262.Call(this)), this.settingsTab);
-				InstanceHolder1075.Invoke(this.settingsTab, Sentinel127.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(64759)));
-				ItemImageHolder.Invoke(this.settingsTab, InstanceHolder0642.Invoke(Holder128.Call(), ResourceStrings.DecodeChunk(64826)));
+				RecentItemCollectionAdd.Invoke(RecentPanelItemsGetter.Invoke(RecentItemControlMainPanelGetter.Call(this)), this.settingsTab);
+				RecentItemBaseCaptionSetter.Invoke(this.settingsTab, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(64759)));
+				RecentItemBaseGlyphSetter.Invoke(this.settingsTab, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(64826)));
 				RecentControlContainerItem recentControlContainerItem2 = new RecentControlContainerItem();
-				InstanceHolder412.Invoke(recentControlContainerItem2, ConstantTable.GetConstant(10740) != 0);
+				RecentControlContainerItemFillSpaceSetter.Invoke(recentControlContainerItem2, ConstantTable.GetConstant(10740) != 0);
 				RecentControlItemControlContainer recentControlItemControlContainer2 = new RecentControlItemControlContainer();
-				InstanceHolder762.Invoke(InstanceHolder662.Call(this), recentControlItemControlContainer2);
-				SelfHolder130.Invoke(recentControlContainerItem2, recentControlItemControlContainer2);
-				InstanceHolder762.Invoke(InstanceHolder662.Invoke(Sentinel101.Invoke(recentControlContainerItem2)), this.settingsPage);
-				ItemListHolder.Invoke(InstanceHolder192.Invoke(TabPanelHolder.Invoke(this.settingsTab)), recentControlContainerItem2);
+				ControlCollectionAdd.Invoke(ControlControlsGetter.Call(this), recentControlItemControlContainer2);
+				RecentControlContainerItemControlContainerSetter.Invoke(recentControlContainerItem2, recentControlItemControlContainer2);
+				ControlCollectionAdd.Invoke(ControlControlsGetter.Invoke(RecentControlContainerItemControlContainerGetter.Invoke(recentControlContainerItem2)), this.settingsPage);
+				RecentItemCollectionAdd.Invoke(RecentPanelItemsGetter.Invoke(RecentTabItemTabPanelGetter.Invoke(this.settingsTab)), recentControlContainerItem2);
 				RecentSeparatorItem recentSeparatorItem = new RecentSeparatorItem();
-				ItemListHolder.Invoke(InstanceHolder192.Invoke(Holder1262.Call(this)), recentSeparatorItem);
+				RecentItemCollectionAdd.Invoke(RecentPanelItemsGetter.Invoke(RecentItemControlMainPanelGetter.Call(this)), recentSeparatorItem);
 				this.browseItem = new RecentBrowseItem();
-				Sentinel113.Invoke(this.browseItem, (DefaultBoolean)ConstantTable.GetConstant(10744));
-				InstanceHolder1364.Invoke(this.browseItem, (RecentLabelStyles)ConstantTable.GetConstant(10748));
-				InstanceHolder1075.Invoke(this.browseItem, Sentinel127.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(64899)));
-				ItemImageHolder.Invoke(this.browseItem, InstanceHolder0642.Invoke(Holder128.Call(), ResourceStrings.DecodeChunk(64950)));
-				ItemClickHolder.Invoke(this.browseItem, new RecentItemEventHandler(this.OnBrowseItemClick));
-				ItemListHolder.Invoke(InstanceHolder192.Invoke(Holder1262.Call(this)), this.browseItem);
+				RecentBrowseItemShowDescriptionSetter.Invoke(this.browseItem, (DefaultBoolean)ConstantTable.GetConstant(10744));
+				RecentBrowseItemLabelStyleSetter.Invoke(this.browseItem, (RecentLabelStyles)ConstantTable.GetConstant(10748));
+				RecentItemBaseCaptionSetter.Invoke(this.browseItem, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(64899)));
+				RecentItemBaseGlyphSetter.Invoke(this.browseItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(64950)));
+				RecentItemBaseItemClickSubscriber.Invoke(this.browseItem, new RecentItemEventHandler(this.OnBrowseItemClick));
+				RecentItemCollectionAdd.Invoke(RecentPanelItemsGetter.Invoke(RecentItemControlMainPanelGetter.Call(this)), this.browseItem);
 			}
 			finally
 			{
-				Sentinel056.Call(this);
+				ControlResumeLayout.Call(this);
 			}
 		}
 		private void OnBrowseItemClick(object e, RecentItemEventArgs k)
@@ -90,26 +90,26 @@ namespace App
 				}
 				if (StringArrayLengths.GetLength(array) > ConstantTable.GetConstant(10688))
 				{
-					InstanceHolder0612.Invoke(InstanceHolder089.Invoke(this.source.MainForm));
-					backstageViewControl = BackstageViewCaster.TryCastToBackstageView(InstanceHolder077.Invoke(InstanceHolder089.Invoke(this.source.MainForm)));
-					while (backstageViewControl != null && InstanceHolder1145.Invoke(backstageViewControl))
+					RibbonControlHideApplicationButtonContentControl.Invoke(FormRibbonGetter.Invoke(this.source.MainForm));
+					backstageViewControl = BackstageViewCaster.TryCastToBackstageView(RibbonControlApplicationButtonDropDownControlGetter.Invoke(FormRibbonGetter.Invoke(this.source.MainForm)));
+					while (backstageViewControl != null && EnabledOrVisibleReader.Invoke(backstageViewControl))
 					{
-						InstanceHolder111.Call();
+						ApplicationDoEvents.Call();
 					}
 				}
 				list = this.source.OpenFiles(array, ConstantTable.GetConstant(10692) != 0);
 				if (list == null || !Enumerable.Any<BaseDocument>(list))
 				{
-					InstanceHolder0433.Invoke(InstanceHolder089.Invoke(this.source.MainForm));
+					RibbonControlShowApplicationButtonContentControl.Invoke(FormRibbonGetter.Invoke(this.source.MainForm));
 					return;
 				}
-				InstanceHolder0612.Invoke(InstanceHolder089.Invoke(this.source.MainForm));
-				backstageViewControl2 = BackstageViewCaster.TryCastToBackstageView(InstanceHolder077.Invoke(InstanceHolder089.Invoke(this.source.MainForm)));
-				while (backstageViewControl2 != null && InstanceHolder1145.Invoke(backstageViewControl2))
+				RibbonControlHideApplicationButtonContentControl.Invoke(FormRibbonGetter.Invoke(this.source.MainForm));
+				backstageViewControl2 = BackstageViewCaster.TryCastToBackstageView(RibbonControlApplicationButtonDropDownControlGetter.Invoke(FormRibbonGetter.Invoke(this.source.MainForm)));
+				while (backstageViewControl2 != null && EnabledOrVisibleReader.Invoke(backstageViewControl2))
 				{
-					InstanceHolder111.Call();
+					ApplicationDoEvents.Call();
 				}
-				InstanceHolder1102.Invoke(Holder0022.Invoke(InstanceHolder04.Invoke(this.source.DocumentManager)), Enumerable.Last<BaseDocument>(list));
+				BaseViewControllerActivate.Invoke(BaseViewControllerGetter.Invoke(DocumentManagerViewGetter.Invoke(this.source.DocumentManager)), Enumerable.Last<BaseDocument>(list));
 			}
 			catch (Exception ex)
 			{

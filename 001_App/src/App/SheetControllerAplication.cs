@@ -27,78 +27,78 @@ namespace App
         state.shell = this;
         if (this.AutoHideTabHeader)
         {
-          int visibleDocuments = Enumerable.Count<BaseDocument>((IEnumerable<BaseDocument>) InstanceHolder025.Invoke(InstanceHolder04.Invoke(this.DocumentManager)), DocumentFilters.DocumentFilter ?? (DocumentFilters.DocumentFilter = new Func<BaseDocument, bool>(DocumentFilters.DocumentFilters2.IsVisibleDocument)));
-          InstanceHolder1386.Invoke(InstanceHolder90.Invoke(this.MainView), visibleDocuments > ConstantTable.GetConstant(9380));
+          int visibleDocuments = Enumerable.Count<BaseDocument>((IEnumerable<BaseDocument>) BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(this.DocumentManager)), DocumentFilters.DocumentFilter ?? (DocumentFilters.DocumentFilter = new Func<BaseDocument, bool>(DocumentFilters.DocumentFilters2.IsVisibleDocument)));
+          DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(this.MainView), visibleDocuments > ConstantTable.GetConstant(9380));
         }
-        if (DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e)) == null)
+        if (BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)) == null)
           return;
         eventHandler = this.DeferredControlLoaded;
         if (eventHandler != null)
-          InstanceHolder1094.Invoke(eventHandler, this, e);
-        jobState = FilterNodeCaster.TryCastToFilterNode(SingletonHolder115.Invoke(e)) ?? FilterNodeCaster.TryCastToFilterNode(DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e))) ?? PayloadHolder16.Payload;
+          DeferredControlLoadInvoker.Invoke(eventHandler, this, e);
+        jobState = FilterNodeCaster.TryCastToFilterNode(DocumentEventArgsDocumentGetter.Invoke(e)) ?? FilterNodeCaster.TryCastToFilterNode(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))) ?? PayloadHolder16.Payload;
         if (jobState != null)
         {
           fault = jobState.GetFault();
           if (fault != null)
           {
-            ControlVisibilitySetter.Invoke(DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e)), ConstantTable.GetConstant(9384) != 0);
-            FlyoutDialogs.ShowFlyoutDialog(SingletonHolder140.GetForm(this), Sentinel127.Invoke(this.Title, ResourceStrings.DecodeChunk(61409)), SingletonHolder138.Invoke(fault), Holder025.FlyoutCommands);
+            ControlVisibleSetter.Invoke(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)), ConstantTable.GetConstant(9384) != 0);
+            FlyoutDialogs.ShowFlyoutDialog(WindowsFormsApplicationBaseMainFormGetter.GetForm(this), GetStringOrConcat.Invoke(this.Title, ResourceStrings.DecodeChunk(61409)), MessageTextGetter.Invoke(fault), Holder025.FlyoutCommands);
             return;
           }
         }
-        this.UpdateActiveDocument(SingletonHolder115.Invoke(e));
-        state.viewHost = ActionItemTryCasts.TryCast(SingletonHolder115.Invoke(e)) ?? ActionItemTryCasts.TryCast(DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e))) ?? ProviderHolder126.Provider;
+        this.UpdateActiveDocument(DocumentEventArgsDocumentGetter.Invoke(e));
+        state.viewHost = ActionItemTryCasts.TryCast(DocumentEventArgsDocumentGetter.Invoke(e)) ?? ActionItemTryCasts.TryCast(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))) ?? ProviderHolder126.Provider;
         if (state.viewHost != null && state.viewHost.Ribbon != null)
         {
           RibbonControl ribbon = state.viewHost.Ribbon;
-          MetricCodec.Invoke(ribbon, ConstantTable.GetConstant(9388) != 0);
-          Holder1142.Invoke(ribbon, ConstantTable.GetConstant(9392) != 0);
-          RibbonOption3.Invoke(ribbon, ConstantTable.GetConstant(9396) != 0);
-          Holder0812.Invoke(ribbon, ConstantTable.GetConstant(9400) != 0);
-          SelfHolder09.Invoke(ribbon, ConstantTable.GetConstant(9404) != 0);
-          RibbonOption6.Invoke(ribbon, ConstantTable.GetConstant(9408) != 0);
-          RequestRouter.Invoke(ribbon, ConstantTable.GetConstant(9412) != 0);
-          RibbonOption8.Invoke(ribbon, ConstantTable.GetConstant(9416) != 0);
-          Holder0602.Invoke(ribbon, ConstantTable.GetConstant(9420) != 0);
-          InstanceHolder1392.Invoke(ribbon, ConstantTable.GetConstant(9424) != 0);
-          RibbonOption11.Invoke(ribbon, ConstantTable.GetConstant(9428) != 0);
-          RibbonOption12.Invoke(ribbon, (DefaultBoolean) ConstantTable.GetConstant(9432));
-          SingletonHolder006.Invoke(ribbon, ConstantTable.GetConstant(9436) != 0);
-          MetricInvoker.Invoke(ribbon, (RibbonMdiMergeStyle) ConstantTable.GetConstant(9440));
-          ConstantHolder12.Invoke(ribbon, (DefaultBoolean) ConstantTable.GetConstant(9444));
-          Holder0942.Invoke(ribbon, ConstantTable.GetConstant(9448) != 0);
-          InstanceHolder9.Invoke(ribbon, (DefaultBoolean) ConstantTable.GetConstant(9452));
-          SessionFilter.Invoke(ribbon, (DefaultBoolean) ConstantTable.GetConstant(9456));
-          SessionCodec.Invoke(ribbon, ConstantTable.GetConstant(9460) != 0);
-          RibbonOption20.Invoke(ribbon, ConstantTable.GetConstant(9464) != 0);
-          GinkgoCarrier.Invoke(ribbon, (ShowPageHeadersMode) ConstantTable.GetConstant(9468));
-          RibbonOption22.Invoke(ribbon, ConstantTable.GetConstant(9472) != 0);
-          InstanceHolder0373.Invoke(ribbon, ConstantTable.GetConstant(9476) != 0);
-          Holder103.Invoke(KaleCarrier.Invoke(ribbon), this.ApplicationMenu);
-          SingletonHolder116.Invoke(KaleCarrier.Invoke(ribbon), ConstantTable.GetConstant(9480) != 0);
-          ApplicationMenuOption.Invoke(KaleCarrier.Invoke(ribbon), ConstantTable.GetConstant(9484) != 0);
-          Holder0512.Invoke(ribbon, InstanceHolder652.Invoke(FormRibbonAccess.Invoke(this.ShellForm)));
+          RibbonControlAllowMinimizeRibbonSetter.Invoke(ribbon, ConstantTable.GetConstant(9388) != 0);
+          ToolbarCustomizeItemOrAllowDropSetter.Invoke(ribbon, ConstantTable.GetConstant(9392) != 0);
+          RibbonControlShowQatLocationSelectorSetter.Invoke(ribbon, ConstantTable.GetConstant(9396) != 0);
+          RibbonControlShowCategoryInCaptionSetter.Invoke(ribbon, ConstantTable.GetConstant(9400) != 0);
+          RibbonControlAllowKeyTipsSetter.Invoke(ribbon, ConstantTable.GetConstant(9404) != 0);
+          RibbonControlShowItemCaptionsInQATSetter.Invoke(ribbon, ConstantTable.GetConstant(9408) != 0);
+          RibbonControlAutoSizeItemsSetter.Invoke(ribbon, ConstantTable.GetConstant(9412) != 0);
+          RibbonControlAllowTrimPageTextSetter.Invoke(ribbon, ConstantTable.GetConstant(9416) != 0);
+          RibbonControlShowPageHeadersInFormCaptionSetter.Invoke(ribbon, ConstantTable.GetConstant(9420) != 0);
+          RibbonControlShowSearchItemSetter.Invoke(ribbon, ConstantTable.GetConstant(9424) != 0);
+          RibbonControlShowFullScreenButtonSetter.Invoke(ribbon, ConstantTable.GetConstant(9428) != 0);
+          RibbonControlShowDisplayOptionsMenuButtonSetter.Invoke(ribbon, (DefaultBoolean) ConstantTable.GetConstant(9432));
+          RibbonControlAllowGlyphSkinningSetter.Invoke(ribbon, ConstantTable.GetConstant(9436) != 0);
+          RibbonControlMdiMergeStyleSetter.Invoke(ribbon, (RibbonMdiMergeStyle) ConstantTable.GetConstant(9440));
+          RibbonControlShowMoreCommandsButtonSetter.Invoke(ribbon, (DefaultBoolean) ConstantTable.GetConstant(9444));
+          RibbonControlDrawGroupCaptionsSetter.Invoke(ribbon, ConstantTable.GetConstant(9448) != 0);
+          RibbonControlShowExpandCollapseButtonSetter.Invoke(ribbon, (DefaultBoolean) ConstantTable.GetConstant(9452));
+          RibbonControlShowItemCaptionsInPageHeaderSetter.Invoke(ribbon, (DefaultBoolean) ConstantTable.GetConstant(9456));
+          RibbonControlAllowMdiChildButtonsSetter.Invoke(ribbon, ConstantTable.GetConstant(9460) != 0);
+          RibbonControlShowTouchUISelectorInQATSetter.Invoke(ribbon, ConstantTable.GetConstant(9464) != 0);
+          RibbonControlShowPageHeadersModeSetter.Invoke(ribbon, (ShowPageHeadersMode) ConstantTable.GetConstant(9468));
+          RibbonControlAllowHtmlTextSetter.Invoke(ribbon, ConstantTable.GetConstant(9472) != 0);
+          RibbonControlAllowCustomizationSetter.Invoke(ribbon, ConstantTable.GetConstant(9476) != 0);
+          RibbonApplicationButtonOptionsDropDownControlSetter.Invoke(RibbonControlOptionsApplicationButtonGetter.Invoke(ribbon), this.ApplicationMenu);
+          RibbonApplicationButtonOptionsAllowDropDownSetter.Invoke(RibbonControlOptionsApplicationButtonGetter.Invoke(ribbon), ConstantTable.GetConstant(9480) != 0);
+          RibbonApplicationButtonOptionsVisibleSetter.Invoke(RibbonControlOptionsApplicationButtonGetter.Invoke(ribbon), ConstantTable.GetConstant(9484) != 0);
+          RibbonControlControllerSetter.Invoke(ribbon, RibbonControlControllerGetter.Invoke(RibbonFormRibbonGetter.Invoke(this.ShellForm)));
           this.ViewClosed += new EventHandler(state.OnViewClosed);
         }
-        workspaceManager = this.GetWorkspaceManager(CedarHolder.Invoke(DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e))));
+        workspaceManager = this.GetWorkspaceManager(ControlGetType.Invoke(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))));
         if (workspaceManager != null)
         {
           matcher = new WorkspaceMatcher();
-          matcher.workspaceName = InstanceHolder902.Invoke(this.ShellForm).GetWorkspaceName(InstanceHolder0822.Invoke(CedarHolder.Invoke(DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e)))));
-          if (Enumerable.Any<IWorkspace>((IEnumerable<IWorkspace>) InstanceHolder0272.Invoke(workspaceManager), new Func<IWorkspace, bool>(matcher.MatchesWorkspaceName)))
+          matcher.workspaceName = WorkspaceManagementSettingsReader.Invoke(this.ShellForm).GetWorkspaceName(TypeFullNameGetter.Invoke(ControlGetType.Invoke(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)))));
+          if (Enumerable.Any<IWorkspace>((IEnumerable<IWorkspace>) WorkspaceManagerWorkspacesGetter.Invoke(workspaceManager), new Func<IWorkspace, bool>(matcher.MatchesWorkspaceName)))
           {
-            targetControl = Holder0802.Invoke(workspaceManager);
-            saveSettings = InstanceHolder1216.Invoke(workspaceManager);
+            targetControl = WorkspaceManagerTargetControlGetter.Invoke(workspaceManager);
+            saveSettings = WorkspaceManagerSaveTargetControlSettingsGetter.Invoke(workspaceManager);
             try
             {
-              TargetControlSetter.Invoke(workspaceManager, DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e)));
-              SessionBuilder.Invoke(workspaceManager, (DefaultBoolean) ConstantTable.GetConstant(9488));
-              InstanceHolder1152.Invoke(workspaceManager, matcher.workspaceName);
+              WorkspaceManagerTargetControlSetter.Invoke(workspaceManager, BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)));
+              WorkspaceManagerSaveTargetControlSettingsSetter.Invoke(workspaceManager, (DefaultBoolean) ConstantTable.GetConstant(9488));
+              WorkspaceManagerApplyWorkspace.Invoke(workspaceManager, matcher.workspaceName);
             }
             finally
             {
-              TargetControlSetter.Invoke(workspaceManager, targetControl);
-              SessionBuilder.Invoke(workspaceManager, saveSettings);
+              WorkspaceManagerTargetControlSetter.Invoke(workspaceManager, targetControl);
+              WorkspaceManagerSaveTargetControlSettingsSetter.Invoke(workspaceManager, saveSettings);
             }
           }
         }
@@ -129,16 +129,16 @@ namespace App
       EventHandler<DocumentEventArgs> eventHandler = null;
       try
       {
-        if (DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e)) == null || InstanceHolder1135.Invoke(DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e))) || !InstanceHolder1145.Invoke(DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e))))
+        if (BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)) == null || ControlIsDisposedGetter.Invoke(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))) || !EnabledOrVisibleReader.Invoke(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))))
           return;
-        workspaceManager = this.GetWorkspaceManager(CedarHolder.Invoke(DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e))));
+        workspaceManager = this.GetWorkspaceManager(ControlGetType.Invoke(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))));
         if (workspaceManager != null)
-          TargetControlSetter.Invoke(workspaceManager, DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e)));
-        this.UpdateActiveDocument(SingletonHolder115.Invoke(e));
+          WorkspaceManagerTargetControlSetter.Invoke(workspaceManager, BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)));
+        this.UpdateActiveDocument(DocumentEventArgsDocumentGetter.Invoke(e));
         this.RestoreDocumentLayout();
         eventHandler = this.DocumentActivated2;
         if (eventHandler != null)
-          Holder116.Invoke(eventHandler, this, e);
+          DocumentEventInvoker.Invoke(eventHandler, this, e);
       }
       catch (Exception ex)
       {
@@ -152,12 +152,12 @@ namespace App
       EventHandler<DocumentEventArgs> eventHandler = null;
       try
       {
-        if (DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e)) == null || !InstanceHolder1145.Invoke(DocumentRootAccess.Invoke(SingletonHolder115.Invoke(e))))
+        if (BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)) == null || !EnabledOrVisibleReader.Invoke(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))))
           return;
-        this.UpdateActiveDocument(SingletonHolder115.Invoke(e));
+        this.UpdateActiveDocument(DocumentEventArgsDocumentGetter.Invoke(e));
         eventHandler = this.DocumentDeactivated2;
         if (eventHandler != null)
-          Holder116.Invoke(eventHandler, this, e);
+          DocumentEventInvoker.Invoke(eventHandler, this, e);
       }
       catch (Exception ex)
       {

@@ -47,7 +47,7 @@ namespace App
 			{
 				try
 				{
-					return OrderFilter.Call(InstanceHolder44.Invoke(Document));
+					return ConvertToString.Call(BaseDocumentTagGetter.Invoke(Document));
 				}
 				catch (Exception n)
 				{
@@ -59,7 +59,7 @@ namespace App
 			{
 				try
 				{
-					InstanceHolder0662.Invoke(Document, value);
+					BaseDocumentTagSetter.Invoke(Document, value);
 				}
 				catch (Exception l)
 				{
@@ -72,9 +72,9 @@ namespace App
 		{
 			try
 			{
-				SingletonHolder094.Invoke(borderPanel, InstanceHolder7.Invoke(splitter));
-				InstanceHolder0063.Invoke(PanelAccessor.Invoke(splitContainer), new Padding(InstanceHolder7.Invoke(splitter) / ConstantTable.GetConstant(7964), ConstantTable.GetConstant(7968), ConstantTable.GetConstant(7972), ConstantTable.GetConstant(7976)));
-				InstanceHolder0063.Invoke(ConstantHolder43.Invoke(splitContainer), new Padding(ConstantTable.GetConstant(7980), ConstantTable.GetConstant(7984), InstanceHolder7.Invoke(splitter) / ConstantTable.GetConstant(7988), ConstantTable.GetConstant(7992)));
+				ControlHeightSetter.Invoke(borderPanel, ControlHeightGetter.Invoke(splitter));
+				ControlPaddingSetter.Invoke(SplitContainerControlPanel1Getter.Invoke(splitContainer), new Padding(ControlHeightGetter.Invoke(splitter) / ConstantTable.GetConstant(7964), ConstantTable.GetConstant(7968), ConstantTable.GetConstant(7972), ConstantTable.GetConstant(7976)));
+				ControlPaddingSetter.Invoke(SplitContainerControlPanel2Getter.Invoke(splitContainer), new Padding(ConstantTable.GetConstant(7980), ConstantTable.GetConstant(7984), ControlHeightGetter.Invoke(splitter) / ConstantTable.GetConstant(7988), ConstantTable.GetConstant(7992)));
 			}
 			catch (Exception t)
 			{
@@ -88,10 +88,10 @@ namespace App
 			{
 				SpreadsheetControl control = spreadsheetControl;
 				bool modified = (!allowsEditing && Controller.AllowsEditing == false && Controller.Session != null) ? (uint)Controller.Session.Status > (uint)ConstantTable.GetConstant(7996) : ConstantTable.GetConstant(8000) != 0;
-				ModifiedFlagSetter.Invoke(control, modified);
-				NotificationSender.Invoke(Holder1292.Invoke(SelfHolder136.Invoke(spreadsheetControl)), (DocumentCapability)((!allowsEditing && Controller.AllowsEditing == false && Controller.Session != null && Controller.Session.Status == 0) ? ConstantTable.GetConstant(8008) : ConstantTable.GetConstant(8004)));
-				InstanceHolder048.Invoke(Holder1292.Invoke(SelfHolder136.Invoke(spreadsheetControl)), (DocumentCapability)((!allowsEditing && Controller.AllowsEditing == false && Controller.Session != null && Controller.Session.Status == 0) ? ConstantTable.GetConstant(8016) : ConstantTable.GetConstant(8012)));
-				DaisyCarrier.Invoke(Holder1292.Invoke(SelfHolder136.Invoke(spreadsheetControl)), (DocumentCapability)((!allowsEditing && Controller.AllowsEditing == false && Controller.Session != null && Controller.Session.Status == 0) ? ConstantTable.GetConstant(8024) : ConstantTable.GetConstant(8020)));
+				SpreadsheetControlReadOnlySetter.Invoke(control, modified);
+				SpreadsheetBehaviorOptionsCreateNewSetter.Invoke(SpreadsheetControlOptionsBehaviorGetter.Invoke(SpreadsheetControlOptionsGetter.Invoke(spreadsheetControl)), (DocumentCapability)((!allowsEditing && Controller.AllowsEditing == false && Controller.Session != null && Controller.Session.Status == 0) ? ConstantTable.GetConstant(8008) : ConstantTable.GetConstant(8004)));
+				SpreadsheetBehaviorOptionsOpenSetter.Invoke(SpreadsheetControlOptionsBehaviorGetter.Invoke(SpreadsheetControlOptionsGetter.Invoke(spreadsheetControl)), (DocumentCapability)((!allowsEditing && Controller.AllowsEditing == false && Controller.Session != null && Controller.Session.Status == 0) ? ConstantTable.GetConstant(8016) : ConstantTable.GetConstant(8012)));
+				SpreadsheetBehaviorOptionsSaveSetter.Invoke(SpreadsheetControlOptionsBehaviorGetter.Invoke(SpreadsheetControlOptionsGetter.Invoke(spreadsheetControl)), (DocumentCapability)((!allowsEditing && Controller.AllowsEditing == false && Controller.Session != null && Controller.Session.Status == 0) ? ConstantTable.GetConstant(8024) : ConstantTable.GetConstant(8020)));
 			}
 			catch (Exception ay)
 			{
@@ -105,23 +105,23 @@ namespace App
 			try
 			{
 				c = CommandBarCheckItemTryCasts.TryCast(e);
-				InstanceHolder0493.Invoke(dockManager);
+				DockManagerBeginUpdate.Invoke(dockManager);
 				try
 				{
-					if (Holder0592.Invoke(c) != false)
+					if (BarCheckItemCheckedGetter.Invoke(c) != false)
 					{
-						SingletonHolder135.Invoke(fieldListDockPanel, (DevExpress.XtraBars.Docking.DockVisibility)ConstantTable.GetConstant(8028));
-						SingletonHolder135.Invoke(mailMergePanel, (DevExpress.XtraBars.Docking.DockVisibility)ConstantTable.GetConstant(8032));
+						DockPanelVisibilitySetter.Invoke(fieldListDockPanel, (DevExpress.XtraBars.Docking.DockVisibility)ConstantTable.GetConstant(8028));
+						DockPanelVisibilitySetter.Invoke(mailMergePanel, (DevExpress.XtraBars.Docking.DockVisibility)ConstantTable.GetConstant(8032));
 					}
 					else
 					{
-						SingletonHolder135.Invoke(mailMergePanel, (DevExpress.XtraBars.Docking.DockVisibility)ConstantTable.GetConstant(8036));
-						SingletonHolder135.Invoke(fieldListDockPanel, (DevExpress.XtraBars.Docking.DockVisibility)ConstantTable.GetConstant(8040));
+						DockPanelVisibilitySetter.Invoke(mailMergePanel, (DevExpress.XtraBars.Docking.DockVisibility)ConstantTable.GetConstant(8036));
+						DockPanelVisibilitySetter.Invoke(fieldListDockPanel, (DevExpress.XtraBars.Docking.DockVisibility)ConstantTable.GetConstant(8040));
 					}
 				}
 				finally
 				{
-					InstanceHolder0673.Invoke(dockManager);
+					DockManagerEndUpdate.Invoke(dockManager);
 				}
 			}
 			catch (Exception o)
@@ -159,11 +159,11 @@ namespace App
 		{
 			try
 			{
-				if (Sentinel060.Call(FileNameGetter.Invoke(MetricEmitter.Invoke(SelfHolder136.Invoke(spreadsheetControl)))) == false)
+				if (StringIsNullOrEmpty.Call(SpreadsheetSaveOptionsCurrentFileNameGetter.Invoke(SpreadsheetControlOptionsSaveGetter.Invoke(SpreadsheetControlOptionsGetter.Invoke(spreadsheetControl)))) == false)
 				{
-					if (SingletonHolder046.Call(FileName, FileNameGetter.Invoke(MetricEmitter.Invoke(SelfHolder136.Invoke(spreadsheetControl)))) == true)
+					if (StringEquals.Call(FileName, SpreadsheetSaveOptionsCurrentFileNameGetter.Invoke(SpreadsheetControlOptionsSaveGetter.Invoke(SpreadsheetControlOptionsGetter.Invoke(spreadsheetControl)))) == true)
 					{
-						FileName = FileNameGetter.Invoke(MetricEmitter.Invoke(SelfHolder136.Invoke(spreadsheetControl)));
+						FileName = SpreadsheetSaveOptionsCurrentFileNameGetter.Invoke(SpreadsheetControlOptionsSaveGetter.Invoke(SpreadsheetControlOptionsGetter.Invoke(spreadsheetControl)));
 					}
 				}
 				Controller.UpdateDocument(Document);
@@ -195,7 +195,7 @@ namespace App
 			{
 				try
 				{
-					return (!allowsEditing && Controller.AllowsEditing == false && Controller.Session != null && Controller.Session.Status == 0) ? ModifiedFlagGetter.Invoke(spreadsheetControl) : ConstantTable.GetConstant(8044) != 0;
+					return (!allowsEditing && Controller.AllowsEditing == false && Controller.Session != null && Controller.Session.Status == 0) ? SpreadsheetControlModifiedGetter.Invoke(spreadsheetControl) : ConstantTable.GetConstant(8044) != 0;
 				}
 				catch (Exception s)
 				{
@@ -210,7 +210,7 @@ namespace App
 			{
 				try
 				{
-					return (!allowsEditing && Controller.AllowsEditing == false && Controller.Session != null && Controller.Session.Status == 0) ? ModifiedFlagGetter.Invoke(spreadsheetControl) : ConstantTable.GetConstant(8048) != 0;
+					return (!allowsEditing && Controller.AllowsEditing == false && Controller.Session != null && Controller.Session.Status == 0) ? SpreadsheetControlModifiedGetter.Invoke(spreadsheetControl) : ConstantTable.GetConstant(8048) != 0;
 				}
 				catch (Exception s)
 				{
@@ -288,13 +288,13 @@ namespace App
 			{
 				try
 				{
-					if (Sentinel060.Call(FileName) == false)
+					if (StringIsNullOrEmpty.Call(FileName) == false)
 					{
-						bool r = DocumentLoader.Invoke(spreadsheetControl, FileName);
+						bool r = SpreadsheetControlLoadDocument.Invoke(spreadsheetControl, FileName);
 					}
 					else
 					{
-						DocumentCreator.Invoke(spreadsheetControl);
+						SpreadsheetControlCreateNewDocument.Invoke(spreadsheetControl);
 						ApplicationShell.ResourceIdOffset += ConstantTable.GetConstant(8068);
 						FileName = ApplicationShell.NewFileName;
 					}
@@ -304,21 +304,21 @@ namespace App
 					l = u;
 					return l;
 				}
-				SingletonHolder135.Invoke(mailMergePanel, (DevExpress.XtraBars.Docking.DockVisibility)ConstantTable.GetConstant(8072));
-				SingletonHolder135.Invoke(fieldListDockPanel, (DevExpress.XtraBars.Docking.DockVisibility)ConstantTable.GetConstant(8076));
-				e = CommandBarCheckItemTryCasts.TryCast(MeadowHolder.Invoke(ChannelLoader.Invoke(ribbonControl), ConstantTable.GetConstant(8080)));
+				DockPanelVisibilitySetter.Invoke(mailMergePanel, (DevExpress.XtraBars.Docking.DockVisibility)ConstantTable.GetConstant(8072));
+				DockPanelVisibilitySetter.Invoke(fieldListDockPanel, (DevExpress.XtraBars.Docking.DockVisibility)ConstantTable.GetConstant(8076));
+				e = CommandBarCheckItemTryCasts.TryCast(RibbonBarItemsItemGetter.Invoke(RibbonControlItemsGetter.Invoke(ribbonControl), ConstantTable.GetConstant(8080)));
 				if (e != null)
 				{
-					InstanceHolder0013.Invoke(e, new ItemClickEventHandler(OnPanelItemClick));
+					BarItemItemClickSubscriber.Invoke(e, new ItemClickEventHandler(OnPanelItemClick));
 				}
 				k = new CommandFactory(spreadsheetControl, spreadsheetControl.GetService<ISpreadsheetCommandFactoryService>(), this);
 				ISpreadsheetCommandFactoryService aa = spreadsheetControl.ReplaceService<ISpreadsheetCommandFactoryService>(k);
-				ConstantHolder42.Invoke(spreadsheetControl, OnDocumentLoaded);
-				InstanceHolder0013.Invoke(commandCheck39, new ItemClickEventHandler(OnPanelItemClick));
+				SpreadsheetControlDocumentLoadedSubscriber.Invoke(spreadsheetControl, OnDocumentLoaded);
+				BarItemItemClickSubscriber.Invoke(commandCheck39, new ItemClickEventHandler(OnPanelItemClick));
 				Controller.SelectionChanged += OnSelectionChanged;
 				Controller.StatusChanged += OnSelectionChanged;
-				HollowVault.Call(this, OnLayoutChanged);
-				DisposedHook.Call(this, DetachHandlers);
+				ControlLayoutSubscriber.Call(this, OnLayoutChanged);
+				ComponentDisposedSubscriber.Call(this, DetachHandlers);
 				return ExceptionHolder.PendingException;
 			}
 			catch (Exception ad)
@@ -334,17 +334,17 @@ namespace App
 			{
 				try
 				{
-					if (InstanceHolder103.Call(FileNameGetter.Invoke(MetricEmitter.Invoke(SelfHolder136.Invoke(spreadsheetControl)))))
+					if (InstanceHolder103.Call(SpreadsheetSaveOptionsCurrentFileNameGetter.Invoke(SpreadsheetControlOptionsSaveGetter.Invoke(SpreadsheetControlOptionsGetter.Invoke(spreadsheetControl)))))
 					{
-						CommandRunner.Invoke(MapleHolder.Call(spreadsheetControl), CommandStateHolder.CommandState);
+						SpreadsheetCommandForceExecute.Invoke(SaveCommandFactory.Call(spreadsheetControl), CommandStateHolder.CommandState);
 						return;
 					}
-					CommandRunner.Invoke(SaveCommandSource.Call(spreadsheetControl), CommandStateHolder.CommandState);
+					SpreadsheetCommandForceExecute.Invoke(SaveAsCommandFactory.Call(spreadsheetControl), CommandStateHolder.CommandState);
 				}
 				catch (Exception q)
 				{
 					e = q;
-					DialogResult w = FlyoutDialogs.ShowFlyoutDialog(InstanceSharedHolder137.Call(this), Sentinel127.Invoke(ApplicationShell.AppTitle, ResourceStrings.DecodeChunk(61409)), SingletonHolder138.Invoke(e), Holder025.FlyoutCommands);
+					DialogResult w = FlyoutDialogs.ShowFlyoutDialog(ControlFindForm.Call(this), GetStringOrConcat.Invoke(ApplicationShell.AppTitle, ResourceStrings.DecodeChunk(61409)), MessageTextGetter.Invoke(e), Holder025.FlyoutCommands);
 					return;
 				}
 			}

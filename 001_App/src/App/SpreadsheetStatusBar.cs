@@ -64,41 +64,41 @@ public sealed class SpreadsheetStatusBar : RibbonStatusBar {
         this.ItemLinks.Add(this.zoomLabelItem);
 
         this.zoomTrackBar = new RepositoryItemZoomTrackBar();
-        Sentinel046.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8248));
-        SelfHolder96.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8252));
-        Holder129.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8256));
-        SelfHolder58.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8260) != 0);
-        InstanceHolder116.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8264) != 0);
-        ConstantHolder59.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8268) != 0);
-        TrackBarOptionSetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8272));
-        InstanceHolder75.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8276) != 0);
-        SelfHolder48.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8280) != 0);
-        TrackBarFlagSetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8284) != 0);
-        Holder011.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8288));
-        SingletonHolder031.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8292));
+        RepositoryItemZoomTrackBarMaximumSetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8248));
+        RepositoryItemZoomTrackBarMiddleSetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8252));
+        RepositoryItemZoomTrackBarMinimumSetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8256));
+        AutoHeightShadowOrMouseDragSetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8260) != 0);
+        RepositoryItemZoomTrackBarAllowUseMiddleValueSetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8264) != 0);
+        RepositoryItemZoomTrackBarShowValueToolTipSetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8268) != 0);
+        RepositoryItemZoomTrackBarLargeChangeSetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8272));
+        RepositoryItemZoomTrackBarReadOnlySetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8276) != 0);
+        RepositoryItemZoomTrackBarAllowFocusedSetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8280) != 0);
+        RepositoryItemZoomTrackBarShowLabelsSetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8284) != 0);
+        RepositoryItemZoomTrackBarSmallChangeSetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8288));
+        RepositoryItemZoomTrackBarScrollThumbStyleSetter.Invoke(this.zoomTrackBar, ConstantTable.GetConstant(8292));
         this.zoomTrackBar.SmallChangeUseMode = (SmallChangeUseMode)ConstantTable.GetConstant(8296);
         this.zoomEditItem = new BarEditItem();
         this.zoomEditItem.Edit = this.zoomTrackBar;
-        RequestJournal.Invoke(this.zoomEditItem, ConstantTable.GetConstant(8300));
+        BarEditItemWidthSetter.Invoke(this.zoomEditItem, ConstantTable.GetConstant(8300));
         this.zoomEditItem.Alignment = (BarItemLinkAlignment)ConstantTable.GetConstant(8304);
-        InstanceHolder085.Invoke(this.zoomEditItem, ConstantTable.GetConstant(8308) != 0);
+        BarEditItemAutoFillWidthSetter.Invoke(this.zoomEditItem, ConstantTable.GetConstant(8308) != 0);
         this.zoomEditItem.EditValue = (object)ConstantTable.GetConstant(8312);
         this.zoomEditItem.EditValueChanged += new EventHandler(OnZoomEditValueChanged);
         this.Ribbon.Items.Add(this.zoomEditItem);
         this.ItemLinks.Add(this.zoomEditItem);
         OnZoomChanged(spreadsheet, EventArgs.Empty);
-        ViewEventBinder.Invoke(spreadsheet, new EventHandler(OnZoomChanged));
+        SpreadsheetControlZoomChangedSubscriber.Invoke(spreadsheet, new EventHandler(OnZoomChanged));
         spreadsheet.ActiveSheetChanged += new ActiveSheetChangedEventHandler(OnZoomChanged);
-        Sentinel091.Invoke(spreadsheet, new EventHandler(OnZoomChanged));
-        DocumentEventBinder.Invoke(spreadsheet, new EventHandler(OnZoomChanged));
+        SpreadsheetControlDocumentLoadedSubscriber.Invoke(spreadsheet, new EventHandler(OnZoomChanged));
+        SpreadsheetControlEmptyDocumentLoadedSubscriber.Invoke(spreadsheet, new EventHandler(OnZoomChanged));
 
         this.worker = new BackgroundWorker();
-        InstanceHolder0523.Invoke(this.worker, ConstantTable.GetConstant(8316) != 0);
-        InstanceHolder1165.Invoke(this.worker,
+        BackgroundWorkerWorkerReportsProgressSetter.Invoke(this.worker, ConstantTable.GetConstant(8316) != 0);
+        BackgroundWorkerWorkerSupportsCancellationSetter.Invoke(this.worker,
                                   ConstantTable.GetConstant(8320) != 0);
         this.worker.DoWork += new DoWorkEventHandler(OnWorkerDoWork);
         this.worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnWorkerCompleted);
-        SelfHolder64.Invoke(spreadsheet, new EventHandler(OnRecalculateRequested));
+        SpreadsheetControlSelectionChangedSubscriber.Invoke(spreadsheet, new EventHandler(OnRecalculateRequested));
     }
 
     private void OnRecalculateRequested(object o, EventArgs e)
@@ -149,7 +149,7 @@ public sealed class SpreadsheetStatusBar : RibbonStatusBar {
     {
         try
         {
-            this.spreadsheet.ActiveView.ZoomFactor = EditValueConverter.Call(
+            this.spreadsheet.ActiveView.ZoomFactor = ConvertToInt32.Call(
                 this.zoomEditItem.EditValue
                 ) / ConstantTable.GetFactor(8128);
         }
@@ -174,7 +174,7 @@ public sealed class SpreadsheetStatusBar : RibbonStatusBar {
             if (ranges != null)
             {
                 foreach (Range/*!*/ range in ranges)
-                    foreach (Cell/*!*/ cell in InstanceHolder1395.Invoke(range))
+                    foreach (Cell/*!*/ cell in RangeExistingCellsGetter.Invoke(range))
                         if (cell.Value.IsNumeric)
                         {
                             sum += cell.Value.NumericValue;
@@ -213,31 +213,31 @@ public sealed class SpreadsheetStatusBar : RibbonStatusBar {
             this.statItem1.Caption =
               string.Format(ResourceStrings.DecodeChunk(61687),
                   XtraSpreadsheetLocalizer.Active.GetLocalizedString((XtraSpreadsheetStringId)ConstantTable.GetConstant(8164)),
-                  (object)TupleValueReader.Invoke(result));
+                  (object)IntDoubleDoubleTupleItem2Getter.Invoke(result));
             this.statItem2.Caption =
               string.Format(ResourceStrings.DecodeChunk(61687),
                   XtraSpreadsheetLocalizer.Active.GetLocalizedString((XtraSpreadsheetStringId)ConstantTable.GetConstant(8168)),
-                  (object)SingletonHolder048.Invoke(result));
+                  (object)IntDoubleDoubleTupleItem3Getter.Invoke(result));
             this.statItem3.Caption =
               string.Format(ResourceStrings.DecodeChunk(61750),
                   XtraSpreadsheetLocalizer.Active.GetLocalizedString((XtraSpreadsheetStringId)ConstantTable.GetConstant(8172)),
-                  (object)InstanceHolder038.Invoke(result));
+                  (object)IntDoubleDoubleTupleItem1Getter.Invoke(result));
             this.statItem1.Visibility = (BarItemVisibility)(
-                InstanceHolder038.Invoke(result) <= ConstantTable.GetConstant(8176)
+                IntDoubleDoubleTupleItem1Getter.Invoke(result) <= ConstantTable.GetConstant(8176)
                 ?
                 ConstantTable.GetConstant(8184)
                 :
                 ConstantTable.GetConstant(8180)
                 );
             this.statItem2.Visibility = (BarItemVisibility)(
-                InstanceHolder038.Invoke(result) <= ConstantTable.GetConstant(8188)
+                IntDoubleDoubleTupleItem1Getter.Invoke(result) <= ConstantTable.GetConstant(8188)
                 ?
                 ConstantTable.GetConstant(8196)
                 :
                 ConstantTable.GetConstant(8192)
                 );
             this.statItem3.Visibility = (BarItemVisibility)(
-                InstanceHolder038.Invoke(result) <= ConstantTable.GetConstant(8200)
+                IntDoubleDoubleTupleItem1Getter.Invoke(result) <= ConstantTable.GetConstant(8200)
                 ? ConstantTable.GetConstant(8208)
                 : ConstantTable.GetConstant(8204));
         }
@@ -275,11 +275,11 @@ public sealed class SpreadsheetStatusBar : RibbonStatusBar {
         CultureInfo culture = null;
         try
         {
-            SelfHolder86.Invoke(Holder040.Invoke(InstanceHolder422
+            CultureInfoClearCachedData.Invoke(InputLanguageCultureGetter.Invoke(InputLanguageCurrentInputLanguageGetter
                 .Call()));
             culture = (!InputLanguage.CurrentInputLanguage.Culture.IsNeutralCulture) ? InputLanguage.CurrentInputLanguage.Culture : CultureInfo.CreateSpecificCulture(InputLanguage.CurrentInputLanguage.Culture.Name);
 
-            this.cultureItem.Caption = Sentinel041.Invoke(culture);
+            this.cultureItem.Caption = CultureInfoNameGetter.Invoke(culture);
         }
         catch (Exception ex)
         {
