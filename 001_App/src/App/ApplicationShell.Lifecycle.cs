@@ -75,7 +75,7 @@ namespace App {
                         if (e.Exception is Win32Exception) {
                             Dia = this.SystemErrorMessage;
                         }
-                        FlyoutDialogs.ShowFlyoutDialog(this.MainForm, Dia, e.Exception.Message, Holder025.FlyoutCommands);
+                        FlyoutDialogs.ShowFlyoutDialog(this.MainForm, Dia, e.Exception.Message, FlyoutCommandsHolder.FlyoutCommands);
                         e.Handled = ConstantTable.GetConstant(9288) != 0;
                     }
                     if (!e.Handled) {
@@ -84,7 +84,7 @@ namespace App {
                             if (FlyoutDialogs.ShowControlFlyoutOkCancel(this.MainForm, EP, this.ApplicationTitle + ResourceStrings.DecodeChunk(63613), string.Empty) == DialogResult.OK) {
                                 Result = EP.GetPathPair();
                                 if (Result != null) {
-                                    FlyoutDialogs.ShowFlyoutDialog(this.MainForm, Result.Item1, Result.Item2, Holder025.FlyoutCommands);
+                                    FlyoutDialogs.ShowFlyoutDialog(this.MainForm, Result.Item1, Result.Item2, FlyoutCommandsHolder.FlyoutCommands);
                                 }
                             }
                         }

@@ -30,7 +30,7 @@ namespace App
         public EventHandler SkinChanged;
         public EventHandler LayoutChanged;
 
-        private readonly GridHost host; 
+        private readonly RowSource host; 
 
         private BindingSource dataSource;
         private LayoutControl layoutControl;
@@ -48,7 +48,7 @@ namespace App
         DXMenuItem filterMenuItem;
         DXMenuItem summaryMenuItem;
 
-        public BandedGridPanel2(GridHost host)
+        public BandedGridPanel2(RowSource host)
         {
             Guard.ArgumentNotNull(host, ResourceStrings.DecodeChunk(61492));
             this.host = host;
@@ -78,16 +78,16 @@ namespace App
                     bandedView.Appearance.Row.BackColor = back;
                     bandedView.Appearance.Empty.BackColor = back;
                     bandedView.Appearance.Row.ForeColor = fore;
-                    bandedView.Appearance.HeaderPanel.ForeColor = SkinColorHelper.ChangeBrightness(bandedView.Appearance.Row.ForeColor,
-                        SkinColorHelper.IsDark(bandedView.Appearance.Row.ForeColor) ? 0.4f : -0.4f);
+                    bandedView.Appearance.HeaderPanel.ForeColor = ColorHelper.ChangeBrightness(bandedView.Appearance.Row.ForeColor,
+                        ColorHelper.IsDark(bandedView.Appearance.Row.ForeColor) ? 0.4f : -0.4f);
 
                     skin = CommonSkins.GetSkin(lookAndFeel);
                     bandedView.Appearance.FocusedRow.BackColor = skin.Colors.GetColor(ResourceStrings.DecodeChunk(65129));
                     bandedView.Appearance.SelectedRow.BackColor = skin.Colors.GetColor(ResourceStrings.DecodeChunk(65129));
-                    bandedView.Appearance.SelectedRow.ForeColor = SkinColorHelper.GetContrastColor(bandedView.Appearance.SelectedRow.BackColor);
-                    bandedView.Appearance.FocusedRow.ForeColor = SkinColorHelper.GetContrastColor(bandedView.Appearance.FocusedRow.BackColor);
-                    bandedView.Appearance.FocusedRow.ForeColor = SkinColorHelper.ChangeBrightness(bandedView.Appearance.FocusedRow.ForeColor,
-                        SkinColorHelper.IsDark(bandedView.Appearance.FocusedRow.ForeColor) ? 0.2f : -0.2f);
+                    bandedView.Appearance.SelectedRow.ForeColor = ColorHelper.GetContrastColor(bandedView.Appearance.SelectedRow.BackColor);
+                    bandedView.Appearance.FocusedRow.ForeColor = ColorHelper.GetContrastColor(bandedView.Appearance.FocusedRow.BackColor);
+                    bandedView.Appearance.FocusedRow.ForeColor = ColorHelper.ChangeBrightness(bandedView.Appearance.FocusedRow.ForeColor,
+                        ColorHelper.IsDark(bandedView.Appearance.FocusedRow.ForeColor) ? 0.2f : -0.2f);
 
                     appearance = new AppearanceDefault();
                     appearance.ForeColor = RibbonSkins.GetSkin(lookAndFeel).Colors.GetColor(RibbonSkins.SkinRecentContentCaptionForeColor, Color.Empty);
@@ -166,7 +166,7 @@ namespace App
             {
                 closure = new GridViewClosure();
                 closure.view = sender as AdvBandedGridView;
-                hitInfo = FalconHolder.LastHitInfo;
+                hitInfo = HitInfoHolder.LastHitInfo;
                 
                 if (Control.ModifierKeys != Keys.None) return;
 

@@ -22,7 +22,7 @@ namespace App
         private int hotRowHandle = GridControl.InvalidRowHandle;
 
         // The shell, under the name the designer piece reads the data through.
-        private GridHost ResourceManagerAccessor
+        private RowSource ResourceManagerAccessor
         {
             get { return host; }
         }
@@ -152,7 +152,7 @@ namespace App
         // Counts the rows shown and the rows selected; the view's caption and the Summary button show it.
         private void OnSummaryClick(object sender, EventArgs e)
         {
-            string text = string.Format(GetStringOrConcat.Invoke(GridHost.ResourceManager, "PickListSummary"), bandedView.DataRowCount, bandedView.SelectedRowsCount);
+            string text = string.Format(GetStringOrConcat.Invoke(RowSource.ResourceManager, "PickListSummary"), bandedView.DataRowCount, bandedView.SelectedRowsCount);
             bandedView.ViewCaption = text;
             bandedView.OptionsView.ShowViewCaption = true;
             thirdButton.Caption = text;

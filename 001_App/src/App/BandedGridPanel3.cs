@@ -287,7 +287,7 @@ namespace App
                 {
                     l = CommonSkinsGetSkin.Call(UserLookAndFeelDefaultGetter.Call());
                     AppearanceObjectBackColorSetter.Invoke(RowCellStyleEventArgsAppearanceGetter.Invoke(k), SkinColorsGetColor.Invoke(SkinColorsGetter.Invoke(l), ResourceStrings.DecodeChunk(65129)));
-                    AppearanceObjectForeColorSetter.Invoke(RowCellStyleEventArgsAppearanceGetter.Invoke(k), ColorAdjuster.Adjust(AppearanceObjectBackColorGetter.Invoke(RowCellStyleEventArgsAppearanceGetter.Invoke(k))));
+                    AppearanceObjectForeColorSetter.Invoke(RowCellStyleEventArgsAppearanceGetter.Invoke(k), ColorHelper.Adjust(AppearanceObjectBackColorGetter.Invoke(RowCellStyleEventArgsAppearanceGetter.Invoke(k))));
                 }
             }
             catch (Exception x)

@@ -197,7 +197,7 @@ namespace App
                 catch (System.Exception ex)
                 {
                     error = ex;
-                    System.Windows.Forms.DialogResult result = FlyoutDialogs.ShowFlyoutDialog(FormCollectionCountGetter.Apply(ApplicationOpenFormsGetter.Invoke()) > ConstantTable.GetConstant(24412) ? FormCollectionItemGetter.Apply(ApplicationOpenFormsGetter.Invoke(), ConstantTable.GetConstant(24416)) : null, GetStringOrConcat.Apply(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(61409)), MessageTextGetter.Apply(error), Holder025.FlyoutCommands);
+                    System.Windows.Forms.DialogResult result = FlyoutDialogs.ShowFlyoutDialog(FormCollectionCountGetter.Apply(ApplicationOpenFormsGetter.Invoke()) > ConstantTable.GetConstant(24412) ? FormCollectionItemGetter.Apply(ApplicationOpenFormsGetter.Invoke(), ConstantTable.GetConstant(24416)) : null, GetStringOrConcat.Apply(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(61409)), MessageTextGetter.Apply(error), FlyoutCommandsHolder.FlyoutCommands);
                 }
                 finally
                 {
@@ -222,7 +222,7 @@ namespace App
                 try
                 {
                     bool valid = ErrorReporter.ValidateDocument(request.Document);
-                    result = PairHolder061.Pair;
+                    result = StringPairHolder.Pair;
                 }
                 catch (System.Exception ex)
                 {

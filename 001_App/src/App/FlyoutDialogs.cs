@@ -37,7 +37,7 @@ namespace App {
                 return;
             }
 
-            System.Windows.Forms.Form flyoutForm = CreateFlyoutForm(content, caption, description, commands, IconHolder039.AppIcon);
+            System.Windows.Forms.Form flyoutForm = CreateFlyoutForm(content, caption, description, commands, AppIconHolder.AppIcon);
             try
             {
                 ShowDialogResult.Invoke(flyoutForm);
@@ -66,7 +66,7 @@ namespace App {
             }
 
             System.Windows.Forms.DialogResult result;
-            System.Windows.Forms.Form flyoutForm = CreateFlyoutForm(content, caption, description, commands, IconHolder039.AppIcon);
+            System.Windows.Forms.Form flyoutForm = CreateFlyoutForm(content, caption, description, commands, AppIconHolder.AppIcon);
             try
             {
                 result = ShowDialogResult.Invoke(flyoutForm);
@@ -169,7 +169,7 @@ namespace App {
             }
 
             object result;
-            System.Windows.Forms.Form flyoutForm = CreateFlyoutForm(editor, caption, description, commands, IconHolder039.AppIcon);
+            System.Windows.Forms.Form flyoutForm = CreateFlyoutForm(editor, caption, description, commands, AppIconHolder.AppIcon);
             try
             {
                 result = (int)ShowDialogResult.Invoke(flyoutForm) == ConstantTable.GetConstant(25548) ? BaseEditEditValueGetter.Invoke(editor) : InstanceHolder21.SharedObject;

@@ -22,5 +22,5 @@ namespace App
 	// No row: what the detail pane shows when no file is picked.
 	internal sealed class RowHolder { internal static DataRow Row; }
 	// The hit info of the last mouse press in the pick list (none until one is taken).
-	internal sealed class FalconHolder { internal static BandedGridHitInfo LastHitInfo; }
+	internal sealed class HitInfoHolder { internal static BandedGridHitInfo LastHitInfo; }
 }

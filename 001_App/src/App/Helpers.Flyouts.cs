@@ -13,7 +13,7 @@ namespace App
     internal sealed class SimpleButtonTryCasts { internal static SimpleButton TryCast(object value) { return value as SimpleButton; } }
     internal sealed class LayoutControlTryCasts { internal static LayoutControl TryCast(object value) { return value as LayoutControl; } }
     // Static values the first commit reads and never assigns.
-    internal sealed class Holder025 { internal static FlyoutCommand[] FlyoutCommands; }
-    internal sealed class IconHolder039 { internal static Icon AppIcon; }
-    internal sealed class PairHolder061 { internal static Tuple<string, string> Pair; }
+    internal sealed class FlyoutCommandsHolder { internal static FlyoutCommand[] FlyoutCommands; }
+    internal sealed class AppIconHolder { internal static Icon AppIcon; }
+    internal sealed class StringPairHolder { internal static Tuple<string, string> Pair; }
 }

@@ -15,8 +15,8 @@ namespace App
 	internal static class UserLookAndFeelTryCasts { internal static UserLookAndFeel TryCast(object value) { return value as UserLookAndFeel; } }
 	internal static class WorkspaceEventArgsCast { internal static WorkspaceEventArgs AsWorkspaceEventArgs(EventArgs value) { return value as WorkspaceEventArgs; } }
 	internal static class DemoWaitFormTypeHandleProvider { internal static RuntimeTypeHandle GetTypeHandle() { return typeof(DemoWaitForm).TypeHandle; } }
-	internal sealed class PayloadHolder16 { internal static IJobState Payload; }
-	internal sealed class ProviderHolder126 { internal static IRibbonHost Provider; }
+	internal sealed class JobStateHolder { internal static IJobState Payload; }
+	internal sealed class RibbonHostHolder { internal static IRibbonHost Provider; }
 	// The workspace names of a document type, under the names the shell uses.
 	internal static class WorkspaceNames
 	{

@@ -478,7 +478,7 @@ namespace App
                 {
                     skin = CommonSkinsGetSkin.Get(UserLookAndFeelDefaultGetter.Get());
                     AppearanceObjectBackColorSetter.Invoke(RowCellStyleEventArgsAppearanceGetter.Invoke(e), SkinColorsGetColor.Invoke(SkinColorsGetter.Invoke(skin), ResourceStrings.DecodeChunk(65129)));
-                    AppearanceObjectForeColorSetter.Invoke(RowCellStyleEventArgsAppearanceGetter.Invoke(e), ContrastColors.Get(AppearanceObjectBackColorGetter.Invoke(RowCellStyleEventArgsAppearanceGetter.Invoke(e))));
+                    AppearanceObjectForeColorSetter.Invoke(RowCellStyleEventArgsAppearanceGetter.Invoke(e), ColorHelper.Get(AppearanceObjectBackColorGetter.Invoke(RowCellStyleEventArgsAppearanceGetter.Invoke(e))));
                 }
             }
             catch (global::System.Exception exception)

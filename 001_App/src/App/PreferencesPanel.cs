@@ -265,7 +265,7 @@ namespace App {
             shell.Settings.Assign(Settings);
             UserLookAndFeel.Default.UpdateStyleSettings();
             if (!languageChanged)
-                return PairHolder061.Pair;
+                return StringPairHolder.Pair;
             return Tuple.Create(ApplicationShell.Resources.GetString(ResourceStrings.DecodeChunk(71053)), ApplicationShell.Resources.GetString(ResourceStrings.DecodeChunk(71148)));
         }
 

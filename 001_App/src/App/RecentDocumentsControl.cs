@@ -14,7 +14,7 @@ namespace App
 	public sealed class RecentDocumentsControl : RecentItemControl
 	{
 		private readonly RowSource source;
-		private readonly RecentDocumentsPanel recentPanel;
+		private readonly BandedGridPanel recentPanel;
 		private readonly FilterSettingsPage settingsPage;
 		private readonly RecentTabItem recentTab;
 		private readonly RecentTabItem settingsTab;
@@ -31,7 +31,7 @@ namespace App
 			ControlSuspendLayout.Call(this);
 			try
 			{
-				this.recentPanel = new RecentDocumentsPanel(e);
+				this.recentPanel = new BandedGridPanel(e);
 				ControlDockSetter.Invoke(this.recentPanel, (DockStyle)ConstantTable.GetConstant(10716));
 				ControlMinimumSizeSetter.Invoke(this.recentPanel, new Size(ConstantTable.GetConstant(10720), ConstantTable.GetConstant(10724)));
 				ControlMaximumSizeSetter.Invoke(this.recentPanel, new Size(ConstantTable.GetConstant(10728), ConstantTable.GetConstant(10732)));

@@ -2,7 +2,7 @@ using DevExpress.XtraBars.Ribbon;
 
 namespace App
 {
-	internal sealed class RibbonHolder038
+	internal sealed class RibbonHolder
 	{
 		internal static DevExpress.XtraBars.Ribbon.RibbonControl Ribbon;
 	}

@@ -86,7 +86,7 @@ namespace App
         {
             Tuple<string, string> notice = ApplyOptions(preferencesPanel);
             if (notice != null)
-                FlyoutDialogs.ShowFlyoutDialog(MainForm, notice.Item1, notice.Item2, Holder025.FlyoutCommands);
+                FlyoutDialogs.ShowFlyoutDialog(MainForm, notice.Item1, notice.Item2, FlyoutCommandsHolder.FlyoutCommands);
         }
     }
 }

@@ -35,19 +35,19 @@ namespace App
         eventHandler = this.DeferredControlLoaded;
         if (eventHandler != null)
           DeferredControlLoadInvoker.Invoke(eventHandler, this, e);
-        jobState = FilterNodeCaster.TryCastToFilterNode(DocumentEventArgsDocumentGetter.Invoke(e)) ?? FilterNodeCaster.TryCastToFilterNode(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))) ?? PayloadHolder16.Payload;
+        jobState = FilterNodeCaster.TryCastToFilterNode(DocumentEventArgsDocumentGetter.Invoke(e)) ?? FilterNodeCaster.TryCastToFilterNode(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))) ?? JobStateHolder.Payload;
         if (jobState != null)
         {
           fault = jobState.GetFault();
           if (fault != null)
           {
             ControlVisibleSetter.Invoke(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)), ConstantTable.GetConstant(9384) != 0);
-            FlyoutDialogs.ShowFlyoutDialog(WindowsFormsApplicationBaseMainFormGetter.GetForm(this), GetStringOrConcat.Invoke(this.Title, ResourceStrings.DecodeChunk(61409)), MessageTextGetter.Invoke(fault), Holder025.FlyoutCommands);
+            FlyoutDialogs.ShowFlyoutDialog(WindowsFormsApplicationBaseMainFormGetter.GetForm(this), GetStringOrConcat.Invoke(this.Title, ResourceStrings.DecodeChunk(61409)), MessageTextGetter.Invoke(fault), FlyoutCommandsHolder.FlyoutCommands);
             return;
           }
         }
         this.UpdateActiveDocument(DocumentEventArgsDocumentGetter.Invoke(e));
-        state.viewHost = ActionItemTryCasts.TryCast(DocumentEventArgsDocumentGetter.Invoke(e)) ?? ActionItemTryCasts.TryCast(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))) ?? ProviderHolder126.Provider;
+        state.viewHost = ActionItemTryCasts.TryCast(DocumentEventArgsDocumentGetter.Invoke(e)) ?? ActionItemTryCasts.TryCast(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))) ?? RibbonHostHolder.Provider;
         if (state.viewHost != null && state.viewHost.Ribbon != null)
         {
           RibbonControl ribbon = state.viewHost.Ribbon;

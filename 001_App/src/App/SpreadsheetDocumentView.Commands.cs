@@ -20,7 +20,7 @@ namespace App {
                     spreadsheetControl.Document.LoadDocument(FileName);
                 } catch (Exception e) {
                     loadError = e;
-                    var res = FlyoutDialogs.ShowFlyoutDialog(FindForm(), ApplicationShell.ResourceManager.GetString("SpreadsheetInstanciateError"), e.Message, Holder025.FlyoutCommands);
+                    var res = FlyoutDialogs.ShowFlyoutDialog(FindForm(), ApplicationShell.ResourceManager.GetString("SpreadsheetInstanciateError"), e.Message, FlyoutCommandsHolder.FlyoutCommands);
                 }
             } catch (Exception e) {
                 ErrorReporter.LogError(e, this, loadError);

@@ -1,2 +1,0 @@
-// The Open page's Recent tab shows the file list.
-global using RecentDocumentsPanel = App.BandedGridPanel;
