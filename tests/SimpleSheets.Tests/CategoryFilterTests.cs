@@ -265,7 +265,7 @@ namespace SimpleSheets.Tests
                 FilterSettingsPage page = ShowSettings(source, form);
                 Field<NavigationPaneControl>(page, "navigationFrame").SelectedPage = Field<NavigationPage>(page, "fileManagementPage");
                 Application.DoEvents();
-                BandedGridPanel2 pickList = Field<BandedGridPanel2>(page, "layoutManager");
+                PickListPanel pickList = Field<PickListPanel>(page, "layoutManager");
                 var view = Field<DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView>(pickList, "bandedView");
                 Call(pickList, "OnSortClick");
                 Assert.Equal("Alpha", view.GetDataRow(view.GetVisibleRowHandle(0))["Name"]);

@@ -25,7 +25,7 @@ namespace App
             filterEditor = new BandedGridPanel(host);
             filterState = new GridEditorControl(host);
             pageSelector = new BandedGridControl(host);
-            layoutManager = new BandedGridPanel2(host);
+            layoutManager = new PickListPanel(host);
             pageSelector.Dock = DockStyle.Top;
             pageSelector.Height = 220;
 

@@ -29,7 +29,7 @@ namespace App
         BandedGridPanel filterEditor;
         GridEditorControl filterState;
         BandedGridControl pageSelector;
-        BandedGridPanel2 layoutManager;
+        PickListPanel layoutManager;
         FilterControl filterControl;
         AdvBandedGridView gridView;
 

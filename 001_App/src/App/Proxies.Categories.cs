@@ -29,7 +29,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace App
 {
-    // The proxies of the categories, tags and filter panels (GridEditorControl, EntryEditor, FilterSettingsPage, LookupFilterColumn, BandedGridPanel2, BandedGridControl).
+    // The proxies of the categories, tags and filter panels (GridEditorControl, EntryEditor, FilterSettingsPage, LookupFilterColumn, PickListPanel, BandedGridControl).
     internal sealed class LayoutControlGroupAppearanceGroupGetter { internal static AppearanceObject Invoke(LayoutControlGroup group) { return group.AppearanceGroup; } }
     internal sealed class LayoutControlGroupAppearanceItemCaptionGetter { internal static AppearanceObject Invoke(LayoutControlGroup group) { return group.AppearanceItemCaption; } }
     internal sealed class LayoutControlGroupImageSetter { internal static void Invoke(LayoutControlGroup group, Image image) { group.Image = image; } }

@@ -24,7 +24,7 @@ namespace App
     /// <summary>
     /// Универсальный контрол выбора из списков: только выбор записей из DataSource с поиском
     /// </summary>
-    public sealed partial class BandedGridPanel2 : XtraUserControl 
+    public sealed partial class PickListPanel : XtraUserControl 
     {
         public EventHandler<HandledEventArgs> BeforeShowing;
         public EventHandler SkinChanged;
@@ -48,7 +48,7 @@ namespace App
         DXMenuItem filterMenuItem;
         DXMenuItem summaryMenuItem;
 
-        public BandedGridPanel2(RowSource host)
+        public PickListPanel(RowSource host)
         {
             Guard.ArgumentNotNull(host, ResourceStrings.DecodeChunk(61492));
             this.host = host;

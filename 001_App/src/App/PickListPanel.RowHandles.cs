@@ -10,7 +10,7 @@ namespace App
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid;
 
-    public sealed partial class BandedGridPanel2 : DevExpress.XtraEditors.XtraUserControl
+    public sealed partial class PickListPanel : DevExpress.XtraEditors.XtraUserControl
     {
         private bool IsRowHandleValid(int handle)
         {

@@ -1,5 +1,5 @@
 namespace App {
-    public sealed partial class BandedGridPanel2 : DevExpress.XtraEditors.XtraUserControl {
+    public sealed partial class PickListPanel : DevExpress.XtraEditors.XtraUserControl {
         protected override void OnFirstLoad() {
             DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn firstColumn = default(DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn), secondColumn = default(DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn), thirdColumn = default(DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn), fourthColumn = default(DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn), fifthColumn = default(DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn);
             DevExpress.XtraGrid.Views.BandedGrid.GridBand firstBand = default(DevExpress.XtraGrid.Views.BandedGrid.GridBand), secondBand = default(DevExpress.XtraGrid.Views.BandedGrid.GridBand);

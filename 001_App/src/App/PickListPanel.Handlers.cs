@@ -17,7 +17,7 @@ namespace App
 
     // The pick list's handlers: the rows show their colour, the hot row is tracked, a click picks the row
     // (BeforeShowing with the row as sender), file rows dropped on a row are linked to it, and Sort / Filter / Summary.
-    public sealed partial class BandedGridPanel2
+    public sealed partial class PickListPanel
     {
         private int hotRowHandle = GridControl.InvalidRowHandle;
 
