@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.VisualBasic (ApplicationServices, CompilerServices), written from this project's callers.
-// The conversions FrmVerifyDatasets applies to grid cell values (object).
+// The conversions the file list (BandedGridPanel) applies to grid cell values (object).
 
 using System;
 

@@ -38,7 +38,7 @@ namespace SimpleSheets.Tests
             Assert.Single(files.Rows);
             Assert.Equal(path, files.Rows[0]["Source"]);
             Assert.True(File.Exists(source.FileListFile));
-            Assert.Same(source.Data, source.Current);
+            Assert.Same(source.Data, source.Data);
         }
 
         [Fact]

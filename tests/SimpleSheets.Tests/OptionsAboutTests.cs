@@ -29,7 +29,7 @@ namespace SimpleSheets.Tests
                 File.Delete(context.FilePath);
                 CopyrightText = "(c) SimpleSheets";
                 Title = "SimpleSheets";
-                context.Language = context.Culture.Name;
+                context.UICulture = context.UICultureInfo.Name;
             }
 
             public override ApplicationSettings Settings { get { return context; } }
@@ -113,7 +113,7 @@ namespace SimpleSheets.Tests
             AppContext saved = new AppContext { FilePath = shell.Settings.FilePath };
             saved.Load();
             Assert.True(saved.TouchUI);
-            Assert.Equal("The Bezier", saved.Appearance.SkinName);
+            Assert.Equal("The Bezier", saved.ApplicationTheme.Name);
             Assert.Equal(DevExpress.XtraBars.Ribbon.RibbonControlStyle.OfficeUniversal, saved.ApplicationTheme.RibbonControlStyle);
         }
 
@@ -125,7 +125,7 @@ namespace SimpleSheets.Tests
             {
                 panel.RefreshFromModel();
                 ImageComboBoxEdit languages = Find<ImageComboBoxEdit>(panel)[0];
-                string other = shell.Settings.Language == "de-DE" ? "fr-FR" : "de-DE";
+                string other = shell.Settings.UICulture == "de-DE" ? "fr-FR" : "de-DE";
                 languages.SelectedIndex = languages.Properties.Items.IndexOf(languages.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().First(i => ((System.Globalization.CultureInfo)i.Value).Name == other));
                 notice = shell.ApplyOptions(panel);
                 AppContext saved = new AppContext { FilePath = shell.Settings.FilePath };
@@ -133,7 +133,7 @@ namespace SimpleSheets.Tests
                 Assert.Equal(other, saved.UICulture);
             }
             Assert.NotNull(notice);
-            Assert.Equal(ApplicationShell.Resources.GetString("RestartRequiredText"), notice.Item2);
+            Assert.Equal(ApplicationShell.ResourceManager.GetString("RestartRequiredText"), notice.Item2);
         }
 
         [Fact]

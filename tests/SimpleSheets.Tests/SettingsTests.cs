@@ -13,10 +13,10 @@ namespace SimpleSheets.Tests
         {
             string path = Path.GetTempFileName();
             var saved = new AppContext { FilePath = path };
-            saved.Language = "de-DE";
-            saved.TouchUIMode = true;
-            saved.AutoSaveInterval = 0;
-            saved.Appearance.SkinName = "Black";
+            saved.UICulture = "de-DE";
+            saved.TouchUI = true;
+            saved.AutosaveInterval = 0;
+            saved.ApplicationTheme.Name = "Black";
             saved.ApplicationForm.Width = 800;
             saved.Save();
 
@@ -39,7 +39,7 @@ namespace SimpleSheets.Tests
             var settings = new AppContext { FilePath = path };
             settings.Load();
             Assert.Equal("en-US", settings.UICultureInfo.Name);
-            Assert.Equal("Office 2019 Colorful", settings.Appearance.SkinName);
+            Assert.Equal("Office 2019 Colorful", settings.ApplicationTheme.Name);
             Assert.Equal(DevExpress.XtraBars.Ribbon.RibbonControlStyle.Office2019, settings.ApplicationTheme.RibbonControlStyle);
         }
     }

@@ -134,7 +134,7 @@ namespace App {
                             websiteLink.MinimumSize = websiteLink.CalcBestSize();
                             LayoutControlItem websiteItem = linksGroup.AddItem();
                             websiteItem.AppearanceItemCaption.Font = new Font(ResourceStrings.DecodeChunk(63840), ConstantTable.GetSingle(24220), (FontStyle)ConstantTable.GetConstant(24224), (GraphicsUnit)ConstantTable.GetConstant(24228), (byte)ConstantTable.GetConstant(24232));
-                            websiteItem.Text = ApplicationShell.Resources.GetString(ResourceStrings.DecodeChunk(71762));
+                            websiteItem.Text = ApplicationShell.ResourceManager.GetString(ResourceStrings.DecodeChunk(71762));
                             websiteItem.TextLocation = (Locations)ConstantTable.GetConstant(24236);
                             websiteItem.Control = websiteLink;
                         }
@@ -154,7 +154,7 @@ namespace App {
                             supportLink.MinimumSize = supportLink.CalcBestSize();
                             LayoutControlItem supportItem = linksGroup.AddItem();
                             supportItem.AppearanceItemCaption.Font = new Font(ResourceStrings.DecodeChunk(63840), ConstantTable.GetSingle(24288), (FontStyle)ConstantTable.GetConstant(24292), (GraphicsUnit)ConstantTable.GetConstant(24296), (byte)ConstantTable.GetConstant(24300));
-                            supportItem.Text = ApplicationShell.Resources.GetString(ResourceStrings.DecodeChunk(71831));
+                            supportItem.Text = ApplicationShell.ResourceManager.GetString(ResourceStrings.DecodeChunk(71831));
                             supportItem.TextLocation = (Locations)ConstantTable.GetConstant(24304);
                             supportItem.Control = supportLink;
                         }

@@ -45,8 +45,8 @@ namespace App
         public void ApplySettings()
         {
             ApplicationThemeSettings theme = Settings.ApplicationTheme;
-            if (UserLookAndFeel.Default.SkinName != theme.SkinName)
-                UserLookAndFeel.Default.SetSkinStyle(theme.SkinName);
+            if (UserLookAndFeel.Default.SkinName != theme.Name)
+                UserLookAndFeel.Default.SetSkinStyle(theme.Name);
             if (UserLookAndFeel.Default.SkinMaskColor != theme.SkinMaskColor || UserLookAndFeel.Default.SkinMaskColor2 != theme.SkinMaskColor2)
                 UserLookAndFeel.Default.SetSkinMaskColors(theme.SkinMaskColor, theme.SkinMaskColor2);
             WindowsFormsSettings.TouchUIMode = Settings.TouchUI ? TouchUIMode.True : TouchUIMode.False;

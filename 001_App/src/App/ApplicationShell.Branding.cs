@@ -22,7 +22,7 @@ namespace App
                         fifthBackstageButton = BackstageViewButtonItemFactory.Call();
                         BackstageViewItemVisibleSetter.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8868) != 0);
                         BackstageViewItemEnabledSetter.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8872) != 0);
-                        BackstageViewItemCaptionSetter.Invoke(fifthBackstageButton, GetStringOrConcat.Invoke(Resources, ResourceStrings.DecodeChunk(63171)));
+                        BackstageViewItemCaptionSetter.Invoke(fifthBackstageButton, GetStringOrConcat.Invoke(ResourceManager, ResourceStrings.DecodeChunk(63171)));
                         BackstageViewItemCaptionHorizontalAlignmentSetter.Invoke(fifthBackstageButton, (ItemHorizontalAlignment)ConstantTable.GetConstant(8876));
                         BackstageViewItemBeginGroupSetter.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8880) != 0);
                         BackstageViewItemItemClickSubscriber.Invoke(fifthBackstageButton, OnFifthBackstageButtonClick);
@@ -49,7 +49,7 @@ namespace App
                         saveButton = BackstageViewButtonItemFactory.Call();
                         BackstageViewItemVisibleSetter.Invoke(saveButton, ConstantTable.GetConstant(8884) != 0);
                         BackstageViewItemEnabledSetter.Invoke(saveButton, ConstantTable.GetConstant(8888) != 0);
-                        BackstageViewItemCaptionSetter.Invoke(saveButton, GetStringOrConcat.Invoke(Resources, ResourceStrings.DecodeChunk(63222)));
+                        BackstageViewItemCaptionSetter.Invoke(saveButton, GetStringOrConcat.Invoke(ResourceManager, ResourceStrings.DecodeChunk(63222)));
                         BackstageViewItemCaptionHorizontalAlignmentSetter.Invoke(saveButton, (ItemHorizontalAlignment)ConstantTable.GetConstant(8892));
                         BackstageViewItemItemClickSubscriber.Invoke(saveButton, OnSaveButtonClick);
                     }
@@ -146,7 +146,7 @@ namespace App
             {
                 try
                 {
-                    return FormatString.Call(ResourceStrings.DecodeChunk(63279), GetStringOrConcat.Invoke(Resources, ResourceStrings.DecodeChunk(63298)), ResourceIdOffset);
+                    return FormatString.Call(ResourceStrings.DecodeChunk(63279), GetStringOrConcat.Invoke(ResourceManager, ResourceStrings.DecodeChunk(63298)), ResourceIdOffset);
                 }
                 catch (Exception ex)
                 {

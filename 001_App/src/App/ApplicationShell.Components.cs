@@ -241,7 +241,7 @@ namespace App {
                         this.firstBackstageButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
                         BackstageViewItemVisibleSetter.Call(this.firstBackstageButton, ConstantTable.GetConstant(8804) != 0);
                         BackstageViewItemEnabledSetter.Call(this.firstBackstageButton, ConstantTable.GetConstant(8808) != 0);
-                        BackstageViewItemCaptionSetter.Call(this.firstBackstageButton, GetStringOrConcat.Call(this.LocalizedStrings, ResourceStrings.DecodeChunk(62961)));
+                        BackstageViewItemCaptionSetter.Call(this.firstBackstageButton, GetStringOrConcat.Call(ResourceManager, ResourceStrings.DecodeChunk(62961)));
                         BackstageViewItemCaptionHorizontalAlignmentSetter.Call(this.firstBackstageButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8812));
                         BackstageViewItemBeginGroupSetter.Call(this.firstBackstageButton, ConstantTable.GetConstant(8816) != 0);
                         BackstageViewItemItemClickSubscriber.Call(this.firstBackstageButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(FirstBackstageButton_Down));
@@ -260,7 +260,7 @@ namespace App {
                         this.saveAsButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
                         BackstageViewItemVisibleSetter.Call(this.saveAsButton, ConstantTable.GetConstant(8820) != 0);
                         BackstageViewItemEnabledSetter.Call(this.saveAsButton, ConstantTable.GetConstant(8824) != 0);
-                        BackstageViewItemCaptionSetter.Call(this.saveAsButton, GetStringOrConcat.Call(this.LocalizedStrings, ResourceStrings.DecodeChunk(63010)));
+                        BackstageViewItemCaptionSetter.Call(this.saveAsButton, GetStringOrConcat.Call(ResourceManager, ResourceStrings.DecodeChunk(63010)));
                         BackstageViewItemCaptionHorizontalAlignmentSetter.Call(this.saveAsButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8828));
                         BackstageViewItemBeginGroupSetter.Call(this.saveAsButton, ConstantTable.GetConstant(8832) != 0);
                         BackstageViewItemItemClickSubscriber.Call(this.saveAsButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(SaveAsButton_Down));
@@ -279,7 +279,7 @@ namespace App {
                         this.printButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
                         BackstageViewItemVisibleSetter.Call(this.printButton, ConstantTable.GetConstant(8836) != 0);
                         BackstageViewItemEnabledSetter.Call(this.printButton, ConstantTable.GetConstant(8840) != 0);
-                        BackstageViewItemCaptionSetter.Call(this.printButton, GetStringOrConcat.Call(this.LocalizedStrings, ResourceStrings.DecodeChunk(63061)));
+                        BackstageViewItemCaptionSetter.Call(this.printButton, GetStringOrConcat.Call(ResourceManager, ResourceStrings.DecodeChunk(63061)));
                         BackstageViewItemCaptionHorizontalAlignmentSetter.Call(this.printButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8844));
                         BackstageViewItemBeginGroupSetter.Call(this.printButton, ConstantTable.GetConstant(8848) != 0);
                         BackstageViewItemItemClickSubscriber.Call(this.printButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(PrintButton_Down));
@@ -298,7 +298,7 @@ namespace App {
                         this.closeButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
                         BackstageViewItemVisibleSetter.Call(this.closeButton, ConstantTable.GetConstant(8852) != 0);
                         BackstageViewItemEnabledSetter.Call(this.closeButton, ConstantTable.GetConstant(8856) != 0);
-                        BackstageViewItemCaptionSetter.Call(this.closeButton, GetStringOrConcat.Call(this.LocalizedStrings, ResourceStrings.DecodeChunk(63124)));
+                        BackstageViewItemCaptionSetter.Call(this.closeButton, GetStringOrConcat.Call(ResourceManager, ResourceStrings.DecodeChunk(63124)));
                         BackstageViewItemCaptionHorizontalAlignmentSetter.Call(this.closeButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8860));
                         BackstageViewItemBeginGroupSetter.Call(this.closeButton, ConstantTable.GetConstant(8864) != 0);
                         BackstageViewItemItemClickSubscriber.Call(this.closeButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(CloseButton_Down));

@@ -45,7 +45,7 @@ namespace App
 
                             while (stop == false && e.Cancel == false && process.IsReady)
                             {
-                                dialogResult = FlyoutDialogs.ShowFlyoutDialog(this.MainForm, this.ApplicationName + " Message", 
+                                dialogResult = FlyoutDialogs.ShowFlyoutDialog(this.MainForm, this.Title + " Message", 
                                                                    e.Document.Caption,
                                                                    new FlyoutCommand[] { FlyoutCommand.Yes,
                                                                                           FlyoutCommand.No,
@@ -127,13 +127,13 @@ namespace App
                 documentDeactivated = DocumentDeactivated;
                 if (documentDeactivated != null)
                     documentDeactivated(this, e);
-                if (this.ShellForm.IsHandleCreated)
+                if (this.ShellMainForm.IsHandleCreated)
                 {
-                    if (!this.ShellForm.StartPanel.IsHandleCreated)
+                    if (!this.ShellMainForm.StartPanel.IsHandleCreated)
                     {
                         if (!((IEnumerable<BaseDocument>)this.DocumentManager.View.Documents).Union((IEnumerable<BaseDocument>)this.DocumentManager.View.FloatDocuments).Any())
                         {
-                            this.ShellForm.BeginInvoke(new Action(ShowStartPanel));
+                            this.ShellMainForm.BeginInvoke(new Action(ShowStartPanel));
                         }
                     }
                 }

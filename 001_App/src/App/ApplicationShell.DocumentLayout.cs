@@ -18,12 +18,12 @@ namespace App
 			IRibbonHost control_1 = null;
 			try
 			{
-				if (ShellForm is null || DocumentManager is null || DocumentManagerViewGetter.Invoke(DocumentManager) is null)
+				if (ShellMainForm is null || DocumentManager is null || DocumentManagerViewGetter.Invoke(DocumentManager) is null)
 				{
 					return;
 				}
 
-				RibbonControlUnMergeRibbon.Invoke(FormRibbonGetter.Invoke(ShellForm));
+				RibbonControlUnMergeRibbon.Invoke(FormRibbonGetter.Invoke(ShellMainForm));
 				document_enumerator = BaseDocumentCollectionGetEnumerator.Invoke(
 					BaseViewDocumentsGetter.Invoke(
 						DocumentManagerViewGetter.Invoke(DocumentManager)));
@@ -76,7 +76,7 @@ namespace App
 							: ActionItemTryCasts.TryCast(BaseDocumentControlGetter.Invoke(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager))));
 						if (control_1.Ribbon is not null)
 						{
-							RibbonControlMergeRibbon.Invoke(FormRibbonGetter.Invoke(ShellForm), control_1.Ribbon);
+							RibbonControlMergeRibbon.Invoke(FormRibbonGetter.Invoke(ShellMainForm), control_1.Ribbon);
 						}
 					}
 				}

@@ -71,7 +71,7 @@ namespace App {
                         || e.Exception.GetBaseException().TargetSite?.Name == ResourceStrings.DecodeChunk(63602)
                         || (ST.FrameCount > ConstantTable.GetConstant(9280) && ST.GetFrame(ConstantTable.GetConstant(9284)).GetMethod().Name == ResourceStrings.DecodeChunk(63602))
                         || e.Exception is System.Threading.SynchronizationLockException) {
-                        Dia = this.ApplicationTitle + ResourceStrings.DecodeChunk(61409);
+                        Dia = this.Title + ResourceStrings.DecodeChunk(61409);
                         if (e.Exception is Win32Exception) {
                             Dia = this.SystemErrorMessage;
                         }
@@ -81,7 +81,7 @@ namespace App {
                     if (!e.Handled) {
                         EP = new ExportPanel(e);
                         try {
-                            if (FlyoutDialogs.ShowControlFlyoutOkCancel(this.MainForm, EP, this.ApplicationTitle + ResourceStrings.DecodeChunk(63613), string.Empty) == DialogResult.OK) {
+                            if (FlyoutDialogs.ShowControlFlyoutOkCancel(this.MainForm, EP, this.Title + ResourceStrings.DecodeChunk(63613), string.Empty) == DialogResult.OK) {
                                 Result = EP.GetPathPair();
                                 if (Result != null) {
                                     FlyoutDialogs.ShowFlyoutDialog(this.MainForm, Result.Item1, Result.Item2, FlyoutCommandsHolder.FlyoutCommands);
@@ -132,7 +132,7 @@ namespace App {
                 if (this.MainForm == null || !this.MainForm.IsHandleCreated) {
                     return;
                 }
-                BDEtor = this.BaseFormDock.View.Documents.Union(this.BaseFormDock.View.FloatDocuments).GetEnumerator();
+                BDEtor = this.DocumentManager.View.Documents.Union(this.DocumentManager.View.FloatDocuments).GetEnumerator();
                 try {
                     while (BDEtor.MoveNext()) {
                         BD = BDEtor.Current;
@@ -228,7 +228,7 @@ namespace App {
                 SplashScreenManager.CloseForm(ConstantTable.GetConstant(9308) != 0);
                 LoadWorkspace();
                 this.ProcessCommandLine(this.CommandLineArgs);
-                if (!this.BaseFormDock.View.Documents.Union(this.BaseFormDock.View.FloatDocuments).Any())
+                if (!this.DocumentManager.View.Documents.Union(this.DocumentManager.View.FloatDocuments).Any())
                 {
                     this.WorkbookControl.Document.CreateNewDocument();
                 }
@@ -261,18 +261,18 @@ namespace App {
                     return;
                 }
             
-                var DialogInTheIterator = this.BaseFormDock.View.ActiveDocument;
+                var DialogInTheIterator = this.DocumentManager.View.ActiveDocument;
                 if (DialogInTheIterator == null)
                 {
-                    DialogInTheIterator = this.BaseFormDock.View.ActiveFloatDocument;
+                    DialogInTheIterator = this.DocumentManager.View.ActiveFloatDocument;
                 }
                 CurrentDialog = DialogInTheIterator;
                 if (CurrentDialog != null)
                 {
                     if (CurrentDialog.Control.Visible)
                     {
-                        this.BaseFormDock.View.Controller.Close(CurrentDialog);
-                        e.Cancel = this.BaseFormDock.View.Documents.Union(this.BaseFormDock.View.FloatDocuments).Any();
+                        this.DocumentManager.View.Controller.Close(CurrentDialog);
+                        e.Cancel = this.DocumentManager.View.Documents.Union(this.DocumentManager.View.FloatDocuments).Any();
                         return;
                     }
                 }

@@ -224,9 +224,9 @@ namespace App
 		{
 			try
 			{
-				if (IsAutoLayoutEnabled)
+				if (AutoHideTabHeader)
 				{
-					DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(LayoutHost), Enumerable.Count((IEnumerable<BaseDocument>)BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)), DocumentFilters.DocumentFilters2.CanClose) > ConstantTable.GetConstant(9336));
+					DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(TabbedView), Enumerable.Count((IEnumerable<BaseDocument>)BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)), DocumentFilters.DocumentFilters2.CanClose) > ConstantTable.GetConstant(9336));
 				}
 				BaseDocumentFloatSizeSetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(k), new Size(ControlWidthGetter.Invoke(WindowsFormsApplicationBaseMainFormGetter.Get(this)) / ConstantTable.GetConstant(9340), ControlHeightGetter.Invoke(WindowsFormsApplicationBaseMainFormGetter.Get(this)) / ConstantTable.GetConstant(9344)));
 				DocumentPropertiesAllowCloseSetter.Invoke(BaseDocumentPropertiesGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(k)), (DefaultBoolean)ConstantTable.GetConstant(9348));
@@ -246,9 +246,9 @@ namespace App
 		{
 			try
 			{
-				if (IsAutoLayoutEnabled)
+				if (AutoHideTabHeader)
 				{
-					DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(LayoutHost), Enumerable.Count((IEnumerable<BaseDocument>)BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)), DocumentFilters.DocumentFilters2.CanFloat) > ConstantTable.GetConstant(9368));
+					DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(TabbedView), Enumerable.Count((IEnumerable<BaseDocument>)BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)), DocumentFilters.DocumentFilters2.CanFloat) > ConstantTable.GetConstant(9368));
 				}
 			}
 			catch (Exception ak)

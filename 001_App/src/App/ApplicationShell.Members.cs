@@ -23,36 +23,19 @@ namespace App
 
         public event EventHandler ViewClosed;
 
-        // The localized strings, read under several names.
+        // The localized strings.
         public static ResourceManager ResourceManager { get { return localizedStrings; } }
-        public static ResourceManager Resources { get { return ResourceManager; } }
-        public static ResourceManager LocalizedResources { get { return ResourceManager; } }
-        public static ResourceManager AppTitle { get { return ResourceManager; } }
-        public ResourceManager LocalizedStrings { get { return ResourceManager; } }
 
         public static string NewFileName { get { return ResourceText; } }
-
-        public App.MainForm ShellForm { get { return ShellMainForm; } }
-        public TabbedView MainView { get { return TabbedView; } }
-        public TabbedView LayoutHost { get { return TabbedView; } }
-        public DocumentManager BaseFormDock { get { return DocumentManager; } }
-        public BackstageViewControl ApplicationMenu { get { return ShellMainForm.Backstage; } }
 
         public bool AutoHideTabHeader
         {
             get { return autoHideTabHeader; }
             set { autoHideTabHeader = value; }
         }
-        public bool IsAutoLayoutEnabled { get { return AutoHideTabHeader; } }
-
-        public string ApplicationName { get { return Title; } }
-        public string ApplicationTitle { get { return Title; } }
         public string SystemErrorMessage { get { return ResourceManager.GetString("SystemErrorMessage"); } }
 
         public ShellDocument CurrentDocument { get; private set; }
-
-        private EventHandler<DocumentCancelEventArgs> DocumentClosing { get { return documentClosing2; } }
-
         public WorkspaceManager WorkspaceManager { get { return GetWorkspaceManager(typeof(App.MainForm)); } }
 
         // The program's document control: a new workbook is made in it when the start opens no file.
@@ -164,7 +147,7 @@ namespace App
 
         private void ShowStartPanel()
         {
-            ShellForm.Ribbon.ShowApplicationButtonContentControl();
+            ShellMainForm.Ribbon.ShowApplicationButtonContentControl();
         }
 
         // Closes every document; true when one of them stays open.
@@ -198,7 +181,7 @@ namespace App
 
         private void InitializeSettings()
         {
-            UserLookAndFeel.Default.SetSkinStyle(Settings.ApplicationTheme.SkinName);
+            UserLookAndFeel.Default.SetSkinStyle(Settings.ApplicationTheme.Name);
         }
 
         private void InitializeWorkspaces()
@@ -221,7 +204,7 @@ namespace App
 
         private void InitializeCommands()
         {
-            ShellForm.Ribbon.ApplicationButtonDropDownControl = ApplicationMenu;
+            ShellMainForm.Ribbon.ApplicationButtonDropDownControl = ShellMainForm.Backstage;
         }
 
         private void LoadWorkspace()

@@ -62,7 +62,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
 
     internal void OnViewClosed(object e, EventArgs k) {
       try {
-        RibbonControlControllerSetter.Invoke(viewHost.Ribbon, RibbonControlControllerGetter.Invoke(TabbedViewRibbonGetter.Invoke(shell.MainView)));
+        RibbonControlControllerSetter.Invoke(viewHost.Ribbon, RibbonControlControllerGetter.Invoke(TabbedViewRibbonGetter.Invoke(shell.TabbedView)));
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
         throw;
@@ -110,7 +110,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
         workspaceArgs = WorkspaceEventArgsCast.AsWorkspaceEventArgs(k);
         if (workspaceArgs == null)
           return;
-        WorkspaceManagementSettingsReader.Invoke(shell.MainView).SetWorkspace(TypeFullNameGetter.Invoke(documentType), IWorkspaceNameGetter.Invoke(WorkspaceEventArgsWorkspaceGetter.Invoke(workspaceArgs)));
+        WorkspaceManagementSettingsReader.Invoke(shell.TabbedView).SetWorkspace(TypeFullNameGetter.Invoke(documentType), IWorkspaceNameGetter.Invoke(WorkspaceEventArgsWorkspaceGetter.Invoke(workspaceArgs)));
       } catch (Exception ex) {
         ErrorReporter.LogErrorWithLocal(ex, this, e, k, workspaceArgs);
         throw;
@@ -121,7 +121,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
       try {
         shell.RestoreDocumentLayout();
         if (StringIsNullOrEmpty.Call(IWorkspacePathGetter.Invoke(WorkspaceEventArgsWorkspaceGetter.Invoke(k))))
-          WorkspaceManagementSettingsReader.Invoke(shell.MainView).SetWorkspace(TypeFullNameGetter.Invoke(documentType), IWorkspaceNameGetter.Invoke(WorkspaceEventArgsWorkspaceGetter.Invoke(k)));
+          WorkspaceManagementSettingsReader.Invoke(shell.TabbedView).SetWorkspace(TypeFullNameGetter.Invoke(documentType), IWorkspaceNameGetter.Invoke(WorkspaceEventArgsWorkspaceGetter.Invoke(k)));
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
         throw;
@@ -130,7 +130,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
 
     internal void OnWorkspaceClosed(object e, EventArgs k) {
       try {
-        WorkspaceManagementSettingsReader.Invoke(shell.MainView).ClearWorkspace(TypeFullNameGetter.Invoke(documentType), WorkspaceManagerWorkspacesGetter.Invoke(workspaceManager));
+        WorkspaceManagementSettingsReader.Invoke(shell.TabbedView).ClearWorkspace(TypeFullNameGetter.Invoke(documentType), WorkspaceManagerWorkspacesGetter.Invoke(workspaceManager));
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
         throw;
@@ -148,7 +148,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
         if (StringIsNullOrWhiteSpace.Call(formatPattern))
           text = string.Empty;
         else
-          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
+          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(73487)));
         CustomDisplayTextEventArgsDisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
@@ -167,7 +167,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
         if (StringIsNullOrWhiteSpace.Call(formatPattern))
           text = string.Empty;
         else
-          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
+          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(73487)));
         CustomDisplayTextEventArgsDisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
@@ -186,7 +186,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
         if (StringIsNullOrWhiteSpace.Call(formatPattern))
           text = string.Empty;
         else
-          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
+          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(73487)));
         CustomDisplayTextEventArgsDisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
@@ -205,7 +205,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
         if (StringIsNullOrWhiteSpace.Call(formatPattern))
           text = string.Empty;
         else
-          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
+          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(73487)));
         CustomDisplayTextEventArgsDisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
@@ -224,7 +224,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
         if (StringIsNullOrWhiteSpace.Call(formatPattern))
           text = string.Empty;
         else
-          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.LocalizedResources, ResourceStrings.DecodeChunk(73487)));
+          text = FormatString.Call(ResourceStrings.DecodeChunk(63353), GetStringOrConcat.Invoke(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(73418)), formatPattern, GetStringOrConcat.Invoke(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(73487)));
         CustomDisplayTextEventArgsDisplayTextSetter.Invoke(customDisplayTextEventArgs, text);
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);

@@ -50,7 +50,7 @@ namespace App
         public event EventHandler<DocumentEventArgs> documentDeactivated;
         public event EventHandler<DocumentEventArgs> DocumentActivated2;
         public event EventHandler<DocumentEventArgs> DocumentDeactivated2;
-        public event EventHandler<DocumentCancelEventArgs> documentClosing2;
+        public event EventHandler<DocumentCancelEventArgs> DocumentClosing;
         public EventHandler<DocumentEventArgs> DocumentActivated;
         public EventHandler<DocumentEventArgs> DocumentDeactivated;
 

@@ -24,7 +24,7 @@ namespace App
     {
         protected override void OnFirstLoad()
         {
-            DataTable categories = presenter.DataSet.Tables[ResourceStrings.DecodeChunk(62452)];
+            DataTable categories = presenter.Data.Tables[ResourceStrings.DecodeChunk(62452)];
             gridBindingSource = new BindingSource(categories, string.Empty);
             gridControl = new GridControl();
             gridControl.Dock = DockStyle.Fill;
@@ -110,7 +110,7 @@ namespace App
         {
             if (!Clipboard.ContainsText())
                 return;
-            DataTable categories = presenter.DataSet.Tables[ResourceStrings.DecodeChunk(62452)];
+            DataTable categories = presenter.Data.Tables[ResourceStrings.DecodeChunk(62452)];
             foreach (string line in Clipboard.GetText().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] parts = line.Split('\t');

@@ -98,13 +98,13 @@ namespace App
 				}
 				selectedPaths = focusedRowHandles.Select(GetRowCaption).ToArray();
 				if(selectedPaths.Length > 1) {
-					dataSource.HostForm.Ribbon.HideApplicationButtonContentControl();
-					b = dataSource.HostForm.Ribbon.ApplicationButtonDropDownControl as BackstageViewControl;
+					dataSource.ShellMainForm.Ribbon.HideApplicationButtonContentControl();
+					b = dataSource.ShellMainForm.Ribbon.ApplicationButtonDropDownControl as BackstageViewControl;
 					while(b != null && b.Visible) Application.DoEvents();
 				}
 				list = dataSource.CreateDocuments(selectedPaths, true);
 				if(list == null || !list.Any()) {
-					dataSource.HostForm.Ribbon.ShowApplicationButtonContentControl();
+					dataSource.ShellMainForm.Ribbon.ShowApplicationButtonContentControl();
 				}
 			}
 			catch(Exception exc) {

@@ -30,7 +30,7 @@ namespace App
 			BinaryOperator binary = criteria as BinaryOperator;
 			if (binary == null || binary.PropertyName != ResourceStrings.DecodeChunk(62539))
 				return criteria;
-			DataSet data = dataSource.DataSet;
+			DataSet data = dataSource.Data;
 			string source = ResourceStrings.DecodeChunk(62241);
 			HashSet<object> linked = new HashSet<object>(data.Tables[ResourceStrings.DecodeChunk(62522)].Select()
 				.Where(link => object.Equals(link[ResourceStrings.DecodeChunk(62539)], binary.Value))

@@ -73,7 +73,7 @@ namespace App
             document = dataSource.FindDocument(document_Insert, ConstantTable.GetConstant(14004) != 0);
             if (document==null || document.IsDisposing)
                 return;
-            dataSource.ViewDocuments.PopupMenuVerticalPopup.HidePopup();
+            dataSource.ShellMainForm.Backstage.HidePopup();
             dataSource.DocumentManager.View.Controller.Activate(document);
         }
 

@@ -61,7 +61,7 @@ namespace App
 								{
 									if ( !( myChilds.Any ( y => Equals ( y["Tag"] , myTarget["Guid"] ) ) ) )
 									{
-										DataRow myNewLayout = dataSource.DataSet.Tables["Layout"].NewRow ();
+										DataRow myNewLayout = dataSource.Data.Tables["Layout"].NewRow ();
 										myNewLayout["Source"] = myRow["Source"];
 										myNewLayout["Tag"] = myTarget["Guid"];
 										myNewLayout.Table.Rows.Add ( myNewLayout );
@@ -69,9 +69,9 @@ namespace App
 								}
 							}
 						}
-						if ( dataSource.DataSet.HasChanges () )
+						if ( dataSource.Data.HasChanges () )
 						{
-							dataSource.DataSet.AcceptChanges ();
+							dataSource.Data.AcceptChanges ();
 						}
 						SaveDataEvent ();
 					}

@@ -18,7 +18,7 @@ namespace App
                 INotifyCollectionChangedCollectionChangedSubscriber.Invoke(activeTileFlags, new System.Collections.Specialized.NotifyCollectionChangedEventHandler(HandleCollectionChanged));
                 hiddenKeys = new FlagMap<object, bool>();
                 INotifyCollectionChangedCollectionChangedSubscriber.Invoke(hiddenKeys, new System.Collections.Specialized.NotifyCollectionChangedEventHandler(HandleCollectionChanged));
-                bindingSource = BindingSourceFactory.Call(DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(ResourceManagerAccessor.Data), ResourceStrings.DecodeChunk(62230)), string.Empty);
+                bindingSource = BindingSourceFactory.Call(DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(dataSource.Data), ResourceStrings.DecodeChunk(62230)), string.Empty);
 
                 toolTips = ToolTipControllerFactory.Call();
                 ToolTipControllerAllowHtmlTextSetter.Invoke(toolTips, ConstantTable.GetConstant(15060) != 0);
@@ -485,12 +485,12 @@ namespace App
             ApplySkinColors(UserLookAndFeelDefaultGetter.Call(), EventArgs.Empty);
             SelectionChanged = EventHandlerCaster.CastToEventHandler(DelegateCombine.Call(SelectionChanged, new EventHandler(HandleLookAndFeelChanged)));
 
-            var viewTable = DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(ResourceManagerAccessor.Data), ResourceStrings.DecodeChunk(62452));
+            var viewTable = DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(dataSource.Data), ResourceStrings.DecodeChunk(62452));
             DataTableRowChangedSubscriber.Invoke(viewTable, new DataRowChangeEventHandler(InitializeView));
             DataTableRowDeletedSubscriber.Invoke(viewTable, new DataRowChangeEventHandler(InitializeView));
             DataTableTableClearedSubscriber.Invoke(viewTable, new DataTableClearEventHandler(InitializeView));
 
-            var refreshTable = DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(ResourceManagerAccessor.Data), ResourceStrings.DecodeChunk(62404));
+            var refreshTable = DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(dataSource.Data), ResourceStrings.DecodeChunk(62404));
             DataTableRowChangedSubscriber.Invoke(refreshTable, new DataRowChangeEventHandler(RefreshView));
             DataTableRowDeletedSubscriber.Invoke(refreshTable, new DataRowChangeEventHandler(RefreshView));
             DataTableTableClearedSubscriber.Invoke(refreshTable, new DataTableClearEventHandler(RefreshView));

@@ -10,12 +10,6 @@ namespace App
     // The file list's members its pieces call and no piece defines.
     public sealed partial class BandedGridPanel
     {
-        // The shell's file list under the name OnFirstLoad reads it by.
-        private RowSource ResourceManagerAccessor
-        {
-            get { return dataSource; }
-        }
-
         private UserLookAndFeel ActiveLookAndFeel
         {
             get { return UserLookAndFeel.Default; }

@@ -88,7 +88,7 @@ namespace App
 						{
 							enumerator.Dispose();
 						}
-						DataSetAcceptChanges.Invoke(dataSource.Table);
+						DataSetAcceptChanges.Invoke(dataSource.Data);
 					}
 					finally
 					{

@@ -21,7 +21,7 @@ namespace App
 {
     public sealed partial class BandedGridPanel3 : DevExpress.XtraEditors.XtraUserControl
     {
-        readonly RowSource ResourceManagerAccessor;
+        readonly RowSource shell;
         private BindingSource GridEditor;
         private LayoutControl ButtonPanel2;
         private GridControl Grid2;
@@ -38,7 +38,7 @@ namespace App
         : base()
         {
             GuardArgumentNotNull.Call(e, ResourceStrings.DecodeChunk(61492));
-            ResourceManagerAccessor = e;
+            shell = e;
         }
         #endregion Contructor
 
@@ -310,10 +310,10 @@ namespace App
                 if ((int)MouseEventArgsButtonGetter.Invoke(k) != ConstantTable.GetConstant(10860)) { return; }
                 if (!ColumnViewIsDataRow.Invoke(l, RowClickEventArgsRowHandleGetter.Invoke(k))) { return; }
                 m = ConvertToString.Call(ColumnViewGetRowCellValue.Invoke(l, RowClickEventArgsRowHandleGetter.Invoke(k), ResourceStrings.DecodeChunk(62241)));
-                n = ResourceManagerAccessor.GetDocument(m, ConstantTable.GetConstant(10864) != 0);
+                n = shell.GetDocument(m, ConstantTable.GetConstant(10864) != 0);
                 if (n == null || BaseDocumentIsFloatingGetter.Invoke(n)) { return; }
-                RibbonControlHideApplicationButtonContentControl.Invoke(FormRibbonGetter.Invoke(ResourceManagerAccessor.Owner));
-                bool af = BaseViewControllerActivate.Invoke(BaseViewControllerGetter.Invoke(DocumentManagerViewGetter.Invoke(ResourceManagerAccessor.DocumentManager)), n);
+                RibbonControlHideApplicationButtonContentControl.Invoke(FormRibbonGetter.Invoke(shell.ShellMainForm));
+                bool af = BaseViewControllerActivate.Invoke(BaseViewControllerGetter.Invoke(DocumentManagerViewGetter.Invoke(shell.DocumentManager)), n);
             }
             catch (Exception ag)
             {
@@ -366,7 +366,7 @@ namespace App
                             SuperToolTipSetupArgsShowFooterSeparatorSetter.Invoke(n, ConstantTable.GetConstant(10888) != 0);
                             ToolTipItemInfoImageSetter.Invoke(SuperToolTipSetupArgsTitleGetter.Invoke(n), TableRowSource.Format(PathGetExtension.Call(m), (TableRowSource.FormatKind)ConstantTable.GetConstant(10892)));
                             ToolTipItemInfoTextSetter.Invoke(SuperToolTipSetupArgsTitleGetter.Invoke(n), m);
-                            ToolTipItemInfoImageSetter.Invoke(SuperToolTipSetupArgsContentsGetter.Invoke(n), TableRowSource.FormatPart(m, ConstantTable.GetConstant(10896), ConstantTable.GetConstant(10900), (TableRowSource.ColumnSpec)ConstantTable.GetConstant(10904)));
+                            ToolTipItemInfoImageSetter.Invoke(SuperToolTipSetupArgsContentsGetter.Invoke(n), TableRowSource.GetThumbnail(m, ConstantTable.GetConstant(10896), ConstantTable.GetConstant(10900), (TableRowSource.ColumnSpec)ConstantTable.GetConstant(10904)));
                             SuperToolTipSetup.Invoke(ToolTipControlInfoSuperTipGetter.Invoke(ToolTipControllerGetActiveObjectInfoEventArgsInfoGetter.Invoke(k)), n);
                             SuperToolTipMaxWidthSetter.Invoke(ToolTipControlInfoSuperTipGetter.Invoke(ToolTipControllerGetActiveObjectInfoEventArgsInfoGetter.Invoke(k)), ConstantTable.GetConstant(10908));
                         }
@@ -415,7 +415,7 @@ namespace App
             {
                 if (!ColumnViewIsDataRow.Invoke(BandedView, ColumnViewFocusedRowHandleGetter.Invoke(BandedView))) { return; }
                 ColumnViewDeleteRow.Invoke(BandedView, ColumnViewFocusedRowHandleGetter.Invoke(BandedView));
-                DataSetAcceptChanges.Invoke(ResourceManagerAccessor.Data);
+                DataSetAcceptChanges.Invoke(shell.Data);
             }
             catch (Exception r)
             {
@@ -431,7 +431,7 @@ namespace App
         {
             try
             {
-                ResourceManagerAccessor.Recalculate();
+                shell.Recalculate();
             }
             catch (Exception l)
             {
@@ -458,7 +458,7 @@ namespace App
                 try
                 {
                     #region search and grid
-                    GridEditor = BindingSourceFactory.Call(DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(ResourceManagerAccessor.Data), ResourceStrings.DecodeChunk(62230)), EmptyStrings.Value);
+                    GridEditor = BindingSourceFactory.Call(DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(shell.Data), ResourceStrings.DecodeChunk(62230)), EmptyStrings.Value);
                     BindingSourceSortSetter.Invoke(GridEditor, ResourceStrings.DecodeChunk(65148));
                     toolTipController = ToolTipControllerFactory.Call();
                     ToolTipControllerAllowHtmlTextSetter.Invoke(toolTipController, ConstantTable.GetConstant(10920) != 0);
@@ -474,19 +474,19 @@ namespace App
                     ToolTipControllerReshowDelaySetter.Invoke(toolTipController, ConstantTable.GetConstant(10960));
                     ToolTipControllerGetActiveObjectInfoSubscriber.Invoke(toolTipController, OnGetActiveObjectInfo);
                     mailMenuItem = DXMenuItemFactory.Call();
-                    DXMenuItemCaptionSetter.Invoke(mailMenuItem, GetStringOrConcat.Invoke(RowSource.ImageCollection, ResourceStrings.DecodeChunk(65187)));
+                    DXMenuItemCaptionSetter.Invoke(mailMenuItem, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(65187)));
                     DXMenuItemImageSetter.Invoke(mailMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65244)));
                     DXMenuItemImageOptionsImageSetter.Invoke(mailMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65305)));
                     DXMenuItemClickSubscriber.Invoke(mailMenuItem, OnSendMailClick);
                     MiddleButton = DXMenuItemFactory.Call();
                     DXMenuItemBeginGroupSetter.Invoke(MiddleButton, ConstantTable.GetConstant(10964) != 0);
-                    DXMenuItemCaptionSetter.Invoke(MiddleButton, GetStringOrConcat.Invoke(RowSource.ImageCollection, ResourceStrings.DecodeChunk(65366)));
+                    DXMenuItemCaptionSetter.Invoke(MiddleButton, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(65366)));
                     DXMenuItemImageSetter.Invoke(MiddleButton, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65411)));
                     DXMenuItemImageOptionsImageSetter.Invoke(MiddleButton, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65490)));
                     DXMenuItemClickSubscriber.Invoke(MiddleButton, OnMiddleButtonClick);
                     recalculateMenuItem = DXMenuItemFactory.Call();
                     DXMenuItemBeginGroupSetter.Invoke(recalculateMenuItem, ConstantTable.GetConstant(10968) != 0);
-                    DXMenuItemCaptionSetter.Invoke(recalculateMenuItem, GetStringOrConcat.Invoke(RowSource.ImageCollection, ResourceStrings.DecodeChunk(65569)));
+                    DXMenuItemCaptionSetter.Invoke(recalculateMenuItem, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(65569)));
                     DXMenuItemImageSetter.Invoke(recalculateMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65612)));
                     DXMenuItemImageOptionsImageSetter.Invoke(recalculateMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(64678)));
                     DXMenuItemClickSubscriber.Invoke(recalculateMenuItem, OnRecalculateClick);

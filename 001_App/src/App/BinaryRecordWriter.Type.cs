@@ -1,6 +1,6 @@
 namespace App
 {
-    // The record writer's type, named by All.cs; its members are in the other BinaryRecordWriter pieces.
+    // The record writer's type, named by CommonTypes.cs; its members are in the other BinaryRecordWriter pieces.
     public partial class BinaryRecordWriter
     {
     }

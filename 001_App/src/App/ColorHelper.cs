@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace App
 {
-    // The colour helper the grids use for skin colours, under its several names (see ColorHelper.Names.cs).
+    // The colour helper the grids use for skin colours.
     public static class ColorHelper
     {
         // Perceived brightness, 0 (black) to 1 (white).

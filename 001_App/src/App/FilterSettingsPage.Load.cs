@@ -19,7 +19,7 @@ namespace App
     {
         protected override void OnFirstLoad()
         {
-            DataSet data = host.DataSet;
+            DataSet data = host.Data;
             string caption(string key) => GetStringOrConcat.Invoke(RowSource.ResourceManager, key);
 
             filterEditor = new BandedGridPanel(host);

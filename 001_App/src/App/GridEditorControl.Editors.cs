@@ -94,7 +94,7 @@ namespace App {
 
                     if (GuidTryParse.Call(MatchValueGetter.Invoke(regexMatch), ref idTable))
                     {
-                        if (DataRowCollectionFind.Invoke(DataTableRowsGetter.Invoke(DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(this.dataContext.Source), ResourceStrings.DecodeChunk(62404))), idTable) != null)
+                        if (DataRowCollectionFind.Invoke(DataTableRowsGetter.Invoke(DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(this.dataContext.Data), ResourceStrings.DecodeChunk(62404))), idTable) != null)
                         {
                             if (!GuidListContains.Invoke(tags, idTable))
                             {
@@ -141,7 +141,7 @@ namespace App {
                             drsCS,
                             new System.Func<System.Data.DataRow, bool>(item.Matches)))
                     {
-                        var drNew = DataTableNewRow.Invoke(DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(this.dataContext.Source), ResourceStrings.DecodeChunk(62522)));
+                        var drNew = DataTableNewRow.Invoke(DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(this.dataContext.Data), ResourceStrings.DecodeChunk(62522)));
 
                         DataRowItemSetter.Invoke(drNew, ResourceStrings.DecodeChunk(62241), DataRowItemGetter.Invoke(this.CurrentRow, ResourceStrings.DecodeChunk(62241)));
                         DataRowItemSetter.Invoke(drNew, ResourceStrings.DecodeChunk(62539), item.Tag);
@@ -155,9 +155,9 @@ namespace App {
                 ieCache.Dispose();
             }
 
-            if (DataSetHasChanges.Invoke(this.dataContext.Source))
+            if (DataSetHasChanges.Invoke(this.dataContext.Data))
             {
-                DataSetAcceptChanges.Invoke(this.dataContext.Source);
+                DataSetAcceptChanges.Invoke(this.dataContext.Data);
             }
         }
         
@@ -171,7 +171,7 @@ namespace App {
                 var ieCache = DataRowCollectionGetEnumerator.Invoke(
                     DataTableRowsGetter.Invoke(
                         DataTableCollectionItemGetter.Invoke(
-                            DataSetTablesGetter.Invoke(this.dataContext.Source),
+                            DataSetTablesGetter.Invoke(this.dataContext.Data),
                             ResourceStrings.DecodeChunk(62404))));
                 try
                 {

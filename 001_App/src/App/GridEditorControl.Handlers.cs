@@ -227,12 +227,12 @@ namespace App
 
         private void OnAddNewValue(object sender, DevExpress.XtraEditors.Controls.AddNewValueEventArgs e)
         {
-            DataRow newRow = dataContext.DataSet.Tables[ResourceStrings.DecodeChunk(62452)].NewRow();
+            DataRow newRow = dataContext.Data.Tables[ResourceStrings.DecodeChunk(62452)].NewRow();
             newRow[ResourceStrings.DecodeChunk(62473)] = (object)Guid.NewGuid();
         
             if (EntryEditor.ShowEditor(FindForm(), newRow))
             {
-                dataContext.DataSet.Tables[ResourceStrings.DecodeChunk(62452)].Rows.Add(newRow);
+                dataContext.Data.Tables[ResourceStrings.DecodeChunk(62452)].Rows.Add(newRow);
                 newRow.Table.AcceptChanges();
                 e.NewValue = newRow[ResourceStrings.DecodeChunk(62473)];
                 return;

@@ -425,7 +425,7 @@ namespace App {
         }
 
         private DataTable GetDataTable(int nameKey) {
-            return DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(dataContext.DataSet), ResourceStrings.DecodeChunk(nameKey));
+            return DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(dataContext.Data), ResourceStrings.DecodeChunk(nameKey));
         }
 
         private static void AddLayoutItem(LayoutControlGroup group, System.Windows.Forms.Control control, int flagKey, int textKey, int imageKey) {

@@ -20,13 +20,6 @@ namespace App
     public sealed partial class PickListPanel
     {
         private int hotRowHandle = GridControl.InvalidRowHandle;
-
-        // The shell, under the name the designer piece reads the data through.
-        private RowSource ResourceManagerAccessor
-        {
-            get { return host; }
-        }
-
         // The summary the Summary command last made ("" until then).
         internal string Summary
         {

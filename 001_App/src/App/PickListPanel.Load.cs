@@ -7,7 +7,7 @@ namespace App {
                 ControlCreateControl.Call(this);
                 ControlSuspendLayout.Call(this);
                 try {
-                    dataSource = BindingSourceFactory.Call(DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(ResourceManagerAccessor.Current), ResourceStrings.DecodeChunk(62404)), string.Empty);
+                    dataSource = BindingSourceFactory.Call(DataTableCollectionItemGetter.Invoke(DataSetTablesGetter.Invoke(host.Data), ResourceStrings.DecodeChunk(62404)), string.Empty);
                     gridControl = GridControlFactory.Call();
                     ControlDockSetter.Invoke(gridControl, (System.Windows.Forms.DockStyle)ConstantTable.GetConstant(18492));
                     ToolbarCustomizeItemOrAllowDropSetter.Invoke(gridControl, ConstantTable.GetConstant(18496) != 0);

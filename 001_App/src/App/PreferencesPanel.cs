@@ -59,7 +59,7 @@ namespace App {
                     LayoutControlItem touchModeItem = group.AddItem();
                     touchModeItem.AppearanceItemCaption.Font = new Font(ResourceStrings.DecodeChunk(63840), ConstantTable.GetFloat(23424), (FontStyle)ConstantTable.GetConstant(23428), (GraphicsUnit)ConstantTable.GetConstant(23432), (byte)ConstantTable.GetConstant(23436));
                     touchModeItem.AppearanceItemCaption.TextOptions.HAlignment = (HorzAlignment)ConstantTable.GetConstant(23440);
-                    touchModeItem.Text = ApplicationShell.Resources.GetString(ResourceStrings.DecodeChunk(71239));
+                    touchModeItem.Text = ApplicationShell.ResourceManager.GetString(ResourceStrings.DecodeChunk(71239));
                     touchModeItem.TextAlignMode = (TextAlignModeItem)ConstantTable.GetConstant(23444);
                     touchModeItem.ControlAlignment = (ContentAlignment)ConstantTable.GetConstant(23448);
                     touchModeItem.Control = touchModeToggle;
@@ -97,7 +97,7 @@ namespace App {
                     languageEdit.SelectedIndexChanged += new EventHandler(OnLanguageChanged);
                     LayoutControlItem languageLayoutItem = group.AddItem();
                     languageLayoutItem.AppearanceItemCaption.Font = new Font(ResourceStrings.DecodeChunk(63840), ConstantTable.GetFloat(23508), (FontStyle)ConstantTable.GetConstant(23512), (GraphicsUnit)ConstantTable.GetConstant(23516), (byte)ConstantTable.GetConstant(23520));
-                    languageLayoutItem.Text = ApplicationShell.Resources.GetString(ResourceStrings.DecodeChunk(71292));
+                    languageLayoutItem.Text = ApplicationShell.ResourceManager.GetString(ResourceStrings.DecodeChunk(71292));
                     languageLayoutItem.TextLocation = (Locations)ConstantTable.GetConstant(23524);
                     languageLayoutItem.Control = languageEdit;
 
@@ -120,7 +120,7 @@ namespace App {
                     ribbonStyleEdit.SelectedIndexChanged += new EventHandler(OnRibbonStyleChanged);
                     LayoutControlItem ribbonStyleItem = group.AddItem();
                     ribbonStyleItem.AppearanceItemCaption.Font = new Font(ResourceStrings.DecodeChunk(63840), ConstantTable.GetFloat(23580), (FontStyle)ConstantTable.GetConstant(23584), (GraphicsUnit)ConstantTable.GetConstant(23588), (byte)ConstantTable.GetConstant(23592));
-                    ribbonStyleItem.Text = ApplicationShell.Resources.GetString(ResourceStrings.DecodeChunk(71432));
+                    ribbonStyleItem.Text = ApplicationShell.ResourceManager.GetString(ResourceStrings.DecodeChunk(71432));
                     ribbonStyleItem.TextLocation = (Locations)ConstantTable.GetConstant(23596);
                     ribbonStyleItem.Control = ribbonStyleEdit;
 
@@ -156,7 +156,7 @@ namespace App {
                     UserLookAndFeel.Default.StyleChanged += new EventHandler(OnLookAndFeelStyleChanged);
                     LayoutControlItem skinItem = group.AddItem();
                     skinItem.AppearanceItemCaption.Font = new Font(ResourceStrings.DecodeChunk(63840), ConstantTable.GetFloat(23676), (FontStyle)ConstantTable.GetConstant(23680), (GraphicsUnit)ConstantTable.GetConstant(23684), (byte)ConstantTable.GetConstant(23688));
-                    skinItem.Text = ApplicationShell.Resources.GetString(ResourceStrings.DecodeChunk(71493));
+                    skinItem.Text = ApplicationShell.ResourceManager.GetString(ResourceStrings.DecodeChunk(71493));
                     skinItem.TextLocation = (Locations)ConstantTable.GetConstant(23692);
                     skinItem.Control = skinEdit;
 
@@ -175,7 +175,7 @@ namespace App {
                         autoSaveToggle.Toggled += new EventHandler(OnAutoSaveToggled);
                         LayoutControlItem autoSaveItem = autoSaveGroup.AddItem();
                         autoSaveItem.AppearanceItemCaption.Font = new Font(ResourceStrings.DecodeChunk(63840), ConstantTable.GetFloat(23736), (FontStyle)ConstantTable.GetConstant(23740), (GraphicsUnit)ConstantTable.GetConstant(23744), (byte)ConstantTable.GetConstant(23748));
-                        autoSaveItem.Text = ApplicationShell.Resources.GetString(ResourceStrings.DecodeChunk(71564));
+                        autoSaveItem.Text = ApplicationShell.ResourceManager.GetString(ResourceStrings.DecodeChunk(71564));
                         autoSaveItem.TextLocation = (Locations)ConstantTable.GetConstant(23752);
                         autoSaveItem.ControlAlignment = (ContentAlignment)ConstantTable.GetConstant(23756);
                         autoSaveItem.AllowHtmlStringInCaption = ConstantTable.GetConstant(23760) != 0;
@@ -215,7 +215,7 @@ namespace App {
                         autoSaveIntervalEdit.EditValueChanged += new EventHandler(OnAutoSaveIntervalChanged);
                         LayoutControlItem intervalItem = autoSaveGroup.AddItem(autoSaveItem, (InsertType)ConstantTable.GetConstant(23832));
                         intervalItem.AppearanceItemCaption.Font = new Font(ResourceStrings.DecodeChunk(63840), ConstantTable.GetFloat(23836), (FontStyle)ConstantTable.GetConstant(23840), (GraphicsUnit)ConstantTable.GetConstant(23844), (byte)ConstantTable.GetConstant(23848));
-                        intervalItem.Text = ApplicationShell.Resources.GetString(ResourceStrings.DecodeChunk(71682));
+                        intervalItem.Text = ApplicationShell.ResourceManager.GetString(ResourceStrings.DecodeChunk(71682));
                         intervalItem.TextAlignMode = (TextAlignModeItem)ConstantTable.GetConstant(23852);
                         intervalItem.Control = autoSaveIntervalEdit;
                         intervalItem.AllowHtmlStringInCaption = ConstantTable.GetConstant(23856) != 0;
@@ -237,27 +237,27 @@ namespace App {
         void OnLookAndFeelStyleChanged(object sender, EventArgs e) {
             if (!this.IsHandleCreated)
                 return;
-            if (UserLookAndFeel.Default.SkinName != Settings.Appearance.SkinName) {
-                Settings.Appearance.SkinName = UserLookAndFeel.Default.SkinName;
+            if (UserLookAndFeel.Default.SkinName != Settings.ApplicationTheme.Name) {
+                Settings.ApplicationTheme.Name = UserLookAndFeel.Default.SkinName;
                 skinEdit.Text = UserLookAndFeel.Default.SkinName.Replace(ResourceStrings.DecodeChunk(71017), ResourceStrings.DecodeChunk(71038));
             }
             if (UserLookAndFeel.Default.SkinName != ResourceStrings.DecodeChunk(1)
                 && UserLookAndFeel.Default.SkinName != ResourceStrings.DecodeChunk(63429)
                 && UserLookAndFeel.Default.SkinName != ResourceStrings.DecodeChunk(63452)) {
                 skinEdit.Properties.Buttons[ConstantTable.GetConstant(23312)].Visible = ConstantTable.GetConstant(23316) != 0;
-                Settings.Appearance.MaskColor = UserLookAndFeel.Default.SkinMaskColor;
-                Settings.Appearance.MaskColor2 = UserLookAndFeel.Default.SkinMaskColor2;
+                Settings.ApplicationTheme.SkinMaskColor = UserLookAndFeel.Default.SkinMaskColor;
+                Settings.ApplicationTheme.SkinMaskColor2 = UserLookAndFeel.Default.SkinMaskColor2;
                 return;
             }
             skinEdit.Properties.Buttons[ConstantTable.GetConstant(23320)].Visible = ConstantTable.GetConstant(23324) != 0;
-            Settings.Appearance.MaskColor = Color.Empty;
-            Settings.Appearance.MaskColor2 = Color.Empty;
+            Settings.ApplicationTheme.SkinMaskColor = Color.Empty;
+            Settings.ApplicationTheme.SkinMaskColor2 = Color.Empty;
         }
 
         public Tuple<string, string> GetLocalizedPair() {
-            bool languageChanged = shell.Settings.Language != Settings.Language;
+            bool languageChanged = shell.Settings.UICulture != Settings.UICulture;
             int touchMode;
-            if (!Settings.TouchUIMode)
+            if (!Settings.TouchUI)
                 touchMode = ConstantTable.GetConstant(23328);
             else
                 touchMode = ConstantTable.GetConstant(23332);
@@ -266,21 +266,21 @@ namespace App {
             UserLookAndFeel.Default.UpdateStyleSettings();
             if (!languageChanged)
                 return StringPairHolder.Pair;
-            return Tuple.Create(ApplicationShell.Resources.GetString(ResourceStrings.DecodeChunk(71053)), ApplicationShell.Resources.GetString(ResourceStrings.DecodeChunk(71148)));
+            return Tuple.Create(ApplicationShell.ResourceManager.GetString(ResourceStrings.DecodeChunk(71053)), ApplicationShell.ResourceManager.GetString(ResourceStrings.DecodeChunk(71148)));
         }
 
         public void RefreshFromModel() {
             settings = shell.Settings.Clone() as AppContext;
-            if (UserLookAndFeel.Default.SkinName != Settings.Appearance.SkinName) {
-                UserLookAndFeel.Default.SetSkinStyle(Settings.Appearance.SkinName);
+            if (UserLookAndFeel.Default.SkinName != Settings.ApplicationTheme.Name) {
+                UserLookAndFeel.Default.SetSkinStyle(Settings.ApplicationTheme.Name);
             }
             if (UserLookAndFeel.Default.SkinName != ResourceStrings.DecodeChunk(1)) {
-                if (UserLookAndFeel.Default.SkinMaskColor != Settings.Appearance.MaskColor || UserLookAndFeel.Default.SkinMaskColor2 != Settings.Appearance.MaskColor2) {
-                    UserLookAndFeel.Default.SetSkinMaskColors(Settings.Appearance.MaskColor, Settings.Appearance.MaskColor2);
+                if (UserLookAndFeel.Default.SkinMaskColor != Settings.ApplicationTheme.SkinMaskColor || UserLookAndFeel.Default.SkinMaskColor2 != Settings.ApplicationTheme.SkinMaskColor2) {
+                    UserLookAndFeel.Default.SetSkinMaskColors(Settings.ApplicationTheme.SkinMaskColor, Settings.ApplicationTheme.SkinMaskColor2);
                 }
             }
-            touchModeToggle.IsOn = Settings.TouchUIMode;
-            ImageComboBoxItem languageItem = languageEdit.Properties.Items.GetItem(Settings.Culture);
+            touchModeToggle.IsOn = Settings.TouchUI;
+            ImageComboBoxItem languageItem = languageEdit.Properties.Items.GetItem(Settings.UICultureInfo);
             if (languageItem != null)
                 languageEdit.SelectedIndex = languageEdit.Properties.Items.IndexOf(languageItem);
             else
@@ -290,11 +290,11 @@ namespace App {
                 ribbonStyleEdit.SelectedIndex = ribbonStyleEdit.Properties.Items.IndexOf(styleItem);
             else
                 ribbonStyleEdit.SelectedIndex = ConstantTable.GetConstant(23340);
-            skinEdit.Text = Settings.Appearance.SkinName.Replace(ResourceStrings.DecodeChunk(71017), ResourceStrings.DecodeChunk(71038));
+            skinEdit.Text = Settings.ApplicationTheme.Name.Replace(ResourceStrings.DecodeChunk(71017), ResourceStrings.DecodeChunk(71038));
             if (autoSaveToggle != null)
-                autoSaveToggle.IsOn = Settings.AutoSave;
+                autoSaveToggle.IsOn = Settings.UseAutosave;
             if (autoSaveIntervalEdit != null)
-                autoSaveIntervalEdit.TimeSpan = TimeSpan.FromMinutes(Settings.AutoSaveInterval);
+                autoSaveIntervalEdit.TimeSpan = TimeSpan.FromMinutes(Settings.AutosaveInterval);
             UserLookAndFeel.Default.UpdateStyleSettings();
         }
 
@@ -311,15 +311,15 @@ namespace App {
         }
 
         void OnTouchModeToggled(object sender, EventArgs e) {
-            Settings.TouchUIMode = touchModeToggle.IsOn;
+            Settings.TouchUI = touchModeToggle.IsOn;
         }
 
         void OnLanguageChanged(object sender, EventArgs e) {
-            Settings.Language = (languageEdit.Properties.Items[languageEdit.SelectedIndex].Value as CultureInfo).Name;
+            Settings.UICulture = (languageEdit.Properties.Items[languageEdit.SelectedIndex].Value as CultureInfo).Name;
         }
 
         void OnRibbonStyleChanged(object sender, EventArgs e) {
-            Settings.Appearance.RibbonStyle = ribbonStyleEdit.Properties.Items[ribbonStyleEdit.SelectedIndex].Value.ToString();
+            Settings.ApplicationTheme.RibbonStyle = ribbonStyleEdit.Properties.Items[ribbonStyleEdit.SelectedIndex].Value.ToString();
         }
 
         void OnSkinColorsButtonClick(object sender, EventArgs e) {
@@ -328,17 +328,17 @@ namespace App {
 
         void OnAutoSaveToggled(object sender, EventArgs e) {
             autoSaveIntervalEdit.Enabled = autoSaveToggle.IsOn;
-            Settings.AutoSave = autoSaveToggle.IsOn;
+            Settings.UseAutosave = autoSaveToggle.IsOn;
         }
 
         void OnAutoSaveIntervalChanged(object sender, EventArgs e) {
             AppContext current = Settings;
             TimeSpan interval = autoSaveIntervalEdit.TimeSpan;
-            current.AutoSaveInterval = interval.TotalMinutes;
+            current.AutosaveInterval = interval.TotalMinutes;
         }
 
         bool IsCurrentRibbonStyle(ImageComboBoxItem item) {
-            return string.Equals(Convert.ToString(item.Value), Settings.Appearance.RibbonStyle);
+            return string.Equals(Convert.ToString(item.Value), Settings.ApplicationTheme.RibbonStyle);
         }
     }
 }

@@ -33,8 +33,7 @@ using BaseView = DevExpress.XtraGrid.Views.Base.BaseView;
 
 namespace App
 {
-    // Proxies of the recent-documents list (BandedGridPanel3). Those the file list (BandedGridPanel) also uses are
-    // copied as the file list's proxies have them.
+    // Proxies of the recent-documents list (BandedGridPanel3).
     internal sealed class DataRowItemSetter { internal static void Invoke(DataRow row, string column, object value) { row[column] = value; } }
     internal sealed class AdvBandedGridViewColumnsGetter { internal static GridColumnCollection Invoke(AdvBandedGridView view) { return view.Columns; } }
     internal sealed class AdvBandedGridViewRowCellStyleSubscriber { internal static void Invoke(AdvBandedGridView view, RowCellStyleEventHandler handler) { view.RowCellStyle += handler; } }

@@ -15,7 +15,7 @@ using DevExpress.XtraLayout.Utils;
 
 namespace App
 {
-    // The proxies of the flyout dialogs (s3.cs) and the error report panel (CalendarRights.cs).
+    // The proxies of the flyout dialogs (FlyoutDialogs) and the error report panel (ExportPanel).
     internal sealed class ControlTextGetter { internal static string Apply(Control control) { return control.Text; } }
     internal sealed class FlyoutActionCaptionSetter { internal static void Invoke(FlyoutAction action, string caption) { action.Caption = caption; } }
     internal sealed class ControlSizeGetter

@@ -10,7 +10,7 @@ namespace App
         private DataSet fileList;
         private bool loadingFileList;
 
-        // One DataSet under the names the code reads it by.
+        // The file list's DataSet, read from its file on first use.
         public DataSet Data
         {
             get
@@ -22,15 +22,6 @@ namespace App
                 return fileList;
             }
         }
-
-        public DataSet DataSet { get { return Data; } }
-
-        public DataSet Source { get { return Data; } }
-
-        public DataSet Current { get { return Data; } }
-
-        public DataSet Table { get { return Data; } }
-
         public string FileListFile
         {
             get { return Path.Combine(UserDataFolder, "FileList.xml"); }

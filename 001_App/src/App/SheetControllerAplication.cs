@@ -28,7 +28,7 @@ namespace App
         if (this.AutoHideTabHeader)
         {
           int visibleDocuments = Enumerable.Count<BaseDocument>((IEnumerable<BaseDocument>) BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(this.DocumentManager)), DocumentFilters.DocumentFilter ?? (DocumentFilters.DocumentFilter = new Func<BaseDocument, bool>(DocumentFilters.DocumentFilters2.IsVisibleDocument)));
-          DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(this.MainView), visibleDocuments > ConstantTable.GetConstant(9380));
+          DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(this.TabbedView), visibleDocuments > ConstantTable.GetConstant(9380));
         }
         if (BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)) == null)
           return;
@@ -74,17 +74,17 @@ namespace App
           RibbonControlShowPageHeadersModeSetter.Invoke(ribbon, (ShowPageHeadersMode) ConstantTable.GetConstant(9468));
           RibbonControlAllowHtmlTextSetter.Invoke(ribbon, ConstantTable.GetConstant(9472) != 0);
           RibbonControlAllowCustomizationSetter.Invoke(ribbon, ConstantTable.GetConstant(9476) != 0);
-          RibbonApplicationButtonOptionsDropDownControlSetter.Invoke(RibbonControlOptionsApplicationButtonGetter.Invoke(ribbon), this.ApplicationMenu);
+          RibbonApplicationButtonOptionsDropDownControlSetter.Invoke(RibbonControlOptionsApplicationButtonGetter.Invoke(ribbon), this.ShellMainForm.Backstage);
           RibbonApplicationButtonOptionsAllowDropDownSetter.Invoke(RibbonControlOptionsApplicationButtonGetter.Invoke(ribbon), ConstantTable.GetConstant(9480) != 0);
           RibbonApplicationButtonOptionsVisibleSetter.Invoke(RibbonControlOptionsApplicationButtonGetter.Invoke(ribbon), ConstantTable.GetConstant(9484) != 0);
-          RibbonControlControllerSetter.Invoke(ribbon, RibbonControlControllerGetter.Invoke(RibbonFormRibbonGetter.Invoke(this.ShellForm)));
+          RibbonControlControllerSetter.Invoke(ribbon, RibbonControlControllerGetter.Invoke(RibbonFormRibbonGetter.Invoke(this.ShellMainForm)));
           this.ViewClosed += new EventHandler(state.OnViewClosed);
         }
         workspaceManager = this.GetWorkspaceManager(ControlGetType.Invoke(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))));
         if (workspaceManager != null)
         {
           matcher = new WorkspaceMatcher();
-          matcher.workspaceName = WorkspaceManagementSettingsReader.Invoke(this.ShellForm).GetWorkspaceName(TypeFullNameGetter.Invoke(ControlGetType.Invoke(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)))));
+          matcher.workspaceName = WorkspaceManagementSettingsReader.Invoke(this.ShellMainForm).GetWorkspaceName(TypeFullNameGetter.Invoke(ControlGetType.Invoke(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)))));
           if (Enumerable.Any<IWorkspace>((IEnumerable<IWorkspace>) WorkspaceManagerWorkspacesGetter.Invoke(workspaceManager), new Func<IWorkspace, bool>(matcher.MatchesWorkspaceName)))
           {
             targetControl = WorkspaceManagerTargetControlGetter.Invoke(workspaceManager);

@@ -344,7 +344,7 @@ namespace App
 				catch (Exception q)
 				{
 					e = q;
-					DialogResult w = FlyoutDialogs.ShowFlyoutDialog(ControlFindForm.Call(this), GetStringOrConcat.Invoke(ApplicationShell.AppTitle, ResourceStrings.DecodeChunk(61409)), MessageTextGetter.Invoke(e), FlyoutCommandsHolder.FlyoutCommands);
+					DialogResult w = FlyoutDialogs.ShowFlyoutDialog(ControlFindForm.Call(this), GetStringOrConcat.Invoke(ApplicationShell.ResourceManager, ResourceStrings.DecodeChunk(61409)), MessageTextGetter.Invoke(e), FlyoutCommandsHolder.FlyoutCommands);
 					return;
 				}
 			}

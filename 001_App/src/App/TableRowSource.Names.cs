@@ -3,7 +3,7 @@ using System.IO;
 
 namespace App
 {
-    // The names the recent-documents list (BandedGridPanel3) uses for a file's icon and thumbnail.
+    // The file-type icon the recent-documents list (BandedGridPanel3) shows.
     internal static partial class TableRowSource
     {
         // The icon of a file type, in the list's small size: the program's own icon (its files are workbooks).
@@ -13,11 +13,6 @@ namespace App
             {
                 return icon.ToBitmap();
             }
-        }
-
-        internal static Image FormatPart(string path, int width, int height, ColumnSpec spec)
-        {
-            return GetThumbnail(path, width, height, spec);
         }
     }
 }
