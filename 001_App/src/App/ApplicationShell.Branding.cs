@@ -140,7 +140,7 @@ namespace App
             }
         }
 
-        public static string ResourceText
+        public static string NewFileName
         {
             get
             {

@@ -139,7 +139,7 @@ namespace App {
         public App.MainForm ShellMainForm {
             get {
                 try {
-                    return TileHandlerTryCasts.TryCast(WindowsFormsApplicationBaseMainFormGetter.Invoke(this));
+                    return MainFormTryCasts.TryCast(WindowsFormsApplicationBaseMainFormGetter.Invoke(this));
                 }catch(System.Exception ex){
                     ErrorReporter.LogWaitError(ex, this);
                     throw;

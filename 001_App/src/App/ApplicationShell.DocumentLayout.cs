@@ -37,12 +37,12 @@ namespace App
 						{
 							if (DocumentTryCasts.TryCast(document) is null || BaseDocumentIsVisibleGetter.Invoke(document))
 							{
-								if (ActionItemTryCasts.TryCast(document) is not null
-									|| ActionItemTryCasts.TryCast(BaseDocumentControlGetter.Invoke(document)) is not null)
+								if (RibbonHostTryCasts.TryCast(document) is not null
+									|| RibbonHostTryCasts.TryCast(BaseDocumentControlGetter.Invoke(document)) is not null)
 								{
-									control_0 = ActionItemTryCasts.TryCast(document) is not null
-										? ActionItemTryCasts.TryCast(document)
-										: ActionItemTryCasts.TryCast(BaseDocumentControlGetter.Invoke(document));
+									control_0 = RibbonHostTryCasts.TryCast(document) is not null
+										? RibbonHostTryCasts.TryCast(document)
+										: RibbonHostTryCasts.TryCast(BaseDocumentControlGetter.Invoke(document));
 								
 									if (control_0.Ribbon is not null)
 									{
@@ -68,12 +68,12 @@ namespace App
 					&& (DocumentTryCasts.TryCast(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager))) is null
 						|| BaseDocumentIsVisibleGetter.Invoke(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)))))
 				{
-					if (ActionItemTryCasts.TryCast(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager))) is not null
-						|| ActionItemTryCasts.TryCast(BaseDocumentControlGetter.Invoke(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)))) is not null)
+					if (RibbonHostTryCasts.TryCast(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager))) is not null
+						|| RibbonHostTryCasts.TryCast(BaseDocumentControlGetter.Invoke(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)))) is not null)
 					{
-						control_1 = ActionItemTryCasts.TryCast(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager))) is not null
-							? ActionItemTryCasts.TryCast(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)))
-							: ActionItemTryCasts.TryCast(BaseDocumentControlGetter.Invoke(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager))));
+						control_1 = RibbonHostTryCasts.TryCast(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager))) is not null
+							? RibbonHostTryCasts.TryCast(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)))
+							: RibbonHostTryCasts.TryCast(BaseDocumentControlGetter.Invoke(BaseViewActiveDocumentGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager))));
 						if (control_1.Ribbon is not null)
 						{
 							RibbonControlMergeRibbon.Invoke(FormRibbonGetter.Invoke(ShellMainForm), control_1.Ribbon);

@@ -15,7 +15,7 @@ using Microsoft.VisualBasic.ApplicationServices;
 
 namespace App
 {
-    // The shell members the other pieces call: the names they use for the same thing are joined here.
+    // The shell members the other pieces call.
     public abstract partial class ApplicationShell : WindowsFormsApplicationBase, IDisposable
     {
         private static ResourceManager localizedStrings = new ResourceManager(typeof(ApplicationShell).Assembly.GetName().Name + ".Resources.LocalizedStrings", typeof(ApplicationShell).Assembly);
@@ -25,8 +25,6 @@ namespace App
 
         // The localized strings.
         public static ResourceManager ResourceManager { get { return localizedStrings; } }
-
-        public static string NewFileName { get { return ResourceText; } }
 
         public bool AutoHideTabHeader
         {

@@ -110,7 +110,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
         workspaceArgs = WorkspaceEventArgsCast.AsWorkspaceEventArgs(k);
         if (workspaceArgs == null)
           return;
-        WorkspaceManagementSettingsReader.Invoke(shell.TabbedView).SetWorkspace(TypeFullNameGetter.Invoke(documentType), IWorkspaceNameGetter.Invoke(WorkspaceEventArgsWorkspaceGetter.Invoke(workspaceArgs)));
+        WorkspaceManagementSettingsReader.Invoke(shell.TabbedView).SetActiveWorkspace(TypeFullNameGetter.Invoke(documentType), IWorkspaceNameGetter.Invoke(WorkspaceEventArgsWorkspaceGetter.Invoke(workspaceArgs)));
       } catch (Exception ex) {
         ErrorReporter.LogErrorWithLocal(ex, this, e, k, workspaceArgs);
         throw;
@@ -121,7 +121,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
       try {
         shell.RestoreDocumentLayout();
         if (StringIsNullOrEmpty.Call(IWorkspacePathGetter.Invoke(WorkspaceEventArgsWorkspaceGetter.Invoke(k))))
-          WorkspaceManagementSettingsReader.Invoke(shell.TabbedView).SetWorkspace(TypeFullNameGetter.Invoke(documentType), IWorkspaceNameGetter.Invoke(WorkspaceEventArgsWorkspaceGetter.Invoke(k)));
+          WorkspaceManagementSettingsReader.Invoke(shell.TabbedView).SetActiveWorkspace(TypeFullNameGetter.Invoke(documentType), IWorkspaceNameGetter.Invoke(WorkspaceEventArgsWorkspaceGetter.Invoke(k)));
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
         throw;
@@ -130,7 +130,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
 
     internal void OnWorkspaceClosed(object e, EventArgs k) {
       try {
-        WorkspaceManagementSettingsReader.Invoke(shell.TabbedView).ClearWorkspace(TypeFullNameGetter.Invoke(documentType), WorkspaceManagerWorkspacesGetter.Invoke(workspaceManager));
+        WorkspaceManagementSettingsReader.Invoke(shell.TabbedView).SetGroupWorkspaces(TypeFullNameGetter.Invoke(documentType), WorkspaceManagerWorkspacesGetter.Invoke(workspaceManager));
       } catch (Exception ex) {
         ErrorReporter.LogWaitHandleError(ex, this, e, k);
         throw;

@@ -6,12 +6,6 @@ namespace App
     {
         static readonly LanguageStrings currentLanguage = new LanguageStrings(ResourceManager);
 
-        // The shell's resource manager, under the name the filter column reads it by.
-        public static ResourceManager Value
-        {
-            get { return ResourceManager; }
-        }
-
         // The texts of the current UI language, by key.
         public static LanguageStrings CurrentLanguage
         {

@@ -35,7 +35,7 @@ namespace App
         eventHandler = this.DeferredControlLoaded;
         if (eventHandler != null)
           DeferredControlLoadInvoker.Invoke(eventHandler, this, e);
-        jobState = FilterNodeCaster.TryCastToFilterNode(DocumentEventArgsDocumentGetter.Invoke(e)) ?? FilterNodeCaster.TryCastToFilterNode(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))) ?? JobStateHolder.Payload;
+        jobState = JobStateCaster.TryCastToJobState(DocumentEventArgsDocumentGetter.Invoke(e)) ?? JobStateCaster.TryCastToJobState(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))) ?? JobStateHolder.Payload;
         if (jobState != null)
         {
           fault = jobState.GetFault();
@@ -47,7 +47,7 @@ namespace App
           }
         }
         this.UpdateActiveDocument(DocumentEventArgsDocumentGetter.Invoke(e));
-        state.viewHost = ActionItemTryCasts.TryCast(DocumentEventArgsDocumentGetter.Invoke(e)) ?? ActionItemTryCasts.TryCast(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))) ?? RibbonHostHolder.Provider;
+        state.viewHost = RibbonHostTryCasts.TryCast(DocumentEventArgsDocumentGetter.Invoke(e)) ?? RibbonHostTryCasts.TryCast(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e))) ?? RibbonHostHolder.Provider;
         if (state.viewHost != null && state.viewHost.Ribbon != null)
         {
           RibbonControl ribbon = state.viewHost.Ribbon;
@@ -84,7 +84,7 @@ namespace App
         if (workspaceManager != null)
         {
           matcher = new WorkspaceMatcher();
-          matcher.workspaceName = WorkspaceManagementSettingsReader.Invoke(this.ShellMainForm).GetWorkspaceName(TypeFullNameGetter.Invoke(ControlGetType.Invoke(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)))));
+          matcher.workspaceName = WorkspaceManagementSettingsReader.Invoke(this.ShellMainForm).GetActiveWorkspace(TypeFullNameGetter.Invoke(ControlGetType.Invoke(BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)))));
           if (Enumerable.Any<IWorkspace>((IEnumerable<IWorkspace>) WorkspaceManagerWorkspacesGetter.Invoke(workspaceManager), new Func<IWorkspace, bool>(matcher.MatchesWorkspaceName)))
           {
             targetControl = WorkspaceManagerTargetControlGetter.Invoke(workspaceManager);
