@@ -207,7 +207,7 @@ namespace SimpleSheets.Tests
             using (Form form = new Form())
             {
                 FilterSettingsPage page = ShowSettings(source, form);
-                NavigationPaneControl pane = Field<NavigationPaneControl>(page, "navigationFrame");
+                NavigationPane pane = Field<NavigationPane>(page, "navigationFrame");
                 pane.Width = 420;
                 pane.State = NavigationPaneState.Collapsed;
                 pane.State = NavigationPaneState.Expanded;
@@ -221,10 +221,10 @@ namespace SimpleSheets.Tests
                 pane.State = NavigationPaneState.Collapsed;
                 using (Form restarted = new Form())
                 {
-                    NavigationPaneControl restored = Field<NavigationPaneControl>(ShowSettings(source, restarted), "navigationFrame");
+                    NavigationPane restored = Field<NavigationPane>(ShowSettings(source, restarted), "navigationFrame");
                     restored.State = NavigationPaneState.Collapsed;
                     restored.State = NavigationPaneState.Expanded;
-                    Assert.Equal(new NavigationPaneControl().RegularSize, restored.Width);
+                    Assert.Equal(new NavigationPane().RegularSize, restored.Width);
                 }
 
                 FilterControl filter = Field<FilterControl>(page, "filterControl");
@@ -263,7 +263,7 @@ namespace SimpleSheets.Tests
             using (Form form = new Form())
             {
                 FilterSettingsPage page = ShowSettings(source, form);
-                Field<NavigationPaneControl>(page, "navigationFrame").SelectedPage = Field<NavigationPage>(page, "fileManagementPage");
+                Field<NavigationPane>(page, "navigationFrame").SelectedPage = Field<NavigationPage>(page, "fileManagementPage");
                 Application.DoEvents();
                 PickListPanel pickList = Field<PickListPanel>(page, "layoutManager");
                 var view = Field<DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView>(pickList, "bandedView");

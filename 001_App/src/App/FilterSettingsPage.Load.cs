@@ -67,7 +67,7 @@ namespace App
             filterPage.Controls.Add(legend);
             filterStatusItem = new NavigationPage();
 
-            navigationFrame = new NavigationPaneControl();
+            navigationFrame = new NavigationPane();
             navigationFrame.Dock = DockStyle.Left;
             navigationFrame.Pages.Add(generalPage);
             navigationFrame.Pages.Add(fileManagementPage);

@@ -22,7 +22,7 @@ namespace App
     {
         readonly RowSource host;
 
-        NavigationPaneControl navigationFrame;
+        NavigationPane navigationFrame;
 
         NavigationPage generalPage, fileManagementPage, filterPage, filterStatusItem;
 

@@ -89,9 +89,9 @@ namespace DevExpress.XtraBars.Navigation
 
     public class NavigationPageCollection : Collection<NavigationPageBase>
     {
-        private readonly NavigationPaneControl owner;
+        private readonly NavigationPane owner;
 
-        internal NavigationPageCollection(NavigationPaneControl owner)
+        internal NavigationPageCollection(NavigationPane owner)
         {
             this.owner = owner;
         }
@@ -128,7 +128,7 @@ namespace DevExpress.XtraBars.Navigation
 
     // A side pane: a strip of page buttons (the first button collapses or expands the pane, the second is the custom
     // button) and the selected page's content. Collapsed, only the strip shows; expanded, it has its regular width.
-    public class NavigationPaneControl : Control
+    public class NavigationPane : Control
     {
         private const int StripWidth = 40;
         private const int SplitterWidth = 20;
@@ -148,7 +148,7 @@ namespace DevExpress.XtraBars.Navigation
 
         public event EventHandler SelectedPageChanged;
 
-        public NavigationPaneControl()
+        public NavigationPane()
         {
             this.pages = new NavigationPageCollection(this);
             this.strip.Dock = DockStyle.Left;
