@@ -78,7 +78,7 @@ namespace SimpleSheets.Tests
             }
         }
 
-        // J10: the detail pane shows the picked file's category, colour, rating and tags, and keeps what is changed.
+        // The detail pane shows the picked file's category, colour, rating and tags, and keeps what is changed.
         [Fact]
         public void TheDetailPaneShowsAndKeepsAFilesCategoryColourRatingAndTags()
         {
@@ -111,7 +111,7 @@ namespace SimpleSheets.Tests
             }
         }
     
-        // J10: "add new" in the category look-up opens the category flyout; OK adds the category, Cancel adds nothing.
+        // "add new" in the category look-up opens the category flyout; OK adds the category, Cancel adds nothing.
         [Fact]
         public void AddNewOpensTheCategoryFlyoutAndOnlyOkAddsTheCategory()
         {
@@ -192,7 +192,7 @@ namespace SimpleSheets.Tests
             return page;
         }
 
-        // J11: the navigation pane collapses, expands and keeps its width, and a page built after it was left collapsed
+        // The navigation pane collapses, expands and keeps its width, and a page built after it was left collapsed
         // expands to a usable width; a filter on the tag column narrows the file list and the status page says a filter
         // is set; a filter that matches nothing empties the list.
         [Fact]
@@ -249,7 +249,7 @@ namespace SimpleSheets.Tests
             }
         }
 
-        // J11: the pick list sorts, filters and sums up; Copy / Paste / Clear of the categories list act on the
+        // The pick list sorts, filters and sums up; Copy / Paste / Clear of the categories list act on the
         // selected rows.
         [Fact]
         public void ThePickListSortsFiltersSumsAndTheCategoriesListCopiesPastesClears()

@@ -113,7 +113,7 @@ namespace SimpleSheets.Tests
             Assert.False(BinaryRecordWriter.ValidateLicense(new string('*', 32)));
         }
 
-        // J15: the program's licence client asks the licence server (the stand-in, which refuses): activation and the
+        // The program's licence client asks the licence server (the stand-in, which refuses): activation and the
         // licence fetch fail and the client stays unlicensed.
         [Fact]
         public void TheLicenceServerRefusesActivationAndTheClientStaysUnlicensed()

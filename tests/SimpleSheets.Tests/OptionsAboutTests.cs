@@ -15,7 +15,7 @@ using AppContext = App.AppContext;
 
 namespace SimpleSheets.Tests
 {
-    // Options (J12), About (J13) and the error report (J14), through the panels and the shell's own handlers.
+    // Options, About and the error report, through the panels and the shell's own handlers.
     public class OptionsAboutTests
     {
         private sealed class TestShell : ApplicationShell

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace SimpleSheets.Tests
 {
-    // J17: the thumbnail handler joined as examples/ThumbnailHost joins it (IStream, Initialize, GetThumbnail).
+    // The thumbnail handler joined as examples/ThumbnailHost joins it (IStream, Initialize, GetThumbnail).
     public class ThumbnailProviderTests
     {
         // The thumbnail's pixels, row by row (null when there is none).

@@ -11,23 +11,23 @@ namespace App
 {
     public abstract partial class ApplicationShell : WindowsFormsApplicationBase, IDisposable
     {
-        public BackstageViewButtonItem FifthBackstageButton
+        public BackstageViewButtonItem OpenButton
         {
             get
             {
                 try
                 {
-                    if (fifthBackstageButton == null)
+                    if (openButton == null)
                     {
-                        fifthBackstageButton = BackstageViewButtonItemFactory.Call();
-                        BackstageViewItemVisibleSetter.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8868) != 0);
-                        BackstageViewItemEnabledSetter.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8872) != 0);
-                        BackstageViewItemCaptionSetter.Invoke(fifthBackstageButton, GetStringOrConcat.Invoke(ResourceManager, ResourceStrings.DecodeChunk(63171)));
-                        BackstageViewItemCaptionHorizontalAlignmentSetter.Invoke(fifthBackstageButton, (ItemHorizontalAlignment)ConstantTable.GetConstant(8876));
-                        BackstageViewItemBeginGroupSetter.Invoke(fifthBackstageButton, ConstantTable.GetConstant(8880) != 0);
-                        BackstageViewItemItemClickSubscriber.Invoke(fifthBackstageButton, OnFifthBackstageButtonClick);
+                        openButton = BackstageViewButtonItemFactory.Call();
+                        BackstageViewItemVisibleSetter.Invoke(openButton, ConstantTable.GetConstant(8868) != 0);
+                        BackstageViewItemEnabledSetter.Invoke(openButton, ConstantTable.GetConstant(8872) != 0);
+                        BackstageViewItemCaptionSetter.Invoke(openButton, GetStringOrConcat.Invoke(ResourceManager, ResourceStrings.DecodeChunk(63171)));
+                        BackstageViewItemCaptionHorizontalAlignmentSetter.Invoke(openButton, (ItemHorizontalAlignment)ConstantTable.GetConstant(8876));
+                        BackstageViewItemBeginGroupSetter.Invoke(openButton, ConstantTable.GetConstant(8880) != 0);
+                        BackstageViewItemItemClickSubscriber.Invoke(openButton, OnOpenButtonClick);
                     }
-                    return fifthBackstageButton;
+                    return openButton;
                 }
                 catch (Exception ex)
                 {

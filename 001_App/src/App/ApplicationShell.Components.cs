@@ -234,19 +234,19 @@ namespace App {
                 }
             }
         }
-        public DevExpress.XtraBars.Ribbon.BackstageViewButtonItem FirstBackstageButton {
+        public DevExpress.XtraBars.Ribbon.BackstageViewButtonItem NewButton {
             get {
                 try {
-                    if (this.firstBackstageButton == null) {
-                        this.firstBackstageButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
-                        BackstageViewItemVisibleSetter.Call(this.firstBackstageButton, ConstantTable.GetConstant(8804) != 0);
-                        BackstageViewItemEnabledSetter.Call(this.firstBackstageButton, ConstantTable.GetConstant(8808) != 0);
-                        BackstageViewItemCaptionSetter.Call(this.firstBackstageButton, GetStringOrConcat.Call(ResourceManager, ResourceStrings.DecodeChunk(62961)));
-                        BackstageViewItemCaptionHorizontalAlignmentSetter.Call(this.firstBackstageButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8812));
-                        BackstageViewItemBeginGroupSetter.Call(this.firstBackstageButton, ConstantTable.GetConstant(8816) != 0);
-                        BackstageViewItemItemClickSubscriber.Call(this.firstBackstageButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(FirstBackstageButton_Down));
+                    if (this.newButton == null) {
+                        this.newButton = new DevExpress.XtraBars.Ribbon.BackstageViewButtonItem();
+                        BackstageViewItemVisibleSetter.Call(this.newButton, ConstantTable.GetConstant(8804) != 0);
+                        BackstageViewItemEnabledSetter.Call(this.newButton, ConstantTable.GetConstant(8808) != 0);
+                        BackstageViewItemCaptionSetter.Call(this.newButton, GetStringOrConcat.Call(ResourceManager, ResourceStrings.DecodeChunk(62961)));
+                        BackstageViewItemCaptionHorizontalAlignmentSetter.Call(this.newButton, (DevExpress.Utils.Drawing.ItemHorizontalAlignment)ConstantTable.GetConstant(8812));
+                        BackstageViewItemBeginGroupSetter.Call(this.newButton, ConstantTable.GetConstant(8816) != 0);
+                        BackstageViewItemItemClickSubscriber.Call(this.newButton, new DevExpress.XtraBars.Ribbon.BackstageViewItemEventHandler(NewButton_Down));
                     }
-                    return this.firstBackstageButton;
+                    return this.newButton;
                 }catch(System.Exception ex){
                     ErrorReporter.LogWaitError(ex, this);
                     throw;

@@ -72,8 +72,8 @@ namespace App
             form.CommandKeyPressed += OnNavigating;
             form.BackstageItemClick += OnBackstageItemClick;
             form.BackstageShown += OnRefresh;
-            form.Backstage.Items.Add(FirstBackstageButton);
-            form.Backstage.Items.Add(FifthBackstageButton);
+            form.Backstage.Items.Add(NewButton);
+            form.Backstage.Items.Add(OpenButton);
             form.Backstage.Items.Add(SaveButton);
             form.Backstage.Items.Add(SaveAsButton);
             form.Backstage.Items.Add(PrintButton);
@@ -210,7 +210,7 @@ namespace App
             RestoreDocumentLayout();
         }
 
-        private void FirstBackstageButton_Down(object sender, BackstageViewItemEventArgs e)
+        private void NewButton_Down(object sender, BackstageViewItemEventArgs e)
         {
             WorkbookControl.Document.CreateNewDocument();
         }
@@ -249,7 +249,7 @@ namespace App
         }
 
         // Open: the files the user picks, each in a tab.
-        private void OnFifthBackstageButtonClick(object sender, BackstageViewItemEventArgs e)
+        private void OnOpenButtonClick(object sender, BackstageViewItemEventArgs e)
         {
             SpreadsheetDocumentView view = ActiveDocumentView;
             if (view != null)

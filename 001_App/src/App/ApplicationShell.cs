@@ -64,11 +64,11 @@ namespace App
         private SplashScreenManager splashManager;
         private DocumentManager documentManager;
         private TabbedView tabbedView;
-        private BackstageViewButtonItem firstBackstageButton;
+        private BackstageViewButtonItem newButton;
         private BackstageViewButtonItem saveAsButton;
         private BackstageViewButtonItem printButton;
         private BackstageViewButtonItem closeButton;
-        private BackstageViewButtonItem fifthBackstageButton;
+        private BackstageViewButtonItem openButton;
         private BackstageViewButtonItem saveButton;
         private BackstageViewButtonItem exitButton;
         private readonly bool isLocked;

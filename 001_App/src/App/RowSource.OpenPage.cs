@@ -11,7 +11,7 @@ namespace App
             openTab.Caption = ResourceManager.GetString("BackstageOpen");
             openTab.ContentControl = new BackstageViewClientControl();
             openTab.ContentControl.Controls.Add(new RecentDocumentsControl(this));
-            int index = form.Backstage.Items.IndexOf(FifthBackstageButton);
+            int index = form.Backstage.Items.IndexOf(OpenButton);
             form.Backstage.Items.RemoveAt(index);
             form.Backstage.Items.Insert(index, openTab);
         }
