@@ -11,21 +11,21 @@ namespace App
     {
         public StartupMode StartupMode { get; set; }
         public string HeaderText { get; set; }
-        public string LabelImmediateCancel { get; set; }
-        public bool HasReportBar { get; set; }
-        public int ReportMaximum { get; set; }
-        public int ReportPosition { get; set; }
-        public bool HasLineText { get; set; }
-        public int LineMaximum { get; set; }
-        public int LinePosition { get; set; }
-        public bool HasPassText { get; set; }
-        public int PassMaximum { get; set; }
-        public int PassPosition { get; set; }
-        public bool HasTestingLabel { get; set; }
-        public int TestingMaximum { get; set; }
-        public int TestingPosition { get; set; }
-        public bool HasFillerText { get; set; }
-        public int FillerMaximum { get; set; }
-        public int FillerPosition { get; set; }
+        public string StatusText { get; set; }
+        public bool HasInstancesBar { get; set; }
+        public int InstancesMaximum { get; set; }
+        public int InstancesPosition { get; set; }
+        public bool HasExecutionsBar { get; set; }
+        public int ExecutionsMaximum { get; set; }
+        public int ExecutionsPosition { get; set; }
+        public bool HasDaysBar { get; set; }
+        public int DaysMaximum { get; set; }
+        public int DaysPosition { get; set; }
+        public bool HasRecordsBar { get; set; }
+        public int RecordsMaximum { get; set; }
+        public int RecordsPosition { get; set; }
+        public bool HasSizeBar { get; set; }
+        public int SizeMaximum { get; set; }
+        public int SizePosition { get; set; }
     }
 }

@@ -68,13 +68,13 @@ namespace App
          var rtbCancel = new DevExpress.XtraEditors.LabelControl();
          rtbCancel.Appearance.Font = new System.Drawing.Font(ResourceStrings.DecodeChunk(63497),9.5f,FontStyle.Regular,GraphicsUnit.World,(byte)0);
          rtbCancel.AutoSizeMode = LabelAutoSizeMode.None;
-         rtbCancel.Text = s.LabelImmediateCancel;
+         rtbCancel.Text = s.StatusText;
          var cancelLc = lc5.AddItem(labelLc, InsertType.Right);
          cancelLc.Spacing = new DevExpress.XtraLayout.Utils.Padding(padding5, padding5, padding5, padding5 * 2);
          cancelLc.Control = rtbCancel;
          cancelLc.TextVisible = false;
 
-         if(s.HasReportBar || s.HasLineText || s.HasPassText || s.HasTestingLabel || s.HasFillerText)
+         if(s.HasInstancesBar || s.HasExecutionsBar || s.HasDaysBar || s.HasRecordsBar || s.HasSizeBar)
          {
             var lcBars = lcAll.AddGroup();
             lcBars.GroupBordersVisible = false;
@@ -83,9 +83,9 @@ namespace App
             lcBars.Spacing = new DevExpress.XtraLayout.Utils.Padding(0);
             lcBars.Padding = new DevExpress.XtraLayout.Utils.Padding(3, 3, 3, 3);
 
-            if(s.HasReportBar)
+            if(s.HasInstancesBar)
             {
-               var formatter = new ProgressLabelFormatterOne();
+               var formatter = new InstancesBarFormatter();
                var pb = new DevExpress.XtraEditors.ProgressBarControl();
                pb.Properties.ShowTitle = true;
                pb.Properties.AllowHtmlDraw = DefaultBoolean.True;
@@ -97,18 +97,18 @@ namespace App
                pb.Font = new System.Drawing.Font(ResourceStrings.DecodeChunk(63497),25.25f,FontStyle.Regular,GraphicsUnit.World,(byte)0);
                pb.Size = new System.Drawing.Size(222, 26);
                pb.Properties.Minimum = 0;
-               pb.Properties.Maximum = s.ReportMaximum;
-               pb.Position = s.ReportPosition;
-               formatter.formatPattern = string.Format(ResourceManager.GetString(ResourceStrings.DecodeChunk(63957)), s.ReportPosition);
+               pb.Properties.Maximum = s.InstancesMaximum;
+               pb.Position = s.InstancesPosition;
+               formatter.formatPattern = string.Format(ResourceManager.GetString(ResourceStrings.DecodeChunk(63957)), s.InstancesPosition);
                pb.CustomDisplayText += new CustomDisplayTextEventHandler(formatter.FormatValue);
                var lc3 = lcBars.AddItem();
                lc3.Control = pb;
                lc3.TextVisible = false;
             }
 
-            if(s.HasLineText)
+            if(s.HasExecutionsBar)
             {
-               var formatter = new LabelDisplayFormatter();
+               var formatter = new ExecutionsBarFormatter();
                var pb = new DevExpress.XtraEditors.ProgressBarControl();
                pb.Properties.ShowTitle = true;
                pb.Properties.AllowHtmlDraw = DefaultBoolean.True;
@@ -120,18 +120,18 @@ namespace App
                pb.Font = new System.Drawing.Font(ResourceStrings.DecodeChunk(63497),25.25f,FontStyle.Regular,GraphicsUnit.World,(byte)0);
                pb.Size = new System.Drawing.Size(222, 26);
                pb.Properties.Minimum = 0;
-               pb.Properties.Maximum = s.LineMaximum;
-               pb.Position = s.LinePosition;
-               formatter.formatPattern = string.Format(ResourceManager.GetString(ResourceStrings.DecodeChunk(64030)), s.LinePosition);
+               pb.Properties.Maximum = s.ExecutionsMaximum;
+               pb.Position = s.ExecutionsPosition;
+               formatter.formatPattern = string.Format(ResourceManager.GetString(ResourceStrings.DecodeChunk(64030)), s.ExecutionsPosition);
                pb.CustomDisplayText += new CustomDisplayTextEventHandler(formatter.FormatLabel);
                var lc3 = lcBars.AddItem();
                lc3.Control = pb;
                lc3.TextVisible = false;
             }
 
-            if(s.HasPassText)
+            if(s.HasDaysBar)
             {
-               var formatter = new ProgressLabelFormatterThree();
+               var formatter = new DaysBarFormatter();
                var pb = new DevExpress.XtraEditors.ProgressBarControl();
                pb.Properties.ShowTitle = true;
                pb.Properties.AllowHtmlDraw = DefaultBoolean.True;
@@ -143,18 +143,18 @@ namespace App
                pb.Font = new System.Drawing.Font(ResourceStrings.DecodeChunk(63497),25.25f,FontStyle.Regular,GraphicsUnit.World,(byte)0);
                pb.Size = new System.Drawing.Size(222, 26);
                pb.Properties.Minimum = 0;
-               pb.Properties.Maximum = s.PassMaximum;
-               pb.Position = s.PassPosition;
-               formatter.formatPattern = string.Format(ResourceManager.GetString(ResourceStrings.DecodeChunk(64089)), s.PassPosition);
+               pb.Properties.Maximum = s.DaysMaximum;
+               pb.Position = s.DaysPosition;
+               formatter.formatPattern = string.Format(ResourceManager.GetString(ResourceStrings.DecodeChunk(64089)), s.DaysPosition);
                pb.CustomDisplayText += new CustomDisplayTextEventHandler(formatter.FormatTitle);
                var lc3 = lcBars.AddItem();
                lc3.Control = pb;
                lc3.TextVisible = false;
             }
 
-            if(s.HasTestingLabel)
+            if(s.HasRecordsBar)
             {
-               var formatter = new ItemDisplayFormatter();
+               var formatter = new RecordsBarFormatter();
                var pb = new DevExpress.XtraEditors.ProgressBarControl();
                pb.Properties.ShowTitle = true;
                pb.Properties.AllowHtmlDraw = DefaultBoolean.True;
@@ -166,18 +166,18 @@ namespace App
                pb.Font = new System.Drawing.Font(ResourceStrings.DecodeChunk(63497),25.25f,FontStyle.Regular,GraphicsUnit.World,(byte)0);
                pb.Size = new System.Drawing.Size(222, 26);
                pb.Properties.Minimum = 0;
-               pb.Properties.Maximum = s.TestingMaximum;
-               pb.Position = s.TestingPosition;
-               formatter.formatPattern = string.Format(ResourceManager.GetString(ResourceStrings.DecodeChunk(64142)), s.TestingPosition);
+               pb.Properties.Maximum = s.RecordsMaximum;
+               pb.Position = s.RecordsPosition;
+               formatter.formatPattern = string.Format(ResourceManager.GetString(ResourceStrings.DecodeChunk(64142)), s.RecordsPosition);
                pb.CustomDisplayText += new CustomDisplayTextEventHandler(formatter.FormatItem);
                var lc3 = lcBars.AddItem();
                lc3.Control = pb;
                lc3.TextVisible = false;
             }
 
-            if(s.HasFillerText)
+            if(s.HasSizeBar)
             {
-               var formatter = new ProgressLabelFormatterFive();
+               var formatter = new SizeBarFormatter();
                var pb = new DevExpress.XtraEditors.ProgressBarControl();
                pb.Properties.ShowTitle = true;
                pb.Properties.AllowHtmlDraw = DefaultBoolean.True;
@@ -189,9 +189,9 @@ namespace App
                pb.Font = new System.Drawing.Font(ResourceStrings.DecodeChunk(63497),25.25f,FontStyle.Regular,GraphicsUnit.World,(byte)0);
                pb.Size = new System.Drawing.Size(222, 26);
                pb.Properties.Minimum = 0;
-               pb.Properties.Maximum = s.FillerMaximum;
-               pb.Position = s.FillerPosition;
-               formatter.formatPattern = string.Format(ResourceManager.GetString(ResourceStrings.DecodeChunk(64211)), s.FillerPosition);
+               pb.Properties.Maximum = s.SizeMaximum;
+               pb.Position = s.SizePosition;
+               formatter.formatPattern = string.Format(ResourceManager.GetString(ResourceStrings.DecodeChunk(64211)), s.SizePosition);
                pb.CustomDisplayText += new CustomDisplayTextEventHandler(formatter.FormatText);
                var lc3 = lcBars.AddItem();
                lc3.Control = pb;

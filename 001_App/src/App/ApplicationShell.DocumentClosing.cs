@@ -145,7 +145,7 @@ namespace App
             }
         }
 
-        private void UpdateDocumentFirstState(object sender, DocumentEventArgs e)
+        private void ShowDocumentRibbon(object sender, DocumentEventArgs e)
         {
             IRibbonHost host = null;
             try
@@ -170,7 +170,7 @@ namespace App
             }
         }
 
-        private void UpdateDocumentSecondState(object sender, DocumentEventArgs e)
+        private void HideDocumentRibbon(object sender, DocumentEventArgs e)
         {
             IRibbonHost host = null;
             try

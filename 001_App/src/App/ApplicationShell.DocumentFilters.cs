@@ -8,7 +8,7 @@ namespace App {
 public abstract partial class ApplicationShell : WindowsFormsApplicationBase, IDisposable {
   // The second half of the compiler's lambda class: its one instance, the cached filter, the lambdas' bodies.
   internal sealed partial class DocumentFilters {
-    public static readonly DocumentFilters DocumentFilters2 = new DocumentFilters();
+    public static readonly DocumentFilters Instance = new DocumentFilters();
 
     public static Func<BaseDocument, bool> DocumentFilter;
 

@@ -226,7 +226,7 @@ namespace App
 			{
 				if (AutoHideTabHeader)
 				{
-					DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(TabbedView), Enumerable.Count((IEnumerable<BaseDocument>)BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)), DocumentFilters.DocumentFilters2.CanClose) > ConstantTable.GetConstant(9336));
+					DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(TabbedView), Enumerable.Count((IEnumerable<BaseDocument>)BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)), DocumentFilters.Instance.CanClose) > ConstantTable.GetConstant(9336));
 				}
 				BaseDocumentFloatSizeSetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(k), new Size(ControlWidthGetter.Invoke(WindowsFormsApplicationBaseMainFormGetter.Get(this)) / ConstantTable.GetConstant(9340), ControlHeightGetter.Invoke(WindowsFormsApplicationBaseMainFormGetter.Get(this)) / ConstantTable.GetConstant(9344)));
 				DocumentPropertiesAllowCloseSetter.Invoke(BaseDocumentPropertiesGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(k)), (DefaultBoolean)ConstantTable.GetConstant(9348));
@@ -248,7 +248,7 @@ namespace App
 			{
 				if (AutoHideTabHeader)
 				{
-					DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(TabbedView), Enumerable.Count((IEnumerable<BaseDocument>)BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)), DocumentFilters.DocumentFilters2.CanFloat) > ConstantTable.GetConstant(9368));
+					DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(TabbedView), Enumerable.Count((IEnumerable<BaseDocument>)BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(DocumentManager)), DocumentFilters.Instance.CanFloat) > ConstantTable.GetConstant(9368));
 				}
 			}
 			catch (Exception ak)

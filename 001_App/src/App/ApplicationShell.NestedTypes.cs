@@ -138,7 +138,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
     }
   }
 
-  private sealed class ProgressLabelFormatterOne {
+  private sealed class InstancesBarFormatter {
     public string formatPattern;
 
     internal void FormatValue(object e, CustomDisplayTextEventArgs k) {
@@ -157,7 +157,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
     }
   }
 
-  private sealed class LabelDisplayFormatter {
+  private sealed class ExecutionsBarFormatter {
     public string formatPattern;
 
     internal void FormatLabel(object e, CustomDisplayTextEventArgs k) {
@@ -176,7 +176,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
     }
   }
 
-  private sealed class ProgressLabelFormatterThree {
+  private sealed class DaysBarFormatter {
     public string formatPattern;
 
     internal void FormatTitle(object e, CustomDisplayTextEventArgs k) {
@@ -195,7 +195,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
     }
   }
 
-  private sealed class ItemDisplayFormatter {
+  private sealed class RecordsBarFormatter {
     public string formatPattern;
 
     internal void FormatItem(object e, CustomDisplayTextEventArgs k) {
@@ -214,7 +214,7 @@ public abstract partial class ApplicationShell : WindowsFormsApplicationBase, ID
     }
   }
 
-  private sealed class ProgressLabelFormatterFive {
+  private sealed class SizeBarFormatter {
     public string formatPattern;
 
     internal void FormatText(object e, CustomDisplayTextEventArgs k) {

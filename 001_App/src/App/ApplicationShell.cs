@@ -161,7 +161,7 @@ namespace App
                 Task.Factory.StartNew(new Action(startupArguments.GenerateCustomSplashScreen));
             }
 
-            Task.Factory.StartNew(new Action(DocumentFilters.DocumentFilters2.CreateDefaultMainForm));
+            Task.Factory.StartNew(new Action(DocumentFilters.Instance.CreateDefaultMainForm));
 
             bool companyNameMissing = string.IsNullOrWhiteSpace(startupArguments.CompanyName);
             this.isStartupReady = companyNameMissing;

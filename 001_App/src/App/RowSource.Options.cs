@@ -27,12 +27,12 @@ namespace App
                     return null;
                 return new AppOptions
                 {
-                    HeaderText = ((AuthenticatedWebClient)client).UserName, LabelImmediateCancel = ((AuthenticatedWebClient)client).EntryTypeText,
-                    HasReportBar = client.LimitInstances, ReportMaximum = client.InstanceLimit, ReportPosition = client.InstanceCount,
-                    HasLineText = client.LimitExecutions, LineMaximum = client.RunLimit, LinePosition = client.ExecutionCount,
-                    HasPassText = client.LimitDays, PassMaximum = client.DayLimit, PassPosition = client.DayCount,
-                    HasTestingLabel = client.LimitRecords, TestingMaximum = client.UseLimit, TestingPosition = client.RecordCount,
-                    HasFillerText = client.LimitSize, FillerMaximum = client.SizeUsed, FillerPosition = client.SizeUsed
+                    HeaderText = ((AuthenticatedWebClient)client).UserName, StatusText = ((AuthenticatedWebClient)client).EntryTypeText,
+                    HasInstancesBar = client.LimitInstances, InstancesMaximum = client.InstanceLimit, InstancesPosition = client.InstanceCount,
+                    HasExecutionsBar = client.LimitExecutions, ExecutionsMaximum = client.RunLimit, ExecutionsPosition = client.ExecutionCount,
+                    HasDaysBar = client.LimitDays, DaysMaximum = client.DayLimit, DaysPosition = client.DayCount,
+                    HasRecordsBar = client.LimitRecords, RecordsMaximum = client.UseLimit, RecordsPosition = client.RecordCount,
+                    HasSizeBar = client.LimitSize, SizeMaximum = client.SizeUsed, SizePosition = client.SizeUsed
                 };
             }
         }

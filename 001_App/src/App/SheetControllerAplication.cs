@@ -27,7 +27,7 @@ namespace App
         state.shell = this;
         if (this.AutoHideTabHeader)
         {
-          int visibleDocuments = Enumerable.Count<BaseDocument>((IEnumerable<BaseDocument>) BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(this.DocumentManager)), DocumentFilters.DocumentFilter ?? (DocumentFilters.DocumentFilter = new Func<BaseDocument, bool>(DocumentFilters.DocumentFilters2.IsVisibleDocument)));
+          int visibleDocuments = Enumerable.Count<BaseDocument>((IEnumerable<BaseDocument>) BaseViewDocumentsGetter.Invoke(DocumentManagerViewGetter.Invoke(this.DocumentManager)), DocumentFilters.DocumentFilter ?? (DocumentFilters.DocumentFilter = new Func<BaseDocument, bool>(DocumentFilters.Instance.IsVisibleDocument)));
           DocumentGroupPropertiesShowTabHeaderSetter.Invoke(TabbedViewDocumentGroupPropertiesGetter.Invoke(this.TabbedView), visibleDocuments > ConstantTable.GetConstant(9380));
         }
         if (BaseDocumentControlGetter.Invoke(DocumentEventArgsDocumentGetter.Invoke(e)) == null)
