@@ -83,7 +83,7 @@ namespace App
 			}
 		}
 
-		void RefreshDocuments(object sender, EventArgs e) {
+		void OpenSelectedRows(object sender, EventArgs e) {
 			int[] focusedRowHandles = null;
 			string[] selectedPaths = null;
 			List<BaseDocument> list = null;
@@ -143,7 +143,7 @@ namespace App
 			}
 		}
 
-		void OnGridReload(object sender, EventArgs e) {
+		void OnGridRedraw(object sender, EventArgs e) {
 			try {
 				gridView.LayoutChanged();
 			}
@@ -153,7 +153,7 @@ namespace App
 			}
 		}
 
-		void OpenDocuments(object sender, EventArgs e) {
+		void OpenSelectedInTabs(object sender, EventArgs e) {
 			DevExpress.XtraSplashScreen.SplashScreenManager splash = null;
 			string[] docPaths = null;
 			try {

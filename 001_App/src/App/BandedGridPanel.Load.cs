@@ -327,47 +327,47 @@ namespace App
                 ControlDragOverSubscriber.Invoke(tileBar, new DragEventHandler(OnDragOverRows));
                 ControlDragDropSubscriber.Invoke(tileBar, new DragEventHandler(OnDropRows));
 
-                copyMenuItem = DXMenuItemFactory.Call();
-                DXMenuItemCaptionSetter.Invoke(copyMenuItem, GetResourceString(67497));
-                DXMenuItemImageSetter.Invoke(copyMenuItem, GetResourceImage(67538));
-                DXMenuItemImageOptionsImageSetter.Invoke(copyMenuItem, GetResourceImage(67607));
-                DXMenuItemClickSubscriber.Invoke(copyMenuItem, new EventHandler(RefreshDocuments));
+                openMenuItem = DXMenuItemFactory.Call();
+                DXMenuItemCaptionSetter.Invoke(openMenuItem, GetResourceString(67497));
+                DXMenuItemImageSetter.Invoke(openMenuItem, GetResourceImage(67538));
+                DXMenuItemImageOptionsImageSetter.Invoke(openMenuItem, GetResourceImage(67607));
+                DXMenuItemClickSubscriber.Invoke(openMenuItem, new EventHandler(OpenSelectedRows));
 
-                pasteMenuItem = DXMenuItemFactory.Call();
-                DXMenuItemCaptionSetter.Invoke(pasteMenuItem, GetResourceString(65187));
-                DXMenuItemImageSetter.Invoke(pasteMenuItem, GetResourceImage(65244));
-                DXMenuItemImageOptionsImageSetter.Invoke(pasteMenuItem, GetResourceImage(65305));
-                DXMenuItemClickSubscriber.Invoke(pasteMenuItem, new EventHandler(MailSelectedRows));
-
-                deleteMenuItem = DXMenuItemFactory.Call();
-                DXMenuItemCaptionSetter.Invoke(deleteMenuItem, GetResourceString(67676));
-                DXMenuItemImageSetter.Invoke(deleteMenuItem, GetResourceImage(67737));
-                DXMenuItemImageOptionsImageSetter.Invoke(deleteMenuItem, GetResourceImage(67806));
-                DXMenuItemClickSubscriber.Invoke(deleteMenuItem, new EventHandler(OnGridRefresh));
-
-                clearSortItem = DXMenuItemFactory.Call();
-                DXMenuItemCaptionSetter.Invoke(clearSortItem, GetResourceString(67875));
-                DXMenuItemImageSetter.Invoke(clearSortItem, GetResourceImage(67936));
-                DXMenuItemImageOptionsImageSetter.Invoke(clearSortItem, GetResourceImage(68005));
-                DXMenuItemClickSubscriber.Invoke(clearSortItem, new EventHandler(OnGridReload));
-
-                exportMenuItem = DXMenuItemFactory.Call();
-                DXMenuItemCaptionSetter.Invoke(exportMenuItem, GetResourceString(68074));
-                DXMenuItemImageSetter.Invoke(exportMenuItem, GetResourceImage(68113));
-                DXMenuItemImageOptionsImageSetter.Invoke(exportMenuItem, GetResourceImage(68186));
-                DXMenuItemClickSubscriber.Invoke(exportMenuItem, new EventHandler(OpenDocuments));
+                mailMenuItem = DXMenuItemFactory.Call();
+                DXMenuItemCaptionSetter.Invoke(mailMenuItem, GetResourceString(65187));
+                DXMenuItemImageSetter.Invoke(mailMenuItem, GetResourceImage(65244));
+                DXMenuItemImageOptionsImageSetter.Invoke(mailMenuItem, GetResourceImage(65305));
+                DXMenuItemClickSubscriber.Invoke(mailMenuItem, new EventHandler(MailSelectedRows));
 
                 refreshMenuItem = DXMenuItemFactory.Call();
-                DXMenuItemCaptionSetter.Invoke(refreshMenuItem, GetResourceString(65366));
-                DXMenuItemImageSetter.Invoke(refreshMenuItem, GetResourceImage(65411));
-                DXMenuItemImageOptionsImageSetter.Invoke(refreshMenuItem, GetResourceImage(65490));
-                DXMenuItemClickSubscriber.Invoke(refreshMenuItem, new EventHandler(CopySelectedRows));
+                DXMenuItemCaptionSetter.Invoke(refreshMenuItem, GetResourceString(67676));
+                DXMenuItemImageSetter.Invoke(refreshMenuItem, GetResourceImage(67737));
+                DXMenuItemImageOptionsImageSetter.Invoke(refreshMenuItem, GetResourceImage(67806));
+                DXMenuItemClickSubscriber.Invoke(refreshMenuItem, new EventHandler(OnGridRefresh));
 
-                bestFitItem = DXMenuItemFactory.Call();
-                DXMenuItemCaptionSetter.Invoke(bestFitItem, GetResourceString(65569));
-                DXMenuItemImageSetter.Invoke(bestFitItem, GetResourceImage(65612));
-                DXMenuItemImageOptionsImageSetter.Invoke(bestFitItem, GetResourceImage(64678));
-                DXMenuItemClickSubscriber.Invoke(bestFitItem, new EventHandler(ReloadData));
+                redrawMenuItem = DXMenuItemFactory.Call();
+                DXMenuItemCaptionSetter.Invoke(redrawMenuItem, GetResourceString(67875));
+                DXMenuItemImageSetter.Invoke(redrawMenuItem, GetResourceImage(67936));
+                DXMenuItemImageOptionsImageSetter.Invoke(redrawMenuItem, GetResourceImage(68005));
+                DXMenuItemClickSubscriber.Invoke(redrawMenuItem, new EventHandler(OnGridRedraw));
+
+                openInTabsMenuItem = DXMenuItemFactory.Call();
+                DXMenuItemCaptionSetter.Invoke(openInTabsMenuItem, GetResourceString(68074));
+                DXMenuItemImageSetter.Invoke(openInTabsMenuItem, GetResourceImage(68113));
+                DXMenuItemImageOptionsImageSetter.Invoke(openInTabsMenuItem, GetResourceImage(68186));
+                DXMenuItemClickSubscriber.Invoke(openInTabsMenuItem, new EventHandler(OpenSelectedInTabs));
+
+                removeMenuItem = DXMenuItemFactory.Call();
+                DXMenuItemCaptionSetter.Invoke(removeMenuItem, GetResourceString(65366));
+                DXMenuItemImageSetter.Invoke(removeMenuItem, GetResourceImage(65411));
+                DXMenuItemImageOptionsImageSetter.Invoke(removeMenuItem, GetResourceImage(65490));
+                DXMenuItemClickSubscriber.Invoke(removeMenuItem, new EventHandler(RemoveSelectedRows));
+
+                reloadMenuItem = DXMenuItemFactory.Call();
+                DXMenuItemCaptionSetter.Invoke(reloadMenuItem, GetResourceString(65569));
+                DXMenuItemImageSetter.Invoke(reloadMenuItem, GetResourceImage(65612));
+                DXMenuItemImageOptionsImageSetter.Invoke(reloadMenuItem, GetResourceImage(64678));
+                DXMenuItemClickSubscriber.Invoke(reloadMenuItem, new EventHandler(ReloadData));
 
                 buttonPanel = WindowsUIButtonPanelFactory.Call();
                 ControlDockSetter.Invoke(buttonPanel, (DockStyle)ConstantTable.GetConstant(16456));
@@ -393,58 +393,58 @@ namespace App
                 AppearanceOptionsUseBackColorSetter.Invoke(AppearanceObjectOptionsGetter.Invoke(stateAppearance2), ConstantTable.GetConstant(16592) != 0);
                 AppearanceOptionsUseForeColorSetter.Invoke(AppearanceObjectOptionsGetter.Invoke(stateAppearance2), ConstantTable.GetConstant(16596) != 0);
 
+                openButton = WindowsUIButtonFactory.Call();
+                WindowsUIButtonStyleSetter.Invoke(openButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16600));
+                BaseButtonCaptionSetter.Invoke(openButton, GetResourceString(67497));
+                BaseButtonImageSetter.Invoke(openButton, GetResourceImage(67607));
+                WindowsUIButtonClickSubscriber.Invoke(openButton, new EventHandler(OpenSelectedRows));
+                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), openButton);
+                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), WindowsUISeparatorFactory.Call());
+
+                mailButton = WindowsUIButtonFactory.Call();
+                WindowsUIButtonStyleSetter.Invoke(mailButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16604));
+                BaseButtonCaptionSetter.Invoke(mailButton, GetResourceString(65187));
+                BaseButtonImageSetter.Invoke(mailButton, GetResourceImage(65305));
+                WindowsUIButtonClickSubscriber.Invoke(mailButton, new EventHandler(MailSelectedRows));
+                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), mailButton);
+                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), WindowsUISeparatorFactory.Call());
+
                 refreshButton = WindowsUIButtonFactory.Call();
-                WindowsUIButtonStyleSetter.Invoke(refreshButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16600));
-                BaseButtonCaptionSetter.Invoke(refreshButton, GetResourceString(67497));
-                BaseButtonImageSetter.Invoke(refreshButton, GetResourceImage(67607));
-                WindowsUIButtonClickSubscriber.Invoke(refreshButton, new EventHandler(RefreshDocuments));
+                WindowsUIButtonStyleSetter.Invoke(refreshButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16608));
+                BaseButtonCaptionSetter.Invoke(refreshButton, GetResourceString(67676));
+                BaseButtonImageSetter.Invoke(refreshButton, GetResourceImage(67806));
+                WindowsUIButtonClickSubscriber.Invoke(refreshButton, new EventHandler(OnGridRefresh));
                 WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), refreshButton);
+
+                redrawButton = WindowsUIButtonFactory.Call();
+                WindowsUIButtonStyleSetter.Invoke(redrawButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16612));
+                BaseButtonCaptionSetter.Invoke(redrawButton, GetResourceString(67875));
+                BaseButtonImageSetter.Invoke(redrawButton, GetResourceImage(68005));
+                WindowsUIButtonClickSubscriber.Invoke(redrawButton, new EventHandler(OnGridRedraw));
+                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), redrawButton);
                 WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), WindowsUISeparatorFactory.Call());
 
-                exportButton = WindowsUIButtonFactory.Call();
-                WindowsUIButtonStyleSetter.Invoke(exportButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16604));
-                BaseButtonCaptionSetter.Invoke(exportButton, GetResourceString(65187));
-                BaseButtonImageSetter.Invoke(exportButton, GetResourceImage(65305));
-                WindowsUIButtonClickSubscriber.Invoke(exportButton, new EventHandler(MailSelectedRows));
-                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), exportButton);
+                openInTabsButton = WindowsUIButtonFactory.Call();
+                WindowsUIButtonStyleSetter.Invoke(openInTabsButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16616));
+                BaseButtonCaptionSetter.Invoke(openInTabsButton, GetResourceString(68074));
+                BaseButtonImageSetter.Invoke(openInTabsButton, GetResourceImage(68186));
+                WindowsUIButtonClickSubscriber.Invoke(openInTabsButton, new EventHandler(OpenSelectedInTabs));
+                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), openInTabsButton);
+
+                removeButton = WindowsUIButtonFactory.Call();
+                WindowsUIButtonStyleSetter.Invoke(removeButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16620));
+                BaseButtonCaptionSetter.Invoke(removeButton, GetResourceString(65366));
+                BaseButtonImageSetter.Invoke(removeButton, GetResourceImage(65490));
+                WindowsUIButtonClickSubscriber.Invoke(removeButton, new EventHandler(RemoveSelectedRows));
+                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), removeButton);
                 WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), WindowsUISeparatorFactory.Call());
 
-                printButton = WindowsUIButtonFactory.Call();
-                WindowsUIButtonStyleSetter.Invoke(printButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16608));
-                BaseButtonCaptionSetter.Invoke(printButton, GetResourceString(67676));
-                BaseButtonImageSetter.Invoke(printButton, GetResourceImage(67806));
-                WindowsUIButtonClickSubscriber.Invoke(printButton, new EventHandler(OnGridRefresh));
-                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), printButton);
-
-                resetButton = WindowsUIButtonFactory.Call();
-                WindowsUIButtonStyleSetter.Invoke(resetButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16612));
-                BaseButtonCaptionSetter.Invoke(resetButton, GetResourceString(67875));
-                BaseButtonImageSetter.Invoke(resetButton, GetResourceImage(68005));
-                WindowsUIButtonClickSubscriber.Invoke(resetButton, new EventHandler(OnGridReload));
-                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), resetButton);
-                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), WindowsUISeparatorFactory.Call());
-
-                clearButton = WindowsUIButtonFactory.Call();
-                WindowsUIButtonStyleSetter.Invoke(clearButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16616));
-                BaseButtonCaptionSetter.Invoke(clearButton, GetResourceString(68074));
-                BaseButtonImageSetter.Invoke(clearButton, GetResourceImage(68186));
-                WindowsUIButtonClickSubscriber.Invoke(clearButton, new EventHandler(OpenDocuments));
-                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), clearButton);
-
-                closeButton = WindowsUIButtonFactory.Call();
-                WindowsUIButtonStyleSetter.Invoke(closeButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16620));
-                BaseButtonCaptionSetter.Invoke(closeButton, GetResourceString(65366));
-                BaseButtonImageSetter.Invoke(closeButton, GetResourceImage(65490));
-                WindowsUIButtonClickSubscriber.Invoke(closeButton, new EventHandler(CopySelectedRows));
-                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), closeButton);
-                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), WindowsUISeparatorFactory.Call());
-
-                applyButton = WindowsUIButtonFactory.Call();
-                WindowsUIButtonStyleSetter.Invoke(applyButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16624));
-                BaseButtonCaptionSetter.Invoke(applyButton, GetResourceString(65569));
-                BaseButtonImageSetter.Invoke(applyButton, GetResourceImage(64678));
-                WindowsUIButtonClickSubscriber.Invoke(applyButton, new EventHandler(ReloadData));
-                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), applyButton);
+                reloadButton = WindowsUIButtonFactory.Call();
+                WindowsUIButtonStyleSetter.Invoke(reloadButton, (DevExpress.XtraBars.Docking2010.ButtonStyle)ConstantTable.GetConstant(16624));
+                BaseButtonCaptionSetter.Invoke(reloadButton, GetResourceString(65569));
+                BaseButtonImageSetter.Invoke(reloadButton, GetResourceImage(64678));
+                WindowsUIButtonClickSubscriber.Invoke(reloadButton, new EventHandler(ReloadData));
+                WindowsUIButtonCollectionAdd.Invoke(WindowsUIButtonPanelButtonsGetter.Invoke(buttonPanel), reloadButton);
 
                 layoutControl = LayoutControlFactory.Call();
                 LayoutControlAllowCustomizationMenuSetter.Invoke(layoutControl, ConstantTable.GetConstant(16628) != 0);

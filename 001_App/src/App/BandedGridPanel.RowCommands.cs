@@ -15,7 +15,7 @@ namespace App
 {
 	public sealed partial class BandedGridPanel: XtraUserControl
 	{
-		private void CopySelectedRows(object sender, System.EventArgs args)
+		private void RemoveSelectedRows(object sender, System.EventArgs args)
 		{
 			int[] selectedRows = null;
 			DevExpress.XtraSplashScreen.SplashScreenManager splashManager = null;

@@ -22,52 +22,52 @@ namespace App
                     PopupMenuShowingEventArgsAllowSetter.Invoke(args, GridColumnIsNull.Call(GridHitInfoColumnGetter.Invoke(PopupMenuShowingEventArgsHitInfoGetter.Invoke(args))));
                 }
 
-                if (DXMenuItemVisibleGetter.Invoke(copyMenuItem))
+                if (DXMenuItemVisibleGetter.Invoke(openMenuItem))
                 {
-                    DXMenuItemBeginGroupSetter.Invoke(copyMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13744)));
-                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), copyMenuItem);
+                    DXMenuItemBeginGroupSetter.Invoke(openMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13744)));
+                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), openMenuItem);
                 }
 
                 if (GridHitInfoInDataRowGetter.Invoke(PopupMenuShowingEventArgsHitInfoGetter.Invoke(args)))
                 {
-                    if (DXMenuItemVisibleGetter.Invoke(pasteMenuItem))
+                    if (DXMenuItemVisibleGetter.Invoke(mailMenuItem))
                     {
-                        DXMenuItemBeginGroupSetter.Invoke(pasteMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13748)));
-                        index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), pasteMenuItem);
+                        DXMenuItemBeginGroupSetter.Invoke(mailMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13748)));
+                        index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), mailMenuItem);
                     }
                 }
 
-                if (DXMenuItemVisibleGetter.Invoke(deleteMenuItem))
+                if (DXMenuItemVisibleGetter.Invoke(refreshMenuItem))
                 {
-                    DXMenuItemBeginGroupSetter.Invoke(deleteMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13752)));
-                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), deleteMenuItem);
+                    DXMenuItemBeginGroupSetter.Invoke(refreshMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13752)));
+                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), refreshMenuItem);
                 }
 
-                if (DXMenuItemVisibleGetter.Invoke(clearSortItem))
+                if (DXMenuItemVisibleGetter.Invoke(redrawMenuItem))
                 {
-                    DXMenuItemBeginGroupSetter.Invoke(clearSortItem, (DXMenuItemVisibleGetter.Invoke(deleteMenuItem) ? ConstantTable.GetConstant(13760) : (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13756) ? 1 : 0)) != 0);
-                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), clearSortItem);
+                    DXMenuItemBeginGroupSetter.Invoke(redrawMenuItem, (DXMenuItemVisibleGetter.Invoke(refreshMenuItem) ? ConstantTable.GetConstant(13760) : (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13756) ? 1 : 0)) != 0);
+                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), redrawMenuItem);
                 }
 
-                if (DXMenuItemVisibleGetter.Invoke(exportMenuItem))
+                if (DXMenuItemVisibleGetter.Invoke(openInTabsMenuItem))
                 {
-                    DXMenuItemBeginGroupSetter.Invoke(exportMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13764)));
-                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), exportMenuItem);
+                    DXMenuItemBeginGroupSetter.Invoke(openInTabsMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13764)));
+                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), openInTabsMenuItem);
                 }
 
                 if (GridHitInfoInDataRowGetter.Invoke(PopupMenuShowingEventArgsHitInfoGetter.Invoke(args)))
                 {
-                    if (DXMenuItemVisibleGetter.Invoke(refreshMenuItem))
+                    if (DXMenuItemVisibleGetter.Invoke(removeMenuItem))
                     {
-                        DXMenuItemBeginGroupSetter.Invoke(refreshMenuItem, (DXMenuItemVisibleGetter.Invoke(exportMenuItem) ? ConstantTable.GetConstant(13772) : (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13768) ? 1 : 0)) != 0);
-                        index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), refreshMenuItem);
+                        DXMenuItemBeginGroupSetter.Invoke(removeMenuItem, (DXMenuItemVisibleGetter.Invoke(openInTabsMenuItem) ? ConstantTable.GetConstant(13772) : (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13768) ? 1 : 0)) != 0);
+                        index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), removeMenuItem);
                     }
                 }
 
-                if (DXMenuItemVisibleGetter.Invoke(bestFitItem))
+                if (DXMenuItemVisibleGetter.Invoke(reloadMenuItem))
                 {
-                    DXMenuItemBeginGroupSetter.Invoke(bestFitItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13776)));
-                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), bestFitItem);
+                    DXMenuItemBeginGroupSetter.Invoke(reloadMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args))) > ConstantTable.GetConstant(13776)));
+                    index = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(args)), reloadMenuItem);
                 }
             }
             catch (Exception ex)

@@ -46,33 +46,33 @@ namespace App
 
 		private WindowsUIButtonPanel buttonPanel;
 
+		private WindowsUIButton openButton;
+
+		private WindowsUIButton mailButton;
+
 		private WindowsUIButton refreshButton;
 
-		private WindowsUIButton exportButton;
+		private WindowsUIButton redrawButton;
 
-		private WindowsUIButton printButton;
+		private WindowsUIButton openInTabsButton;
 
-		private WindowsUIButton resetButton;
+		private WindowsUIButton removeButton;
 
-		private WindowsUIButton clearButton;
+		private WindowsUIButton reloadButton;
 
-		private WindowsUIButton closeButton;
+		private DXMenuItem openMenuItem;
 
-		private WindowsUIButton applyButton;
-
-		private DXMenuItem copyMenuItem;
-
-		private DXMenuItem pasteMenuItem;
-
-		private DXMenuItem deleteMenuItem;
-
-		private DXMenuItem clearSortItem;
-
-		private DXMenuItem exportMenuItem;
+		private DXMenuItem mailMenuItem;
 
 		private DXMenuItem refreshMenuItem;
 
-		private DXMenuItem bestFitItem;
+		private DXMenuItem redrawMenuItem;
+
+		private DXMenuItem openInTabsMenuItem;
+
+		private DXMenuItem removeMenuItem;
+
+		private DXMenuItem reloadMenuItem;
 
 		private CriteriaOperator filterCriteria;
 
