@@ -29,18 +29,18 @@ namespace App
         private SearchControl GridItem;
         private ToolTipController toolTipController;
         private DXMenuItem mailMenuItem;
-        private DXMenuItem MiddleButton;
+        private DXMenuItem removeMenuItem;
         private DXMenuItem recalculateMenuItem;
         private int hotRowHandle = ConstantTable.GetConstant(12092);
 
-        #region Contructor
+        #region Constructor
         public BandedGridPanel3(RowSource e)
         : base()
         {
             GuardArgumentNotNull.Call(e, ResourceStrings.DecodeChunk(61492));
             shell = e;
         }
-        #endregion Contructor
+        #endregion Constructor
 
         #region OnStyleController
         private void OnStyleChanged(object e, EventArgs k)
@@ -264,7 +264,7 @@ namespace App
                     ColumnViewFocusedRowHandleSetter.Invoke(BandedView, GridHitInfoRowHandleGetter.Invoke(PopupMenuShowingEventArgsHitInfoGetter.Invoke(k)));
                     DXMenuItemBeginGroupSetter.Invoke(mailMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(k))) > ConstantTable.GetConstant(10852)));
                     int ab = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(k)), mailMenuItem);
-                    int ae = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(k)), MiddleButton);
+                    int ae = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(k)), removeMenuItem);
                 }
                 DXMenuItemBeginGroupSetter.Invoke(recalculateMenuItem, (DXMenuItemCollectionCountGetter.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(k))) > ConstantTable.GetConstant(10856)));
                 int al = DXMenuItemCollectionAdd.Invoke(DXPopupMenuItemsGetter.Invoke(PopupMenuShowingEventArgsMenuGetter.Invoke(k)), recalculateMenuItem);
@@ -407,9 +407,9 @@ namespace App
         }
         #endregion onMailAction
 
-        #region onMiddleAction
+        #region onRemoveAction
 
-        private void OnMiddleButtonClick(object e, EventArgs k)
+        private void OnRemoveClick(object e, EventArgs k)
         {
             try
             {
@@ -424,7 +424,7 @@ namespace App
             }
         }
 
-        #endregion onMiddleAction
+        #endregion onRemoveAction
 
         #region onRecalculateAction
         private void OnRecalculateClick(object e, EventArgs k)
@@ -478,12 +478,12 @@ namespace App
                     DXMenuItemImageSetter.Invoke(mailMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65244)));
                     DXMenuItemImageOptionsImageSetter.Invoke(mailMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65305)));
                     DXMenuItemClickSubscriber.Invoke(mailMenuItem, OnSendMailClick);
-                    MiddleButton = DXMenuItemFactory.Call();
-                    DXMenuItemBeginGroupSetter.Invoke(MiddleButton, ConstantTable.GetConstant(10964) != 0);
-                    DXMenuItemCaptionSetter.Invoke(MiddleButton, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(65366)));
-                    DXMenuItemImageSetter.Invoke(MiddleButton, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65411)));
-                    DXMenuItemImageOptionsImageSetter.Invoke(MiddleButton, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65490)));
-                    DXMenuItemClickSubscriber.Invoke(MiddleButton, OnMiddleButtonClick);
+                    removeMenuItem = DXMenuItemFactory.Call();
+                    DXMenuItemBeginGroupSetter.Invoke(removeMenuItem, ConstantTable.GetConstant(10964) != 0);
+                    DXMenuItemCaptionSetter.Invoke(removeMenuItem, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(65366)));
+                    DXMenuItemImageSetter.Invoke(removeMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65411)));
+                    DXMenuItemImageOptionsImageSetter.Invoke(removeMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65490)));
+                    DXMenuItemClickSubscriber.Invoke(removeMenuItem, OnRemoveClick);
                     recalculateMenuItem = DXMenuItemFactory.Call();
                     DXMenuItemBeginGroupSetter.Invoke(recalculateMenuItem, ConstantTable.GetConstant(10968) != 0);
                     DXMenuItemCaptionSetter.Invoke(recalculateMenuItem, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(65569)));
