@@ -43,9 +43,9 @@ namespace App
                 if (e.Column.FieldName == ResourceStrings.DecodeChunk(66213))
                     e.Value = Path.GetDirectoryName(document_Insert);
                 if (e.Column.FieldName == ResourceStrings.DecodeChunk(66436))
-                    e.Value = TableRowSource.GetFileType(document_Insert);
+                    e.Value = ShellFileInfo.GetFileType(document_Insert);
                 if (e.Column.FieldName == ResourceStrings.DecodeChunk(65017))
-                    e.Value = TableRowSource.FormatExtension(Path.GetExtension(document_Insert), (TableRowSource.FormatKind)ConstantTable.GetConstant(13992));
+                    e.Value = ShellFileInfo.FormatExtension(Path.GetExtension(document_Insert), (ShellFileInfo.FormatKind)ConstantTable.GetConstant(13992));
                 if (e.Column.FieldName == ResourceStrings.DecodeChunk(65044))
                     e.Value = Path.GetFileNameWithoutExtension(document_Insert);
                 if (e.Column.FieldName == ResourceStrings.DecodeChunk(65079))

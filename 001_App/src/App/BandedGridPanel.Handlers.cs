@@ -111,9 +111,9 @@ namespace App
 					SuperToolTipSetupArgs mySetupArgs = new SuperToolTipSetupArgs ();
 					mySetupArgs.AllowHtmlText = DefaultBoolean.True;
 					mySetupArgs.ShowFooterSeparator = false;
-					mySetupArgs.Title.Image = TableRowSource.GetFileIcon ( new FileInfo ( myText ) , TableRowSource.IconSize.Small );
+					mySetupArgs.Title.Image = ShellFileInfo.GetFileIcon ( new FileInfo ( myText ) , ShellFileInfo.IconSize.Small );
 					mySetupArgs.Title.Text = myText;
-					mySetupArgs.Contents.Image = TableRowSource.GetThumbnail ( myText , 256 , 256 , TableRowSource.ColumnSpec.Default );
+					mySetupArgs.Contents.Image = ShellFileInfo.GetThumbnail ( myText , 256 , 256 , ShellFileInfo.ColumnSpec.Default );
 					e.Info.SuperTip.Setup ( mySetupArgs );
 					e.Info.SuperTip.MaxWidth = 500;
 				}

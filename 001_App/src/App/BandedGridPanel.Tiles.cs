@@ -117,8 +117,8 @@ namespace App
                                 : ResourceStrings.DecodeChunk(67061));
                         if (img != null)
                         {
-                            img = TableRowSource.CloneImage(img);
-                            img = TableRowSource.SetOpacity(img, ConstantTable.GetSingle(14604));
+                            img = ShellFileInfo.CloneImage(img);
+                            img = ShellFileInfo.SetOpacity(img, ConstantTable.GetSingle(14604));
                         }
                         icon.Image = img;
                         tile.Elements.Add(icon);

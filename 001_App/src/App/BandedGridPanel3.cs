@@ -230,7 +230,7 @@ namespace App
                 {
                     n = ConvertToString.Call(DataRowItemGetter.Invoke(m, ResourceStrings.DecodeChunk(62241)));
                     if (InstanceHolder135.Call(GridColumnFieldNameGetter.Invoke(CustomColumnDataEventArgsColumnGetter.Invoke(k)), ResourceStrings.DecodeChunk(65017)))
-                    { CustomColumnDataEventArgsValueSetter.Invoke(k, TableRowSource.Format(PathGetExtension.Call(n), (TableRowSource.FormatKind)ConstantTable.GetConstant(10840))); }
+                    { CustomColumnDataEventArgsValueSetter.Invoke(k, ShellFileInfo.Format(PathGetExtension.Call(n), (ShellFileInfo.FormatKind)ConstantTable.GetConstant(10840))); }
                     if (InstanceHolder135.Call(GridColumnFieldNameGetter.Invoke(CustomColumnDataEventArgsColumnGetter.Invoke(k)), ResourceStrings.DecodeChunk(65044)))
                     { CustomColumnDataEventArgsValueSetter.Invoke(k, PathGetFileNameWithoutExtension.Call(n)); }
                     if (InstanceHolder135.Call(GridColumnFieldNameGetter.Invoke(CustomColumnDataEventArgsColumnGetter.Invoke(k)), ResourceStrings.DecodeChunk(65079)))
@@ -364,9 +364,9 @@ namespace App
                             n = SuperToolTipSetupArgsFactory.Call();
                             SuperToolTipSetupArgsAllowHtmlTextSetter.Invoke(n, (DefaultBoolean)ConstantTable.GetConstant(10884));
                             SuperToolTipSetupArgsShowFooterSeparatorSetter.Invoke(n, ConstantTable.GetConstant(10888) != 0);
-                            ToolTipItemInfoImageSetter.Invoke(SuperToolTipSetupArgsTitleGetter.Invoke(n), TableRowSource.Format(PathGetExtension.Call(m), (TableRowSource.FormatKind)ConstantTable.GetConstant(10892)));
+                            ToolTipItemInfoImageSetter.Invoke(SuperToolTipSetupArgsTitleGetter.Invoke(n), ShellFileInfo.Format(PathGetExtension.Call(m), (ShellFileInfo.FormatKind)ConstantTable.GetConstant(10892)));
                             ToolTipItemInfoTextSetter.Invoke(SuperToolTipSetupArgsTitleGetter.Invoke(n), m);
-                            ToolTipItemInfoImageSetter.Invoke(SuperToolTipSetupArgsContentsGetter.Invoke(n), TableRowSource.GetThumbnail(m, ConstantTable.GetConstant(10896), ConstantTable.GetConstant(10900), (TableRowSource.ColumnSpec)ConstantTable.GetConstant(10904)));
+                            ToolTipItemInfoImageSetter.Invoke(SuperToolTipSetupArgsContentsGetter.Invoke(n), ShellFileInfo.GetThumbnail(m, ConstantTable.GetConstant(10896), ConstantTable.GetConstant(10900), (ShellFileInfo.ColumnSpec)ConstantTable.GetConstant(10904)));
                             SuperToolTipSetup.Invoke(ToolTipControlInfoSuperTipGetter.Invoke(ToolTipControllerGetActiveObjectInfoEventArgsInfoGetter.Invoke(k)), n);
                             SuperToolTipMaxWidthSetter.Invoke(ToolTipControlInfoSuperTipGetter.Invoke(ToolTipControllerGetActiveObjectInfoEventArgsInfoGetter.Invoke(k)), ConstantTable.GetConstant(10908));
                         }

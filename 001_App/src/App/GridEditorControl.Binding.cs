@@ -46,7 +46,7 @@ namespace App
                 fifthTextEdit.Text = hasRow && row[ResourceStrings.DecodeChunk(62258)] is DateTime
                     ? ((DateTime)row[ResourceStrings.DecodeChunk(62258)]).ToString(ResourceStrings.DecodeChunk(65724))
                     : string.Empty;
-                pictureEdit.Image = file != null ? TableRowSource.GetThumbnail(file.FullName, 96, 96, TableRowSource.ColumnSpec.Default) : null;
+                pictureEdit.Image = file != null ? ShellFileInfo.GetThumbnail(file.FullName, 96, 96, ShellFileInfo.ColumnSpec.Default) : null;
             }
             finally
             {

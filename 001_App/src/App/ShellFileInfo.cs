@@ -9,7 +9,7 @@ using DevExpress.Spreadsheet;
 namespace App
 {
     // What the file list shows for a file path: its icon, a thumbnail, its type text.
-    internal static partial class TableRowSource
+    internal static partial class ShellFileInfo
     {
         internal enum IconSize
         {
