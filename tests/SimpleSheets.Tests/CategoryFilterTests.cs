@@ -14,12 +14,12 @@ namespace SimpleSheets.Tests
 {
     public class CategoryFilterTests
     {
-        private static RowSource NewSource()
+        private static SimpleSheetsApplication NewSource()
         {
             string home = Path.Combine(Path.GetTempPath(), "categories-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
-            return new RowSource();
+            return new SimpleSheetsApplication();
         }
 
         private static T Field<T>(object owner, string name)
@@ -65,7 +65,7 @@ namespace SimpleSheets.Tests
             return timer;
         }
 
-        private static DataRow AddCategory(RowSource source, params string[] answers)
+        private static DataRow AddCategory(SimpleSheetsApplication source, params string[] answers)
         {
             DataTable categories = source.Data.Tables["Categories"];
             DataRow row = categories.NewRow();
@@ -82,7 +82,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void TheDetailPaneShowsAndKeepsAFilesCategoryColourRatingAndTags()
         {
-            RowSource source = NewSource();
+            SimpleSheetsApplication source = NewSource();
             string path = Path.GetTempFileName();
             source.RecordFile(path);
             DataTable files = source.Data.Tables["Files"];
@@ -115,7 +115,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void AddNewOpensTheCategoryFlyoutAndOnlyOkAddsTheCategory()
         {
-            RowSource source = NewSource();
+            SimpleSheetsApplication source = NewSource();
             source.RecordFile(Path.GetTempFileName());
             DataRow file = source.Data.Tables["Files"].Rows[0];
             using (Form form = new Form())
@@ -146,7 +146,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void ADuplicateCategoryNameAsksAndDoesWhatTheAnswerSays()
         {
-            RowSource source = NewSource();
+            SimpleSheetsApplication source = NewSource();
             source.RecordFile(Path.GetTempFileName());
             DataTable categories = source.Data.Tables["Categories"];
             DataRow old = categories.Rows.Add(Guid.NewGuid(), "Budget", "Work", 0);
@@ -182,7 +182,7 @@ namespace SimpleSheets.Tests
             }
         }
 
-        private static FilterSettingsPage ShowSettings(RowSource source, Form form)
+        private static FilterSettingsPage ShowSettings(SimpleSheetsApplication source, Form form)
         {
             FilterSettingsPage page = new FilterSettingsPage(source);
             form.Size = new Size(1200, 800);
@@ -198,7 +198,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void TheSettingsTabsPaneAndFilterEditorWork()
         {
-            RowSource source = NewSource();
+            SimpleSheetsApplication source = NewSource();
             string first = Path.GetTempFileName(), second = Path.GetTempFileName();
             source.RecordFile(first);
             source.RecordFile(second);
@@ -254,7 +254,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void ThePickListSortsFiltersSumsAndTheCategoriesListCopiesPastesClears()
         {
-            RowSource source = NewSource();
+            SimpleSheetsApplication source = NewSource();
             DataTable tags = source.Data.Tables["Tags"];
             tags.Rows.Add(Guid.NewGuid(), "Beta", "B", 0);
             tags.Rows.Add(Guid.NewGuid(), "Alpha", "A", 0);

@@ -21,12 +21,12 @@ namespace SimpleSheets.Tests
         }
 
         // The application with a data folder of its own.
-        private static RowSource NewSource()
+        private static SimpleSheetsApplication NewSource()
         {
             string home = Path.Combine(Path.GetTempPath(), "documents-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
-            return new RowSource();
+            return new SimpleSheetsApplication();
         }
 
         private static SpreadsheetDocumentView Open(string path)
@@ -50,7 +50,7 @@ namespace SimpleSheets.Tests
         }
 
         // Runs the application on a thread of its own until its main window is shown with the number of tabs, named, the last one active and showing its cells.
-        private static Thread Run(RowSource application, int tabs, params string[] args)
+        private static Thread Run(SimpleSheetsApplication application, int tabs, params string[] args)
         {
             Thread thread = new Thread(() => application.Run(args)) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
@@ -61,7 +61,7 @@ namespace SimpleSheets.Tests
         }
 
         // Waits (up to 5 s) until the condition, read on the application's UI thread, holds.
-        private static void WaitOnUi(RowSource application, Func<bool> condition)
+        private static void WaitOnUi(SimpleSheetsApplication application, Func<bool> condition)
         {
             for (int i = 0; i < 200 && !(bool)application.MainForm.Invoke(condition); i++)
                 Thread.Sleep(25);
@@ -79,7 +79,7 @@ namespace SimpleSheets.Tests
 
         // Runs the action on the application's UI thread; the modal dialogs it shows are answered from here with the buttons in
         // turn (each clicked on the UI thread once the shown dialog can take it).
-        private static T Answer<T>(RowSource application, Func<T> action, params string[] buttons)
+        private static T Answer<T>(SimpleSheetsApplication application, Func<T> action, params string[] buttons)
         {
             IAsyncResult result = application.MainForm.BeginInvoke(action);
             foreach (string text in buttons)
@@ -103,7 +103,7 @@ namespace SimpleSheets.Tests
             string first = Path.ChangeExtension(Path.GetTempFileName(), ".csv"), second = Path.ChangeExtension(Path.GetTempFileName(), ".csv");
             File.WriteAllText(first, "1\n");
             File.WriteAllText(second, "2\n");
-            RowSource application = NewSource();
+            SimpleSheetsApplication application = NewSource();
             Thread thread = Run(application, 2, first, second);
             var tab = application.TabbedView.ActiveDocument;
             SpreadsheetDocumentView view = (SpreadsheetDocumentView)tab.Control;
@@ -128,7 +128,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void ACancelledSaveInTheClosePromptKeepsTheTab()
         {
-            RowSource application = NewSource();
+            SimpleSheetsApplication application = NewSource();
             Thread thread = Run(application, 1);
             var tab = application.TabbedView.ActiveDocument;
             application.MainForm.Invoke(new Action(() => Type((SpreadsheetDocumentView)tab.Control, 0, 0, "5")));
@@ -142,7 +142,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void ASavedWorkspaceIsKeptAndAppliedToTheNextTabAlsoAfterARestart()
         {
-            RowSource application = NewSource();
+            SimpleSheetsApplication application = NewSource();
             Thread thread = Run(application, 1);
             application.MainForm.Invoke(new Action(() =>
             {
@@ -153,7 +153,7 @@ namespace SimpleSheets.Tests
             }));
             CloseAll(application, thread);
 
-            RowSource restarted = new RowSource();
+            SimpleSheetsApplication restarted = new SimpleSheetsApplication();
             thread = Run(restarted, 1);
             Assert.True((bool)restarted.MainForm.Invoke(new Func<bool>(() => PanelShown(restarted.TabbedView.ActiveDocument))));
             restarted.MainForm.Invoke(new Action(restarted.MainForm.Close));
@@ -161,7 +161,7 @@ namespace SimpleSheets.Tests
         }
 
         // The main window's tabs, closed, then the window.
-        private static void CloseAll(RowSource application, Thread thread)
+        private static void CloseAll(SimpleSheetsApplication application, Thread thread)
         {
             application.MainForm.Invoke(new Action(() =>
             {
@@ -175,7 +175,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void NewOpensATabWithTheNextDefaultNameInTheMainWindow()
         {
-            RowSource application = NewSource();
+            SimpleSheetsApplication application = NewSource();
             Thread thread = Run(application, 1);
             int number = int.Parse(application.TabbedView.Documents[0].Caption.Substring("Book ".Length));
             application.MainForm.Invoke(new Action(() => ((SpreadsheetDocumentView)application.TabbedView.ActiveDocument.Control).Ribbon.Items.OfType<BarButtonItem>().First(item => item.Caption == "New").PerformClick()));
@@ -209,7 +209,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void TypedNumbersAreSavedAndReopened()
         {
-            RowSource application = NewSource();
+            SimpleSheetsApplication application = NewSource();
             Thread thread = Run(application, 1);
             string path = Path.ChangeExtension(Path.GetTempFileName(), ".xlsx");
             File.WriteAllText(path, string.Empty);

@@ -17,18 +17,18 @@ namespace SimpleSheets.Tests
     public class FileListTests
     {
         // Each test keeps its data folder apart from the user's.
-        private static RowSource NewSource()
+        private static SimpleSheetsApplication NewSource()
         {
             string home = Path.Combine(Path.GetTempPath(), "filelist-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
-            return new RowSource();
+            return new SimpleSheetsApplication();
         }
 
         [Fact]
         public void AnOpenedFileIsListedAndStaysListedAfterAReload()
         {
-            RowSource source = NewSource();
+            SimpleSheetsApplication source = NewSource();
             string path = Path.GetTempFileName();
             source.RecordFile(path);
             source.RecordFile(path);
@@ -44,7 +44,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void AFileThatNoLongerExistsIsNotListedAndANewListIsEmpty()
         {
-            RowSource source = NewSource();
+            SimpleSheetsApplication source = NewSource();
             Assert.Empty(source.Data.Tables["Files"].Rows);
             source.RecordFile(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx"));
             Assert.Empty(source.Data.Tables["Files"].Rows);
@@ -52,7 +52,7 @@ namespace SimpleSheets.Tests
         }
 
         // The file list panel in a window, on the source's files table.
-        private static BandedGridPanel ShowPanel(RowSource source, out Form form)
+        private static BandedGridPanel ShowPanel(SimpleSheetsApplication source, out Form form)
         {
             BandedGridPanel panel = new BandedGridPanel(source);
             form = new Form();
@@ -105,7 +105,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void TheOpenPageListsOpenedFilesAndItsSearchNarrowsThem()
         {
-            RowSource source = NewSource();
+            SimpleSheetsApplication source = NewSource();
             string first = NewFile("alpha.xlsx");
             string second = NewFile("beta.csv");
             source.RecordFile(first);
@@ -144,7 +144,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void ADeletedFileStaysListedAndAnEmptyListShowsNoRows()
         {
-            RowSource source = NewSource();
+            SimpleSheetsApplication source = NewSource();
             using (Form form = new Form())
             {
                 BandedGridPanel empty = new BandedGridPanel(source);
@@ -170,7 +170,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void TilesFromDroppedRowsFilterTheList()
         {
-            RowSource source = NewSource();
+            SimpleSheetsApplication source = NewSource();
             string first = NewFile("alpha.xlsx"), second = NewFile("beta.xlsx");
             source.RecordFile(first);
             source.RecordFile(second);

@@ -12,15 +12,15 @@ namespace SimpleSheets.Tests
     public class StartTests
     {
         // The application with a settings and data folder of its own, apart from the user's.
-        private static RowSource NewSource()
+        private static SimpleSheetsApplication NewSource()
         {
             string home = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
-            return new RowSource();
+            return new SimpleSheetsApplication();
         }
 
-        private static Thread Start(RowSource application, params string[] args)
+        private static Thread Start(SimpleSheetsApplication application, params string[] args)
         {
             // A background thread: a failed test does not keep the test run (and the single-instance lock) alive.
             Thread thread = new Thread(() => application.Run(args));
@@ -38,7 +38,7 @@ namespace SimpleSheets.Tests
         }
 
         // The main window has loaded: its first workbook tab is there and named.
-        private static bool Loaded(RowSource application)
+        private static bool Loaded(SimpleSheetsApplication application)
         {
             Form form = application.MainForm;
             return form != null && form.IsHandleCreated && OnForm(form, () => application.TabbedView.Documents.Count == 1 && application.TabbedView.Documents[0].Caption != string.Empty);
@@ -57,7 +57,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void StartShowsTheMainWindowAndClosingSavesItsPlacement()
         {
-            RowSource application = NewSource();
+            SimpleSheetsApplication application = NewSource();
             Thread thread = Start(application);
             WaitFor(() => Loaded(application));
             MainForm form = (MainForm)application.MainForm;
@@ -84,11 +84,11 @@ namespace SimpleSheets.Tests
         [Fact]
         public void ASecondStartHandsItsArgumentsToTheFirst()
         {
-            RowSource first = NewSource();
+            SimpleSheetsApplication first = NewSource();
             Thread thread = Start(first);
             WaitFor(() => Loaded(first));
 
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(RowSource).Assembly.Location), "SimpleSheets.exe");
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(SimpleSheetsApplication).Assembly.Location), "SimpleSheets.exe");
             // Files that open: a file that does not would stop the first at its error message.
             string book = Path.ChangeExtension(Path.GetTempFileName(), ".csv"), other = Path.ChangeExtension(Path.GetTempFileName(), ".csv");
             File.WriteAllText(book, "1\n");

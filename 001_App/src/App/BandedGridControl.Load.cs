@@ -40,7 +40,7 @@ namespace App
             colorColumn.Visible = true;
             BandedGridColumn nameColumn = new BandedGridColumn();
             nameColumn.FieldName = ResourceStrings.DecodeChunk(62489);
-            nameColumn.Caption = GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(66087));
+            nameColumn.Caption = GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, ResourceStrings.DecodeChunk(66087));
             nameColumn.Visible = true;
             bandedGridView.Columns.Add(colorColumn);
             bandedGridView.Columns.Add(nameColumn);
@@ -55,9 +55,9 @@ namespace App
             searchControl = new SearchControl();
             searchControl.Client = gridControl;
 
-            copyMenuItem = new DXMenuItem(GetStringOrConcat.Invoke(RowSource.ResourceManager, "CopyRowsCaption"), CopyRows);
-            pasteMenuItem = new DXMenuItem(GetStringOrConcat.Invoke(RowSource.ResourceManager, "PasteRowsCaption"), PasteRows);
-            clearMenuItem = new DXMenuItem(GetStringOrConcat.Invoke(RowSource.ResourceManager, "ClearRowsCaption"), ClearRows);
+            copyMenuItem = new DXMenuItem(GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, "CopyRowsCaption"), CopyRows);
+            pasteMenuItem = new DXMenuItem(GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, "PasteRowsCaption"), PasteRows);
+            clearMenuItem = new DXMenuItem(GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, "ClearRowsCaption"), ClearRows);
             copyMenuItem.Visible = pasteMenuItem.Visible = clearMenuItem.Visible = true;
 
             buttonPanel = new WindowsUIButtonPanel();

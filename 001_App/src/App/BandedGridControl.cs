@@ -29,7 +29,7 @@ namespace App
         public EventHandler DataSaved;
         #endregion
 
-        private readonly RowSource presenter;
+        private readonly SimpleSheetsApplication presenter;
         private BindingSource gridBindingSource;
         private LayoutControl layoutControl;
         private GridControl gridControl;
@@ -45,7 +45,7 @@ namespace App
         private DXMenuItem pasteMenuItem;
         private DXMenuItem clearMenuItem;
 
-        public BandedGridControl(RowSource rowSource)
+        public BandedGridControl(SimpleSheetsApplication rowSource)
         {
             if (rowSource == null)
                 throw new ArgumentNullException(ResourceStrings.DecodeChunk(61492));

@@ -562,12 +562,12 @@ namespace App
 
         private static string GetResourceString(int key)
         {
-            return GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(key));
+            return GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, ResourceStrings.DecodeChunk(key));
         }
 
         private static Image GetResourceImage(int key)
         {
-            return ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(key));
+            return ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(key));
         }
     }
 }

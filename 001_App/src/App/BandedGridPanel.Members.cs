@@ -61,7 +61,7 @@ namespace App
             dataSource.SaveFileList();
         }
 
-        // The selected files of the list shown are the ones "open selected" opens (RowSource.ActivePath).
+        // The selected files of the list shown are the ones "open selected" opens (SimpleSheetsApplication.ActivePath).
         private void RefreshSelectedRows()
         {
             if (Visible)

@@ -45,7 +45,7 @@ namespace App
 					return;
 				}
 				Form owner = ControlFindForm.Call(this);
-				string caption = GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(67197));
+				string caption = GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, ResourceStrings.DecodeChunk(67197));
 				string description = string.Empty;
 				DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[] commands = FlyoutCommandArrays.Create(ConstantTable.GetConstant(14404));
 				commands[ConstantTable.GetConstant(14408)] = DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Yes;

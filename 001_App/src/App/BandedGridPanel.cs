@@ -26,7 +26,7 @@ namespace App
 
 		private FlagMap<object, bool> hiddenKeys;
 
-		private readonly RowSource dataSource;
+		private readonly SimpleSheetsApplication dataSource;
 
 		private BindingSource bindingSource;
 
@@ -172,7 +172,7 @@ namespace App
 			}
 		}
 
-		public BandedGridPanel(RowSource _dataSource)
+		public BandedGridPanel(SimpleSheetsApplication _dataSource)
 		{
 			Guard.ArgumentNotNull(_dataSource, "dataSource");
 			this.dataSource = _dataSource;

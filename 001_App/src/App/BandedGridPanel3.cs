@@ -21,7 +21,7 @@ namespace App
 {
     public sealed partial class BandedGridPanel3 : DevExpress.XtraEditors.XtraUserControl
     {
-        readonly RowSource shell;
+        readonly SimpleSheetsApplication shell;
         private BindingSource GridEditor;
         private LayoutControl ButtonPanel2;
         private GridControl Grid2;
@@ -34,7 +34,7 @@ namespace App
         private int hotRowHandle = ConstantTable.GetConstant(12092);
 
         #region Constructor
-        public BandedGridPanel3(RowSource e)
+        public BandedGridPanel3(SimpleSheetsApplication e)
         : base()
         {
             GuardArgumentNotNull.Call(e, ResourceStrings.DecodeChunk(61492));
@@ -474,21 +474,21 @@ namespace App
                     ToolTipControllerReshowDelaySetter.Invoke(toolTipController, ConstantTable.GetConstant(10960));
                     ToolTipControllerGetActiveObjectInfoSubscriber.Invoke(toolTipController, OnGetActiveObjectInfo);
                     mailMenuItem = DXMenuItemFactory.Call();
-                    DXMenuItemCaptionSetter.Invoke(mailMenuItem, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(65187)));
-                    DXMenuItemImageSetter.Invoke(mailMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65244)));
-                    DXMenuItemImageOptionsImageSetter.Invoke(mailMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65305)));
+                    DXMenuItemCaptionSetter.Invoke(mailMenuItem, GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, ResourceStrings.DecodeChunk(65187)));
+                    DXMenuItemImageSetter.Invoke(mailMenuItem, ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65244)));
+                    DXMenuItemImageOptionsImageSetter.Invoke(mailMenuItem, ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65305)));
                     DXMenuItemClickSubscriber.Invoke(mailMenuItem, OnSendMailClick);
                     removeMenuItem = DXMenuItemFactory.Call();
                     DXMenuItemBeginGroupSetter.Invoke(removeMenuItem, ConstantTable.GetConstant(10964) != 0);
-                    DXMenuItemCaptionSetter.Invoke(removeMenuItem, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(65366)));
-                    DXMenuItemImageSetter.Invoke(removeMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65411)));
-                    DXMenuItemImageOptionsImageSetter.Invoke(removeMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65490)));
+                    DXMenuItemCaptionSetter.Invoke(removeMenuItem, GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, ResourceStrings.DecodeChunk(65366)));
+                    DXMenuItemImageSetter.Invoke(removeMenuItem, ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65411)));
+                    DXMenuItemImageOptionsImageSetter.Invoke(removeMenuItem, ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65490)));
                     DXMenuItemClickSubscriber.Invoke(removeMenuItem, OnRemoveClick);
                     recalculateMenuItem = DXMenuItemFactory.Call();
                     DXMenuItemBeginGroupSetter.Invoke(recalculateMenuItem, ConstantTable.GetConstant(10968) != 0);
-                    DXMenuItemCaptionSetter.Invoke(recalculateMenuItem, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(65569)));
-                    DXMenuItemImageSetter.Invoke(recalculateMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65612)));
-                    DXMenuItemImageOptionsImageSetter.Invoke(recalculateMenuItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(64678)));
+                    DXMenuItemCaptionSetter.Invoke(recalculateMenuItem, GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, ResourceStrings.DecodeChunk(65569)));
+                    DXMenuItemImageSetter.Invoke(recalculateMenuItem, ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(65612)));
+                    DXMenuItemImageOptionsImageSetter.Invoke(recalculateMenuItem, ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(64678)));
                     DXMenuItemClickSubscriber.Invoke(recalculateMenuItem, OnRecalculateClick);
                     Grid2 = GridControlFactory.Call();
                     ControlDockSetter.Invoke(Grid2, (DockStyle)ConstantTable.GetConstant(10972));

@@ -41,7 +41,7 @@ namespace App {
                     this.nameComboBox.EditValue = (object)name;
                     var nameItem = this.layoutControl.AddItem();
                     nameItem.AppearanceItemCaption.Font = new System.Drawing.Font("Segoe UI Semibold", 9f);
-                    nameItem.Text = RowSource.CurrentLanguage["_1.en.ui.BI_ColumnChart.s_1_7210_Label_1.Text"];
+                    nameItem.Text = SimpleSheetsApplication.CurrentLanguage["_1.en.ui.BI_ColumnChart.s_1_7210_Label_1.Text"];
                     nameItem.TextLocation = DevExpress.Utils.Locations.Top;
                     nameItem.Control = this.nameComboBox;
                     this.aliasTextEdit = new DevExpress.XtraEditors.TextEdit();
@@ -50,7 +50,7 @@ namespace App {
                     this.aliasTextEdit.EditValue = alias;
                     var aliasItem = this.layoutControl.AddItem();
                     aliasItem.AppearanceItemCaption.Font = new System.Drawing.Font("Segoe UI Semibold", 9f);
-                    aliasItem.Text = RowSource.CurrentLanguage["_1.en.ui.BI_ColumnChart.s_1_7210_Label_2.Text"];
+                    aliasItem.Text = SimpleSheetsApplication.CurrentLanguage["_1.en.ui.BI_ColumnChart.s_1_7210_Label_2.Text"];
                     aliasItem.TextLocation = DevExpress.Utils.Locations.Bottom;
                     aliasItem.Control = this.aliasTextEdit;
                     this.colorPickEdit = new DevExpress.XtraEditors.ColorPickEdit();
@@ -82,7 +82,7 @@ namespace App {
                     this.colorPickEdit.EditValue = (object)color;
                     var colorItem = this.layoutControl.AddItem();
                     colorItem.AppearanceItemCaption.Font = new System.Drawing.Font("Segoe UI Semibold", 9f);
-                    colorItem.Text = RowSource.CurrentLanguage["_1.en.ui.BI_ColumnChart.s_1_7210_Label_3.Text"];
+                    colorItem.Text = SimpleSheetsApplication.CurrentLanguage["_1.en.ui.BI_ColumnChart.s_1_7210_Label_3.Text"];
                     colorItem.TextLocation = DevExpress.Utils.Locations.Top;
                     colorItem.Control = this.colorPickEdit;
                 }
@@ -134,7 +134,7 @@ namespace App {
             var names = ref_tree.Table.Select().Select(x => Convert.ToString(x["Alias"])).Distinct().ToArray();
 
             using (var editor = new EntryEditor(name, alias, entryColor, names)) {
-                if (FlyoutDialogs.ShowControlFlyoutOkCancel(context, editor, RowSource.CurrentLanguage["_1.en.ui.BI_ColumnChart.s_1_7210_Button.Text"], string.Empty) !=
+                if (FlyoutDialogs.ShowControlFlyoutOkCancel(context, editor, SimpleSheetsApplication.CurrentLanguage["_1.en.ui.BI_ColumnChart.s_1_7210_Button.Text"], string.Empty) !=
                     System.Windows.Forms.DialogResult.OK) {
                     return false;
                 }

@@ -20,7 +20,7 @@ namespace App
         protected override void OnFirstLoad()
         {
             DataSet data = host.Data;
-            string caption(string key) => GetStringOrConcat.Invoke(RowSource.ResourceManager, key);
+            string caption(string key) => GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, key);
 
             filterEditor = new BandedGridPanel(host);
             filterState = new GridEditorControl(host);

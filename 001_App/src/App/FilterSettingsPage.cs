@@ -20,7 +20,7 @@ namespace App
 {
     public sealed partial class FilterSettingsPage : DevExpress.XtraEditors.XtraUserControl
     {
-        readonly RowSource host;
+        readonly SimpleSheetsApplication host;
 
         NavigationPane navigationFrame;
 
@@ -35,7 +35,7 @@ namespace App
 
         int hoverRowHandle = GridControl.InvalidRowHandle;
 
-        public FilterSettingsPage(RowSource options)
+        public FilterSettingsPage(SimpleSheetsApplication options)
         {
             if (options == null)
                 throw new ArgumentNullException(nameof(options));

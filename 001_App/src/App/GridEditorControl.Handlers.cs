@@ -17,7 +17,7 @@ namespace App
     
     public sealed partial class GridEditorControl : XtraUserControl
     {
-        readonly RowSource dataContext;
+        readonly SimpleSheetsApplication dataContext;
         DataRow currentRow;
         private LayoutControl layoutControl;
         private DevExpress.XtraEditors.SearchLookUpEdit searchLookUpEdit;
@@ -34,7 +34,7 @@ namespace App
         bool isUpdating;
         int hotRowHandle = ConstantTable.GetConstant(21408);
 
-        public GridEditorControl(RowSource source)
+        public GridEditorControl(SimpleSheetsApplication source)
         {
             Guard.ArgumentNotNull(source, ResourceStrings.DecodeChunk(61492));
             dataContext = source;

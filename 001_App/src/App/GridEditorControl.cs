@@ -32,7 +32,7 @@ namespace App {
                     AppearanceObjectFontSetter.Invoke(LayoutControlGroupAppearanceGroupGetter.Invoke(mainGroup), CreateLayoutFont(19812));
                     AppearanceObjectFontSetter.Invoke(LayoutControlGroupAppearanceItemCaptionGetter.Invoke(mainGroup), CreateLayoutFont(19828));
                     BaseLayoutItemTextSetter.Invoke(mainGroup, GetLocalizedText(69309));
-                    LayoutControlGroupImageSetter.Invoke(mainGroup, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Run(), ResourceStrings.DecodeChunk(69402)));
+                    LayoutControlGroupImageSetter.Invoke(mainGroup, ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Run(), ResourceStrings.DecodeChunk(69402)));
                     BaseLayoutItemPaddingSetter.Invoke(mainGroup, new DevExpress.XtraLayout.Utils.Padding(ConstantValue(19844), ConstantValue(19848), ConstantValue(19852), ConstantValue(19856)));
                     OptionsItemTextTextAlignModeSetter.Invoke(LayoutControlGroupOptionsItemTextGetter.Invoke(mainGroup), (DevExpress.XtraLayout.TextAlignModeGroup)ConstantValue(19860));
 
@@ -301,7 +301,7 @@ namespace App {
                     AppearanceObjectFontSetter.Invoke(LayoutControlGroupAppearanceGroupGetter.Invoke(textGroup), CreateLayoutFont(21040));
                     AppearanceObjectFontSetter.Invoke(LayoutControlGroupAppearanceItemCaptionGetter.Invoke(textGroup), CreateLayoutFont(21056));
                     BaseLayoutItemTextSetter.Invoke(textGroup, GetLocalizedText(69864));
-                    LayoutControlGroupImageSetter.Invoke(textGroup, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Run(), ResourceStrings.DecodeChunk(69959)));
+                    LayoutControlGroupImageSetter.Invoke(textGroup, ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Run(), ResourceStrings.DecodeChunk(69959)));
                     BaseLayoutItemPaddingSetter.Invoke(textGroup, new DevExpress.XtraLayout.Utils.Padding(ConstantValue(21072), ConstantValue(21076), ConstantValue(21080), ConstantValue(21084)));
                     OptionsItemTextTextAlignModeSetter.Invoke(LayoutControlGroupOptionsItemTextGetter.Invoke(textGroup), (DevExpress.XtraLayout.TextAlignModeGroup)ConstantValue(21088));
 
@@ -344,7 +344,7 @@ namespace App {
                     AppearanceObjectFontSetter.Invoke(LayoutControlGroupAppearanceGroupGetter.Invoke(pictureGroup), CreateLayoutFont(21224));
                     AppearanceObjectFontSetter.Invoke(LayoutControlGroupAppearanceItemCaptionGetter.Invoke(pictureGroup), CreateLayoutFont(21240));
                     BaseLayoutItemTextSetter.Invoke(pictureGroup, GetLocalizedText(70273));
-                    LayoutControlGroupImageSetter.Invoke(pictureGroup, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Run(), ResourceStrings.DecodeChunk(67538)));
+                    LayoutControlGroupImageSetter.Invoke(pictureGroup, ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Run(), ResourceStrings.DecodeChunk(67538)));
                     BaseLayoutItemPaddingSetter.Invoke(pictureGroup, new DevExpress.XtraLayout.Utils.Padding(ConstantValue(21256), ConstantValue(21260), ConstantValue(21264), ConstantValue(21268)));
                     BaseLayoutItemTextVisibleSetter.Invoke(pictureGroup, ConstantFlag(21272));
                     OptionsItemTextTextAlignModeSetter.Invoke(LayoutControlGroupOptionsItemTextGetter.Invoke(pictureGroup), (DevExpress.XtraLayout.TextAlignModeGroup)ConstantValue(21276));
@@ -421,7 +421,7 @@ namespace App {
         }
 
         private static string GetLocalizedText(int key) {
-            return GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(key));
+            return GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, ResourceStrings.DecodeChunk(key));
         }
 
         private DataTable GetDataTable(int nameKey) {
@@ -433,7 +433,7 @@ namespace App {
             LayoutControlItemControlSetter.Invoke(item, control);
             BaseLayoutItemTextVisibleSetter.Invoke(item, ConstantFlag(flagKey));
             BaseLayoutItemTextSetter.Invoke(item, GetLocalizedText(textKey));
-            LayoutControlItemImageSetter.Invoke(item, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Run(), ResourceStrings.DecodeChunk(imageKey)));
+            LayoutControlItemImageSetter.Invoke(item, ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Run(), ResourceStrings.DecodeChunk(imageKey)));
         }
 
         private static void ApplyColumnAppearance(BandedGridColumn column, int key) {

@@ -252,7 +252,7 @@ namespace App
             ColumnRowIndexOrMaxWidthSetter.Invoke(bandedGridColumn5, ConstantTable.GetConstant(23184));
             GridColumnFieldNameSetter.Invoke(bandedGridColumn5, ResourceStrings.DecodeChunk(65931));
             GridColumnCaptionSetter.Invoke(bandedGridColumn5, ResourceStrings.DecodeChunk(62590));
-            GridColumnUnboundExpressionSetter.Invoke(bandedGridColumn5, ConstantHolder70.Get(ResourceStrings.DecodeChunk(65962), GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(65979)), ResourceStrings.DecodeChunk(66038)));
+            GridColumnUnboundExpressionSetter.Invoke(bandedGridColumn5, ConstantHolder70.Get(ResourceStrings.DecodeChunk(65962), GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, ResourceStrings.DecodeChunk(65979)), ResourceStrings.DecodeChunk(66038)));
             GridColumnUnboundTypeSetter.Invoke(bandedGridColumn5, (global::DevExpress.Data.UnboundColumnType)ConstantTable.GetConstant(23188));
             GridColumnVisibleSetter.Invoke(bandedGridColumn5, ConstantTable.GetConstant(23192) != 0);
             global::DevExpress.XtraGrid.Columns.GridColumnSortInfo columnSortInfo3 = GridColumnSortInfoCollectionItemSetter.Invoke(AdvBandedGridViewSortInfoGetter.Invoke(this.searchView), ConstantTable.GetConstant(23196), new global::DevExpress.XtraGrid.Columns.GridColumnSortInfo(bandedGridColumn5, (global::DevExpress.Data.ColumnSortOrder)ConstantTable.GetConstant(23200)));
@@ -295,7 +295,7 @@ namespace App
                 try
                 {
                     global::System.Collections.Generic.List<global::DevExpress.Data.IBoundProperty> collection = IBoundPropertyListFactory.Get();
-                    filterColumn = UnboundFilterColumnFactory.Get(GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(66663)), ResourceStrings.DecodeChunk(62539), TypeGetTypeFromHandle.Get(GuidTypeHandles.GetTypeHandle()), this.searchLookUpEdit, (global::DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass)ConstantTable.GetConstant(22256));
+                    filterColumn = UnboundFilterColumnFactory.Get(GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, ResourceStrings.DecodeChunk(66663)), ResourceStrings.DecodeChunk(62539), TypeGetTypeFromHandle.Get(GuidTypeHandles.GetTypeHandle()), this.searchLookUpEdit, (global::DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass)ConstantTable.GetConstant(22256));
                     IBoundPropertyListAdd.Invoke(collection, filterColumn);
                     return collection;
                 }

@@ -30,7 +30,7 @@ namespace App
         public EventHandler SkinChanged;
         public EventHandler LayoutChanged;
 
-        private readonly RowSource host; 
+        private readonly SimpleSheetsApplication host; 
 
         private BindingSource dataSource;
         private LayoutControl layoutControl;
@@ -48,7 +48,7 @@ namespace App
         DXMenuItem filterMenuItem;
         DXMenuItem summaryMenuItem;
 
-        public PickListPanel(RowSource host)
+        public PickListPanel(SimpleSheetsApplication host)
         {
             Guard.ArgumentNotNull(host, ResourceStrings.DecodeChunk(61492));
             this.host = host;

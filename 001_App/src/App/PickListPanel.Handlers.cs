@@ -145,7 +145,7 @@ namespace App
         // Counts the rows shown and the rows selected; the view's caption and the Summary button show it.
         private void OnSummaryClick(object sender, EventArgs e)
         {
-            string text = string.Format(GetStringOrConcat.Invoke(RowSource.ResourceManager, "PickListSummary"), bandedView.DataRowCount, bandedView.SelectedRowsCount);
+            string text = string.Format(GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, "PickListSummary"), bandedView.DataRowCount, bandedView.SelectedRowsCount);
             bandedView.ViewCaption = text;
             bandedView.OptionsView.ShowViewCaption = true;
             thirdButton.Caption = text;

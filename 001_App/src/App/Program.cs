@@ -13,7 +13,7 @@ namespace App
 			Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
 			Application.ThreadException += ErrorReporter.HandleThreadException;
 			AppDomain.CurrentDomain.UnhandledException += ErrorReporter.HandleUnhandledException;
-			new RowSource().Run(args);
+			new SimpleSheetsApplication().Run(args);
 		}
 	}
 }

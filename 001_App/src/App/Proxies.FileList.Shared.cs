@@ -29,7 +29,7 @@ namespace App
 {
     // Proxies the file list shares with the categories panels.
     internal sealed class ControlCreateControl { internal static void Run(Control control) { control.CreateControl(); } internal static void Call(Control control) { control.CreateControl(); } }
-    internal sealed class RowSourceImageResourcesGetter { internal static ResourceManager Run() { return RowSource.ImageResources; } internal static ResourceManager Call() { return RowSource.ImageResources; } }
+    internal sealed class SimpleSheetsApplicationImageResourcesGetter { internal static ResourceManager Run() { return SimpleSheetsApplication.ImageResources; } internal static ResourceManager Call() { return SimpleSheetsApplication.ImageResources; } }
     internal sealed class ResourceManagerGetImage { internal static Image Invoke(ResourceManager resources, string name) { return (Image)resources.GetObject(name); } }
     internal sealed class UserLookAndFeelDefaultGetter
     {

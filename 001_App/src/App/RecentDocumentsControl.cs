@@ -13,13 +13,13 @@ namespace App
 {
 	public sealed class RecentDocumentsControl : RecentItemControl
 	{
-		private readonly RowSource source;
+		private readonly SimpleSheetsApplication source;
 		private readonly BandedGridPanel recentPanel;
 		private readonly FilterSettingsPage settingsPage;
 		private readonly RecentTabItem recentTab;
 		private readonly RecentTabItem settingsTab;
 		private readonly RecentBrowseItem browseItem;
-		public RecentDocumentsControl(RowSource e)
+		public RecentDocumentsControl(SimpleSheetsApplication e)
 		{
 			GuardArgumentNotNull.Call(e, ResourceStrings.DecodeChunk(61492));
 			this.source = e;
@@ -40,8 +40,8 @@ namespace App
 				this.recentTab = new RecentTabItem();
 				RecentItemCollectionAdd.Invoke(RecentPanelItemsGetter.Invoke(RecentItemControlMainPanelGetter.Call(this)), this.recentTab);
 				RecentItemControlSelectedTabSetter.Call(this, this.recentTab);
-				RecentItemBaseCaptionSetter.Invoke(this.recentTab, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(64627)));
-				RecentItemBaseGlyphSetter.Invoke(this.recentTab, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(64678)));
+				RecentItemBaseCaptionSetter.Invoke(this.recentTab, GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, ResourceStrings.DecodeChunk(64627)));
+				RecentItemBaseGlyphSetter.Invoke(this.recentTab, ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(64678)));
 				RecentControlContainerItem recentControlContainerItem = new RecentControlContainerItem();
 				RecentControlContainerItemFillSpaceSetter.Invoke(recentControlContainerItem, ConstantTable.GetConstant(10736) != 0);
 				RecentControlItemControlContainer recentControlItemControlContainer = new RecentControlItemControlContainer();
@@ -51,8 +51,8 @@ namespace App
 				RecentItemCollectionAdd.Invoke(RecentPanelItemsGetter.Invoke(RecentTabItemTabPanelGetter.Invoke(this.recentTab)), recentControlContainerItem);
 				this.settingsTab = new RecentTabItem();
 				RecentItemCollectionAdd.Invoke(RecentPanelItemsGetter.Invoke(RecentItemControlMainPanelGetter.Call(this)), this.settingsTab);
-				RecentItemBaseCaptionSetter.Invoke(this.settingsTab, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(64759)));
-				RecentItemBaseGlyphSetter.Invoke(this.settingsTab, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(64826)));
+				RecentItemBaseCaptionSetter.Invoke(this.settingsTab, GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, ResourceStrings.DecodeChunk(64759)));
+				RecentItemBaseGlyphSetter.Invoke(this.settingsTab, ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(64826)));
 				RecentControlContainerItem recentControlContainerItem2 = new RecentControlContainerItem();
 				RecentControlContainerItemFillSpaceSetter.Invoke(recentControlContainerItem2, ConstantTable.GetConstant(10740) != 0);
 				RecentControlItemControlContainer recentControlItemControlContainer2 = new RecentControlItemControlContainer();
@@ -65,8 +65,8 @@ namespace App
 				this.browseItem = new RecentBrowseItem();
 				RecentBrowseItemShowDescriptionSetter.Invoke(this.browseItem, (DefaultBoolean)ConstantTable.GetConstant(10744));
 				RecentBrowseItemLabelStyleSetter.Invoke(this.browseItem, (RecentLabelStyles)ConstantTable.GetConstant(10748));
-				RecentItemBaseCaptionSetter.Invoke(this.browseItem, GetStringOrConcat.Invoke(RowSource.ResourceManager, ResourceStrings.DecodeChunk(64899)));
-				RecentItemBaseGlyphSetter.Invoke(this.browseItem, ResourceManagerGetImage.Invoke(RowSourceImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(64950)));
+				RecentItemBaseCaptionSetter.Invoke(this.browseItem, GetStringOrConcat.Invoke(SimpleSheetsApplication.ResourceManager, ResourceStrings.DecodeChunk(64899)));
+				RecentItemBaseGlyphSetter.Invoke(this.browseItem, ResourceManagerGetImage.Invoke(SimpleSheetsApplicationImageResourcesGetter.Call(), ResourceStrings.DecodeChunk(64950)));
 				RecentItemBaseItemClickSubscriber.Invoke(this.browseItem, new RecentItemEventHandler(this.OnBrowseItemClick));
 				RecentItemCollectionAdd.Invoke(RecentPanelItemsGetter.Invoke(RecentItemControlMainPanelGetter.Call(this)), this.browseItem);
 			}

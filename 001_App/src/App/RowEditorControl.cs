@@ -52,7 +52,7 @@ namespace App
 					this.comboBoxEdit.EditValue = sheetName;
 					var layoutControlItem = this.layout.AddItem();
 					layoutControlItem.AppearanceItemCaption.Font = new System.Drawing.Font("Microsoft YaHei", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
-					layoutControlItem.Text = RowSource.ResourceManager.GetString("Name");
+					layoutControlItem.Text = SimpleSheetsApplication.ResourceManager.GetString("Name");
 					layoutControlItem.TextLocation = DevExpress.Utils.Locations.Left;
 					layoutControlItem.Control = this.comboBoxEdit;
 
@@ -63,7 +63,7 @@ namespace App
 					this.textBoxEdit.EditValue = fieldName;
 					var layoutControlItem2 = this.layout.AddItem();
 					layoutControlItem2.AppearanceItemCaption.Font = new System.Drawing.Font("Microsoft YaHei", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
-					layoutControlItem2.Text = RowSource.ResourceManager.GetString("NameField");
+					layoutControlItem2.Text = SimpleSheetsApplication.ResourceManager.GetString("NameField");
 					layoutControlItem2.TextLocation = DevExpress.Utils.Locations.Left;
 					layoutControlItem2.Control = this.textBoxEdit;
 
@@ -97,7 +97,7 @@ namespace App
 					this.colorPickEdit.EditValue = color;
 					var layoutControlItem3 = this.layout.AddItem();
 					layoutControlItem3.AppearanceItemCaption.Font = new System.Drawing.Font("Microsoft YaHei", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
-					layoutControlItem3.Text = RowSource.ResourceManager.GetString("ThetagClass");
+					layoutControlItem3.Text = SimpleSheetsApplication.ResourceManager.GetString("ThetagClass");
 					layoutControlItem3.TextLocation = DevExpress.Utils.Locations.Left;
 					layoutControlItem3.Control = this.colorPickEdit;
 				}
@@ -143,7 +143,7 @@ namespace App
 
 			using (var customCategory = new RowEditorControl(sheetName, fieldName, color, sheetNames))
 			{
-				if (FlyoutDialogs.ShowControlFlyoutOkCancel(form, customCategory, RowSource.ResourceManager.GetString(""), string.Empty) != global::System.Windows.Forms.DialogResult.OK)
+				if (FlyoutDialogs.ShowControlFlyoutOkCancel(form, customCategory, SimpleSheetsApplication.ResourceManager.GetString(""), string.Empty) != global::System.Windows.Forms.DialogResult.OK)
 				{
 					return false;
 				}
@@ -156,7 +156,7 @@ namespace App
 				var tip = DialogResult.Yes;
 				if (exist != null)
 				{
-					tip = FlyoutDialogs.ShowFlyoutDialog(form, RowSource.ResourceManager.GetString("存在的类别“{0}”，是否需要覆盖掉？"), exist["FieldName"].ToString(), new DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[] { DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Yes, DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.No, DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Cancel });
+					tip = FlyoutDialogs.ShowFlyoutDialog(form, SimpleSheetsApplication.ResourceManager.GetString("存在的类别“{0}”，是否需要覆盖掉？"), exist["FieldName"].ToString(), new DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand[] { DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Yes, DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.No, DevExpress.XtraBars.Docking2010.Views.WindowsUI.FlyoutCommand.Cancel });
 				}
 
 				using (var splashScreen = new SplashScreenManager(form, typeof(DemoWaitForm), false, true))

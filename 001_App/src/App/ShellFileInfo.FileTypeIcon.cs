@@ -9,7 +9,7 @@ namespace App
         // The icon of a file type, in the list's small size: the program's own icon (its files are workbooks).
         internal static Image Format(string extension, FormatKind kind)
         {
-            using (Icon icon = new Icon((Icon)RowSource.IconResources.GetObject("AppIcon"), 16, 16))
+            using (Icon icon = new Icon((Icon)SimpleSheetsApplication.IconResources.GetObject("AppIcon"), 16, 16))
             {
                 return icon.ToBitmap();
             }

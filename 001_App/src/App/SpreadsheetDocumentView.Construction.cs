@@ -14,7 +14,7 @@ namespace App
 			InitializeComponent();
 		}
 		
-		public SpreadsheetDocumentView(RowSource tempWorkbook, DevExpress.XtraBars.Docking2010.Views.BaseDocument doc, bool openPaneVisible)
+		public SpreadsheetDocumentView(SimpleSheetsApplication tempWorkbook, DevExpress.XtraBars.Docking2010.Views.BaseDocument doc, bool openPaneVisible)
 		{
 			
 			if ((tempWorkbook == null))

@@ -487,7 +487,7 @@ namespace App {
         private PanelControl borderPanel;
 
         private readonly bool allowsEditing;
-        private readonly RowSource controller;
+        private readonly SimpleSheetsApplication controller;
         private readonly DevExpress.XtraBars.Docking2010.Views.BaseDocument document;
     }
 }

@@ -12,9 +12,9 @@ namespace App
 
         private sealed class Head
         {
-            private readonly RowSource application;
+            private readonly SimpleSheetsApplication application;
 
-            internal Head(RowSource application) { this.application = application; }
+            internal Head(SimpleSheetsApplication application) { this.application = application; }
 
             // A new workbook (null path) or the file, in a tab of its own.
             internal void ChangeTab(string path, bool newTab) { application.GetDocument(path, true); }

@@ -11,7 +11,7 @@ namespace App
 {
 	public sealed partial class SpreadsheetDocumentView : XtraUserControl, IJobState, IRibbonHost
 	{
-		public RowSource Controller
+		public SimpleSheetsApplication Controller
 		{
 			get
 			{

@@ -7,7 +7,7 @@ namespace App.Properties
     {
         internal static ResourceManager ResourceManager
         {
-            get { return RowSource.ImageResources; }
+            get { return SimpleSheetsApplication.ImageResources; }
         }
     }
 }

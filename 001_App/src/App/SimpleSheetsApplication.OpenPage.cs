@@ -3,7 +3,7 @@ using DevExpress.XtraBars.Ribbon;
 namespace App
 {
     // The File menu's Open page (Recent, Settings, Browse) in the place of the Open button.
-    public partial class RowSource
+    public partial class SimpleSheetsApplication
     {
         private void InitializeOpenPage(MainForm form)
         {

@@ -10,11 +10,11 @@ using SimpleFramework.Classes.Settings;
 namespace App
 {
     // SimpleSheets' application: the shell with the program's settings, main window and documents.
-    public partial class RowSource : ApplicationShell
+    public partial class SimpleSheetsApplication : ApplicationShell
     {
         private readonly AppContext context = new AppContext();
 
-        public RowSource()
+        public SimpleSheetsApplication()
             : base(
                 EnableSplashScreen: true,
                 AppIcon: (Icon)IconResources.GetObject("AppIcon"),

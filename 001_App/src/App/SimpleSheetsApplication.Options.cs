@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 namespace App
 {
     // SimpleSheets' Options and About pages in the File menu, the About values, and the error-report address.
-    public partial class RowSource
+    public partial class SimpleSheetsApplication
     {
         private PreferencesPanel preferencesPanel;
 

@@ -2,7 +2,7 @@ using System.Resources;
 
 namespace App
 {
-    public partial class RowSource
+    public partial class SimpleSheetsApplication
     {
         static readonly LanguageStrings currentLanguage = new LanguageStrings(ResourceManager);
 

@@ -5,7 +5,7 @@ using System.IO;
 namespace App
 {
     // The file list: the files opened or saved, their categories and tags, kept in the user's data folder.
-    public partial class RowSource
+    public partial class SimpleSheetsApplication
     {
         private DataSet fileList;
         private bool loadingFileList;
@@ -42,7 +42,7 @@ namespace App
         private void LoadFileList()
         {
             DataSet data = new DataSet();
-            using (Stream schema = typeof(RowSource).Assembly.GetManifestResourceStream("SimpleSheets.FileList.xsd"))
+            using (Stream schema = typeof(SimpleSheetsApplication).Assembly.GetManifestResourceStream("SimpleSheets.FileList.xsd"))
             {
                 data.ReadXmlSchema(schema);
             }

@@ -8,7 +8,7 @@ using DevExpress.XtraBars.Docking2010.Views;
 namespace App
 {
     // The workbook documents: one tab per file (or new workbook), its control a SpreadsheetDocumentView.
-    public partial class RowSource
+    public partial class SimpleSheetsApplication
     {
         private string pendingPath;
 
