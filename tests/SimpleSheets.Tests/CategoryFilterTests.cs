@@ -14,7 +14,7 @@ namespace SimpleSheets.Tests
 {
     public class CategoryFilterTests
     {
-        private static SimpleSheetsApplication NewSource()
+        private static SimpleSheetsApplication NewApplication()
         {
             string home = Path.Combine(Path.GetTempPath(), "categories-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
@@ -82,7 +82,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void TheDetailPaneShowsAndKeepsAFilesCategoryColourRatingAndTags()
         {
-            SimpleSheetsApplication source = NewSource();
+            SimpleSheetsApplication source = NewApplication();
             string path = Path.GetTempFileName();
             source.RecordFile(path);
             DataTable files = source.Data.Tables["Files"];
@@ -115,7 +115,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void AddNewOpensTheCategoryFlyoutAndOnlyOkAddsTheCategory()
         {
-            SimpleSheetsApplication source = NewSource();
+            SimpleSheetsApplication source = NewApplication();
             source.RecordFile(Path.GetTempFileName());
             DataRow file = source.Data.Tables["Files"].Rows[0];
             using (Form form = new Form())
@@ -146,7 +146,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void ADuplicateCategoryNameAsksAndDoesWhatTheAnswerSays()
         {
-            SimpleSheetsApplication source = NewSource();
+            SimpleSheetsApplication source = NewApplication();
             source.RecordFile(Path.GetTempFileName());
             DataTable categories = source.Data.Tables["Categories"];
             DataRow old = categories.Rows.Add(Guid.NewGuid(), "Budget", "Work", 0);
@@ -198,7 +198,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void TheSettingsTabsPaneAndFilterEditorWork()
         {
-            SimpleSheetsApplication source = NewSource();
+            SimpleSheetsApplication source = NewApplication();
             string first = Path.GetTempFileName(), second = Path.GetTempFileName();
             source.RecordFile(first);
             source.RecordFile(second);
@@ -254,7 +254,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void ThePickListSortsFiltersSumsAndTheCategoriesListCopiesPastesClears()
         {
-            SimpleSheetsApplication source = NewSource();
+            SimpleSheetsApplication source = NewApplication();
             DataTable tags = source.Data.Tables["Tags"];
             tags.Rows.Add(Guid.NewGuid(), "Beta", "B", 0);
             tags.Rows.Add(Guid.NewGuid(), "Alpha", "A", 0);

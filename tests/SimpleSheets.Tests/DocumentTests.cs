@@ -21,7 +21,7 @@ namespace SimpleSheets.Tests
         }
 
         // The application with a data folder of its own.
-        private static SimpleSheetsApplication NewSource()
+        private static SimpleSheetsApplication NewApplication()
         {
             string home = Path.Combine(Path.GetTempPath(), "documents-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
@@ -32,7 +32,7 @@ namespace SimpleSheets.Tests
         private static SpreadsheetDocumentView Open(string path)
         {
             var document = new Document { Tag = path };
-            var view = new SpreadsheetDocumentView(NewSource(), document, false);
+            var view = new SpreadsheetDocumentView(NewApplication(), document, false);
             Assert.Null(view.GetFault());
             return view;
         }
@@ -103,7 +103,7 @@ namespace SimpleSheets.Tests
             string first = Path.ChangeExtension(Path.GetTempFileName(), ".csv"), second = Path.ChangeExtension(Path.GetTempFileName(), ".csv");
             File.WriteAllText(first, "1\n");
             File.WriteAllText(second, "2\n");
-            SimpleSheetsApplication application = NewSource();
+            SimpleSheetsApplication application = NewApplication();
             Thread thread = Run(application, 2, first, second);
             var tab = application.TabbedView.ActiveDocument;
             SpreadsheetDocumentView view = (SpreadsheetDocumentView)tab.Control;
@@ -128,7 +128,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void ACancelledSaveInTheClosePromptKeepsTheTab()
         {
-            SimpleSheetsApplication application = NewSource();
+            SimpleSheetsApplication application = NewApplication();
             Thread thread = Run(application, 1);
             var tab = application.TabbedView.ActiveDocument;
             application.MainForm.Invoke(new Action(() => Type((SpreadsheetDocumentView)tab.Control, 0, 0, "5")));
@@ -142,7 +142,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void ASavedWorkspaceIsKeptAndAppliedToTheNextTabAlsoAfterARestart()
         {
-            SimpleSheetsApplication application = NewSource();
+            SimpleSheetsApplication application = NewApplication();
             Thread thread = Run(application, 1);
             application.MainForm.Invoke(new Action(() =>
             {
@@ -175,7 +175,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void NewOpensATabWithTheNextDefaultNameInTheMainWindow()
         {
-            SimpleSheetsApplication application = NewSource();
+            SimpleSheetsApplication application = NewApplication();
             Thread thread = Run(application, 1);
             int number = int.Parse(application.TabbedView.Documents[0].Caption.Substring("Book ".Length));
             application.MainForm.Invoke(new Action(() => ((SpreadsheetDocumentView)application.TabbedView.ActiveDocument.Control).Ribbon.Items.OfType<BarButtonItem>().First(item => item.Caption == "New").PerformClick()));
@@ -201,7 +201,7 @@ namespace SimpleSheets.Tests
         {
             string path = Path.ChangeExtension(Path.GetTempFileName(), ".xlsx");
             File.WriteAllText(path, "not a workbook");
-            var view = new SpreadsheetDocumentView(NewSource(), new Document { Tag = path }, false);
+            var view = new SpreadsheetDocumentView(NewApplication(), new Document { Tag = path }, false);
             Assert.NotNull(view.GetFault());
         }
 
@@ -209,7 +209,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void TypedNumbersAreSavedAndReopened()
         {
-            SimpleSheetsApplication application = NewSource();
+            SimpleSheetsApplication application = NewApplication();
             Thread thread = Run(application, 1);
             string path = Path.ChangeExtension(Path.GetTempFileName(), ".xlsx");
             File.WriteAllText(path, string.Empty);
@@ -237,7 +237,7 @@ namespace SimpleSheets.Tests
         {
             string path = Path.ChangeExtension(Path.GetTempFileName(), ".csv");
             File.WriteAllText(path, "2\n4\nx\n");
-            SpreadsheetDocumentView view = new SpreadsheetDocumentView(NewSource(), new Document { Tag = path }, false);
+            SpreadsheetDocumentView view = new SpreadsheetDocumentView(NewApplication(), new Document { Tag = path }, false);
             // The status bar's worker reports back on a pool thread (Mono posts a form's context to the process's first UI thread).
             SynchronizationContext.SetSynchronizationContext(new PoolContext());
             Assert.Null(view.GetFault());

@@ -17,7 +17,7 @@ namespace SimpleSheets.Tests
     public class FileListTests
     {
         // Each test keeps its data folder apart from the user's.
-        private static SimpleSheetsApplication NewSource()
+        private static SimpleSheetsApplication NewApplication()
         {
             string home = Path.Combine(Path.GetTempPath(), "filelist-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
@@ -28,7 +28,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void AnOpenedFileIsListedAndStaysListedAfterAReload()
         {
-            SimpleSheetsApplication source = NewSource();
+            SimpleSheetsApplication source = NewApplication();
             string path = Path.GetTempFileName();
             source.RecordFile(path);
             source.RecordFile(path);
@@ -44,7 +44,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void AFileThatNoLongerExistsIsNotListedAndANewListIsEmpty()
         {
-            SimpleSheetsApplication source = NewSource();
+            SimpleSheetsApplication source = NewApplication();
             Assert.Empty(source.Data.Tables["Files"].Rows);
             source.RecordFile(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx"));
             Assert.Empty(source.Data.Tables["Files"].Rows);
@@ -105,7 +105,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void TheOpenPageListsOpenedFilesAndItsSearchNarrowsThem()
         {
-            SimpleSheetsApplication source = NewSource();
+            SimpleSheetsApplication source = NewApplication();
             string first = NewFile("alpha.xlsx");
             string second = NewFile("beta.csv");
             source.RecordFile(first);
@@ -144,7 +144,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void ADeletedFileStaysListedAndAnEmptyListShowsNoRows()
         {
-            SimpleSheetsApplication source = NewSource();
+            SimpleSheetsApplication source = NewApplication();
             using (Form form = new Form())
             {
                 BandedGridPanel empty = new BandedGridPanel(source);
@@ -170,7 +170,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void TilesFromDroppedRowsFilterTheList()
         {
-            SimpleSheetsApplication source = NewSource();
+            SimpleSheetsApplication source = NewApplication();
             string first = NewFile("alpha.xlsx"), second = NewFile("beta.xlsx");
             source.RecordFile(first);
             source.RecordFile(second);

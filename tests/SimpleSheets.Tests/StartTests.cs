@@ -12,7 +12,7 @@ namespace SimpleSheets.Tests
     public class StartTests
     {
         // The application with a settings and data folder of its own, apart from the user's.
-        private static SimpleSheetsApplication NewSource()
+        private static SimpleSheetsApplication NewApplication()
         {
             string home = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
@@ -57,7 +57,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void StartShowsTheMainWindowAndClosingSavesItsPlacement()
         {
-            SimpleSheetsApplication application = NewSource();
+            SimpleSheetsApplication application = NewApplication();
             Thread thread = Start(application);
             WaitFor(() => Loaded(application));
             MainForm form = (MainForm)application.MainForm;
@@ -84,7 +84,7 @@ namespace SimpleSheets.Tests
         [Fact]
         public void ASecondStartHandsItsArgumentsToTheFirst()
         {
-            SimpleSheetsApplication first = NewSource();
+            SimpleSheetsApplication first = NewApplication();
             Thread thread = Start(first);
             WaitFor(() => Loaded(first));
 

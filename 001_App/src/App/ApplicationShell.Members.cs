@@ -31,9 +31,11 @@ namespace App
             get { return autoHideTabHeader; }
             set { autoHideTabHeader = value; }
         }
+
         public string SystemErrorMessage { get { return ResourceManager.GetString("SystemErrorMessage"); } }
 
         public ShellDocument CurrentDocument { get; private set; }
+
         public WorkspaceManager WorkspaceManager { get { return GetWorkspaceManager(typeof(App.MainForm)); } }
 
         // The program's document control: a new workbook is made in it when the start opens no file.
